@@ -1,0 +1,98 @@
+using System.Xml.Serialization;
+using DTMCommon;
+using SELBERO.BaseUI;
+using SELBERO.BaseUI.GenericControl;
+
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DGenericCommon;
+using CWBaseSDKControl;
+using System.Runtime.InteropServices;
+
+namespace CYLEVIO
+{
+    [ComVisible(false)]
+    public class DisplayConfiguration : DTMBaseDisplayControl
+    {
+        private BaseLabel lblMenuDtmInformation;
+        /// <summary>
+        /// Erforderliche Designervariable.
+        /// </summary>
+        private System.ComponentModel.Container components = null;
+
+        /// <summary>
+        /// The page is registered under the MenuConfiguration variable, the same one its heading
+        /// uses.
+        /// </summary>
+        public DisplayConfiguration()
+            : base(VAR.MenuConfiguration.ToString())
+        {
+            // This creates the heading label, and it must come before the heading label is touched
+            // below.
+            InitializeComponent();
+            
+            this.BackColor = Consts.CCOLOR_DEFBACKCOLOR;
+
+            // This replaces the designer's empty VariableName, so the heading is bound to the
+            // configuration menu variable.
+            lblMenuDtmInformation.VariableName = VAR.MenuConfiguration.ToString();
+
+            // The logo is turned off after the base constructor runs, so this page's setting takes
+            // effect.
+            ShowLogo = false;
+        }
+
+        /// <summary>
+        /// Die verwendeten Ressourcen bereinigen.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            // Owned components are disposed only when disposing is true; the base class always
+            // gets the call.
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Vom Komponenten-Designer generierter Code
+        /// <summary>
+        /// Erforderliche Methode für die Designerunterstützung.
+        /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.lblMenuDtmInformation = new SELBERO.BaseUI.GenericControl.BaseLabel();
+            this.SuspendLayout();
+            // 
+            // lblMenuDtmInformation
+            //
+            this.lblMenuDtmInformation.AccessType = SDKTYPELIBLib.enumSDKAccessType.satView;
+            this.lblMenuDtmInformation.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMenuDtmInformation.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etNormal;
+            this.lblMenuDtmInformation.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.sluNormal;
+            this.lblMenuDtmInformation.Location = new System.Drawing.Point(8, 6);
+            this.lblMenuDtmInformation.Name = "lblMenuDtmInformation";
+            this.lblMenuDtmInformation.Size = new System.Drawing.Size(252, 28);
+            this.lblMenuDtmInformation.TabIndex = 83;
+            this.lblMenuDtmInformation.Text = "#DtmInformatio#";
+            this.lblMenuDtmInformation.UseValidity = true;
+            this.lblMenuDtmInformation.VariableName = "";
+
+            // 
+            // DisplayConfiguration
+            // 
+            this.Controls.Add(this.lblMenuDtmInformation);
+            this.Name = "DisplayConfiguration";
+            this.Size = new System.Drawing.Size(514, 314);
+
+            this.ResumeLayout(false);
+        }
+        #endregion
+    }
+}

@@ -12,7 +12,7 @@ namespace CYLEVIO
   /// Description of one device according to the datafile DEVICELIST.XML
   /// </summary>
   [ComVisible(false)]	
-  internal class CDeviceDesription:DTMBaseClass
+  internal class CDeviceDesription:SELBERO.DTM.General.BaseClass
   {
     #region private members
     private string m_DeviceName = "";
@@ -246,7 +246,7 @@ namespace CYLEVIO
   /// list of the device descriptions read from DEVICELIST.XML.
   /// </summary>
   [ComVisible(false)]	
-  internal class CDeviceDesriptionList : DTMBaseClass
+  internal class CDeviceDesriptionList : SELBERO.DTM.General.BaseClass
   {
     #region members
     private const string CDEVICELISTFILE="DEVICELIST.XML";

@@ -13,7 +13,7 @@ namespace CYLEVIO
     /// Represents an exporter/importer for device data
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    internal class CExportImportDeviceData : DTMBaseClass
+    internal class CExportImportDeviceData : SELBERO.DTM.General.BaseClass
     {
 
         #region Fields

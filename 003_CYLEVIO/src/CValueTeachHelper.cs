@@ -8,7 +8,7 @@ using CWIoLinkCommunication;
 namespace CYLEVIO
 {
 	[System.Runtime.InteropServices.ComVisible(false)]
-	internal class CValueTeachHelper : DTMBaseClass, ITransactionCallback
+	internal class CValueTeachHelper : SELBERO.DTM.General.BaseClass, ITransactionCallback
 	{
 		private enum HELPERSTATE { START, WAITSTARTTHRESHOLD, WAITREADVALUE, FINISH }
 

@@ -118,7 +118,7 @@ namespace CYLEVIO
 				m_DisplayManager = displaymanager;
 				if (m_SDKVariable != "") 
 				{
-					m_SDKVariableId = GenericControl.SDKComponentObserverDesc.GetNextId ();
+					m_SDKVariableId = SELBERO.BaseUI.GenericControl.SDKComponentObserverDesc.GetNextId ();
 					
 					m_ComponentManager.AddComponent (m_SDKVariableId.ToString(), 
 						new CWGenericSDKModule.CWSingleObserver (m_SDKAccessType, m_SDKVariable, this, m_SDKVariableId, 

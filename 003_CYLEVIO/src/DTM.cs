@@ -157,7 +157,16 @@ namespace CYLEVIO
 			DeviceName, DeviceDescription, DataSource,
 
 			// Help Menu
-			MenuHelp = DataSource + 1, MenuExport, MenuAbout
+			MenuHelp = DataSource + 1, MenuExport, MenuAbout,
+
+			// appended: names used by DTMBO, ModDtmMain and UploadDownloadHelper
+			DtmNumber, DtmDeviceName, CreationTime, QuickTag, ParameterChecksum,
+			SimulationHeadline, SimulationTagText, SimulationHwFwText, InputDataOptions, EventHeadline,
+			Q1PnpPnp, Q2PnpPnp, IOLinkInfoHeadline, IOLinkMSequence, IOLinkProfile, IOLinkRevision, IOLinkPortMode,
+			SimulationActive, UsrSimHwFwIoDetected, UsrSimTagIo, IOLinkQualityOfError, IOLinkInputData,
+			LocalControlHeadline, DeviceStatusText, DetailedDeviceStatus1, DetailedDeviceStatus2,
+			DetailedDeviceStatus3, DetailedDeviceStatus4, ProcessDataInput, ProcessDataOutput, TeachMode,
+			LedHeadline, ProcessTransferMode, SignalStrength, LastEventQualifier, RangeExtension
 	};
 
 	[ComVisible( false )]

@@ -77,7 +77,7 @@ namespace CYLEVIO
             : base(datapath, true)
         {
             m_DefValueList = new Hashtable();
-            SetValidationVariables((int)VAR.ValidationStart, (int)VAR.ValidationEnd);
+            SetValidationVariables((int)VAR.VariableValidate, (int)VAR.LastValidationFailVariable);
         }
 
         /// <summary>
@@ -234,15 +234,15 @@ namespace CYLEVIO
             }
 
             GetObject(DATASET.PARAMETER, (int)VAR.Q1ModeAnalog).Handling = handling;
-            GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointAnalogNDistance).Handling = handling;
-            GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointAnalogFDistance).Handling = handling;
+            GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointAnalogN).Handling = handling;
+            GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointAnalogF).Handling = handling;
             GetObject(DATASET.PARAMETER, (int)VAR.Q1ModeAnalogSubstitution).Handling = handling;
             GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointAnalogN).Handling = handling;
             GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointAnalogF).Handling = handling;
 
             GetObject(DATASET.PARAMETER, (int)VAR.Q2ModeAnalog).Handling = handling;
-            GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointAnalogNDistance).Handling = handling;
-            GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointAnalogFDistance).Handling = handling;
+            GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointAnalogN).Handling = handling;
+            GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointAnalogF).Handling = handling;
             GetObject(DATASET.PARAMETER, (int)VAR.Q2ModeAnalogSubstitution).Handling = handling;
             GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointAnalogN).Handling = handling;
             GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointAnalogF).Handling = handling;
@@ -273,7 +273,7 @@ namespace CYLEVIO
                 distanceFormat += 2;
 
             }
-            GetObject(DATASET.PARAMETER, (int)VAR.DistanceFormatCalc).Value = distanceFormat;
+            GetObject(DATASET.PARAMETER, (int)VAR.DistanceDataFormat).Value = distanceFormat;
 
             // Values 1 and 2 share the 14-bit text. Only 0 reaches the default 16-bit branch,
             // since the sum never exceeds 3.
@@ -305,13 +305,13 @@ namespace CYLEVIO
             int functionality = GetObject(DATASET.PARAMETER, (int)VAR.Q1Functionality).Int;
             if (functionality == 4) // Analog
             {
-                GetObject(DATASET.PARAMETER, (int)VAR.Q1OutputIOAnalogParameters).Validity = true;
-                GetObject(DATASET.PARAMETER, (int)VAR.Q1OutputIOParameters).Validity = false;
+                GetObject(DATASET.PARAMETER, (int)VAR.MenuQ1OutputIOAnalogParameters).Validity = true;
+                GetObject(DATASET.PARAMETER, (int)VAR.MenuQ1OutputIOParameters).Validity = false;
             }
             else
             {
-                GetObject(DATASET.PARAMETER, (int)VAR.Q1OutputIOAnalogParameters).Validity = false;
-                GetObject(DATASET.PARAMETER, (int)VAR.Q1OutputIOParameters).Validity = true;
+                GetObject(DATASET.PARAMETER, (int)VAR.MenuQ1OutputIOAnalogParameters).Validity = false;
+                GetObject(DATASET.PARAMETER, (int)VAR.MenuQ1OutputIOParameters).Validity = true;
             }
 
             Tracer.TraceOut();
@@ -323,13 +323,13 @@ namespace CYLEVIO
             int functionality = GetObject(DATASET.PARAMETER, (int)VAR.Q2Functionality).Int;
             if (functionality == 4) // Analog
             {
-                GetObject(DATASET.PARAMETER, (int)VAR.Q2OutputIOAnalogParameters).Validity = true;
-                GetObject(DATASET.PARAMETER, (int)VAR.Q2OutputIOParameters).Validity = false;
+                GetObject(DATASET.PARAMETER, (int)VAR.MenuQ2OutputIOAnalogParameters).Validity = true;
+                GetObject(DATASET.PARAMETER, (int)VAR.MenuQ2OutputIOParameters).Validity = false;
             }
             else
             {
-                GetObject(DATASET.PARAMETER, (int)VAR.Q2OutputIOAnalogParameters).Validity = false;
-                GetObject(DATASET.PARAMETER, (int)VAR.Q2OutputIOParameters).Validity = true;
+                GetObject(DATASET.PARAMETER, (int)VAR.MenuQ2OutputIOAnalogParameters).Validity = false;
+                GetObject(DATASET.PARAMETER, (int)VAR.MenuQ2OutputIOParameters).Validity = true;
             }
 
             Tracer.TraceOut();
@@ -346,23 +346,23 @@ namespace CYLEVIO
             switch (GetObject(DATASET.PARAMETER, (int)VAR.Q1Mode).Int)
             {
                 case 0:
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointNDistance).Validity = false;
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointFDistance).Validity = false;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointN).Validity = false;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointF).Validity = false;
                     GetObject(DATASET.PARAMETER, (int)VAR.Q1Hysteresis).Validity = false;
                     break;
                 case 1:
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointNDistance).Validity = false;
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointFDistance).Validity = true;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointN).Validity = false;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointF).Validity = true;
                     GetObject(DATASET.PARAMETER, (int)VAR.Q1Hysteresis).Validity = true;
                     break;
                 case 2:
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointNDistance).Validity = true;
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointFDistance).Validity = true;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointN).Validity = true;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointF).Validity = true;
                     GetObject(DATASET.PARAMETER, (int)VAR.Q1Hysteresis).Validity = true;
                     break;
                 case 3:
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointNDistance).Validity = true;
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointFDistance).Validity = true;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointN).Validity = true;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointF).Validity = true;
                     GetObject(DATASET.PARAMETER, (int)VAR.Q1Hysteresis).Validity = false;
                     break;
             }
@@ -379,23 +379,23 @@ namespace CYLEVIO
             switch (GetObject(DATASET.PARAMETER, (int)VAR.Q2Mode).Int)
             {
                 case 0:
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointNDistance).Validity = false;
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointFDistance).Validity = false;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointN).Validity = false;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointF).Validity = false;
                     GetObject(DATASET.PARAMETER, (int)VAR.Q2Hysteresis).Validity = false;
                     break;
                 case 1:
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointNDistance).Validity = false;
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointFDistance).Validity = true;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointN).Validity = false;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointF).Validity = true;
                     GetObject(DATASET.PARAMETER, (int)VAR.Q2Hysteresis).Validity = true;
                     break;
                 case 2:
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointNDistance).Validity = true;
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointFDistance).Validity = true;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointN).Validity = true;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointF).Validity = true;
                     GetObject(DATASET.PARAMETER, (int)VAR.Q2Hysteresis).Validity = true;
                     break;
                 case 3:
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointNDistance).Validity = true;
-                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointFDistance).Validity = true;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointN).Validity = true;
+                    GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointF).Validity = true;
                     GetObject(DATASET.PARAMETER, (int)VAR.Q2Hysteresis).Validity = false;
                     break;
 
@@ -475,7 +475,7 @@ namespace CYLEVIO
             // device configuration
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DeviceCurrentLoop, 1, "", PERSISTENT.NEVER, true, new ObjectChanged(OnDeviceCurrentLoopChanged));
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DeviceEventSupport, 1, "", PERSISTENT.NEVER, true, new ObjectChanged(OnDeviceEventSupportChanged));
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.MeasurementDistance, defaultMeasurementDistance);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DeviceMeasurementDistance, defaultMeasurementDistance);
 
             // sensor / application info
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DeviceManufacturer, "");
@@ -519,14 +519,14 @@ namespace CYLEVIO
             // Parameter auf der Seite Configuration
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.MeasurementAveraging, 2, "", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.MeasurementOffset, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.MeasurementHeadline, "");
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.MenuConfigurationMeasurementHeadline, "");
 
             // Parameter auf der Seite Sensor configuration
             // Input data settings
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceFormat, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnDistanceFormatChange), true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceSignaLevel, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnDistanceFormatChange), true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceIO, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnDistanceFormatChange), true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceFormatCalc, 0, "", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceDataFormat, 0, "", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ProcessDataResolution, "", "", PERSISTENT.ALWAYS, true, null, false);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.InputDataOptions, 0, "", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.EventNoSignal, 0, "", PERSISTENT.ALWAYS, true, null, true);
@@ -540,42 +540,34 @@ namespace CYLEVIO
 
             // Parameter auf der Seite Output Q1
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1PnpPnp, "");
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1OutputIOAnalogParameters, "");
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1OutputIOParameters, "");
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.MenuQ1OutputIOAnalogParameters, "");
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.MenuQ1OutputIOParameters, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1Functionality, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnQ1Functionality), true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1PulseExtension, 0, "", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1Polarity, 0, "", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1Mode, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnQ1ModeChange), true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointNDistance, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointFDistance, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointN, 0f, "", PERSISTENT.ALWAYS, true, null, false);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointF, 0f, "", PERSISTENT.ALWAYS, true, null, false);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointN, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointF, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1Hysteresis, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1ModeAnalog, 0, "", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointAnalogNDistance, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointAnalogFDistance, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointAnalogN, 0f, "", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointAnalogF, 0f, "", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointAnalogN, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointAnalogF, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1ModeAnalogSubstitution, 0, "", PERSISTENT.ALWAYS, true, null, true);
 
             // Parameter auf der Seite Output Q2
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2PnpPnp, "");
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2OutputIOAnalogParameters, "");
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2OutputIOParameters, "");
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.MenuQ2OutputIOAnalogParameters, "");
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.MenuQ2OutputIOParameters, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2Functionality, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnQ2Functionality), true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2PulseExtension, 0, "", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2Polarity, 0, "", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2Mode, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnQ2ModeChange), true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointNDistance, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointFDistance, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointN, 0f, "", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointF, 0f, "", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointN, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointF, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2Hysteresis, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2ModeAnalog, 0, "", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointAnalogNDistance, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointAnalogFDistance, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointAnalogN, 0f, "", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointAnalogF, 0f, "", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointAnalogN, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointAnalogF, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2ModeAnalogSubstitution, 0, "", PERSISTENT.ALWAYS, true, null, true);
 
             // IO-Link info
@@ -615,17 +607,17 @@ namespace CYLEVIO
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LocalControl, 0);
 
             // change handling status
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.RadioGroup1, 0, "", PERSISTENT.NEVER, false);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.RadioState, 0);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.SwitchingOffset, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ApplicationReset, 0, "", PERSISTENT.NEVER, false);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.FactorySetting, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DtmDefaultSetting, 0);
             // Upload and download triggers ignore read-only handling, so they can still be written
             // while other parameters are locked.
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DownloadDone, 0, "", PERSISTENT.NEVER, true, null, enumReadOnlyHandling.IgnoreReadOnly, true, false, null);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.UploadDone, 0, "", PERSISTENT.NEVER, true, null, enumReadOnlyHandling.IgnoreReadOnly, true, false, null);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ButtonDownload, 0, "", PERSISTENT.NEVER, true, null, enumReadOnlyHandling.IgnoreReadOnly, true, false, null);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ButtonUpload, 0, "", PERSISTENT.NEVER, true, null, enumReadOnlyHandling.IgnoreReadOnly, true, false, null);
 
             // device status
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DeviceStatusText, "");
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ErrorCountText, "");
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ErrorCount, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DetailedDeviceStatus1, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DetailedDeviceStatus2, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DetailedDeviceStatus3, "");
@@ -1409,13 +1401,13 @@ namespace CYLEVIO
 
             switch ((VAR)ObjectId)
             {
-                case VAR.UploadDone:
+                case VAR.ButtonUpload:
                     ((DTMComm)this.CommModule).PerformUpload();
                     break;
-                case VAR.DownloadDone:
+                case VAR.ButtonDownload:
                     ((DTMComm)this.CommModule).PerformDownload();
                     break;
-                case VAR.RadioState:
+                case VAR.FactorySetting:
                     strText = ((ModDtmMain)this.DTMModule).GetLangStringMsg("MsgResetToDefaults", "");
                     // The confirmation defaults to No. Only an explicit Yes sends system command
                     // 130, which is the command whose write response starts a fresh upload.
@@ -1425,10 +1417,10 @@ namespace CYLEVIO
                     }
                     ((DTMComm)this.CommModule).TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(this.CommModule.CommunicationReference, (ushort)VDM28_IOLINK.ADR_SYSTEM_COMMAND, 0, new byte[] { 130 }, null), this);
                     break;
-                case VAR.RadioGroup1:
+                case VAR.ApplicationReset:
                     ((DTMComm)this.CommModule).TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(this.CommModule.CommunicationReference, (ushort)VDM28_IOLINK.ADR_SYSTEM_COMMAND, 0, new byte[] { 129 }, null), this);
                     break;
-                case VAR.SwitchingOffset:
+                case VAR.DtmDefaultSetting:
                     strText = ((ModDtmMain)this.DTMModule).GetLangStringMsg("MsgResetDtmToDefaults", "");
                     // Restoring DTM defaults copies the imported default list into every parameter
                     // and marks each one as SELECTED. If no default file was loaded, every value
@@ -1554,8 +1546,8 @@ namespace CYLEVIO
             this.GetObject(DATASET.PARAMETER, (int)VAR.SetButtonState).Handling = globalHandling;
             this.GetObject(DATASET.PARAMETER, (int)VAR.LocalControl).Handling = globalHandling;
             // Buttons reset
-            this.GetObject(DATASET.PARAMETER, (int)VAR.RadioGroup1).Handling = globalHandling;
-            this.GetObject(DATASET.PARAMETER, (int)VAR.RadioState).Handling = globalHandling;
+            this.GetObject(DATASET.PARAMETER, (int)VAR.ApplicationReset).Handling = globalHandling;
+            this.GetObject(DATASET.PARAMETER, (int)VAR.FactorySetting).Handling = globalHandling;
 
             // teach switch points
             this.GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointF).Handling = globalHandling;
@@ -1652,7 +1644,7 @@ namespace CYLEVIO
             this.GetObject(DATASET.PARAMETER, (int)VAR.SetButtonState).Value = 0;
             this.GetObject(DATASET.PARAMETER, (int)VAR.LocalControl).Value = 0;
             this.GetObject(DATASET.PARAMETER, (int)VAR.DeviceStatusText).Value = "-/-";
-            this.GetObject(DATASET.PARAMETER, (int)VAR.ErrorCountText).Value = "-/-";
+            this.GetObject(DATASET.PARAMETER, (int)VAR.ErrorCount).Value = "-/-";
 
             FillBoValue(VAR.EmitterColor, false, 0);
             FillBoValue(VAR.DeviceGreenLED, false, 0);

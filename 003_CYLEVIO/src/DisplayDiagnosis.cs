@@ -72,7 +72,7 @@ namespace CYLEVIO
 			//
 			InitializeComponent();
 			// 標準のバックカラー
-			this.BackColor									= IXLERABase.DTMCommon.Consts.CCOLOR_DEFBACKCOLOR;
+			this.BackColor									= DTMCommon.Consts.CCOLOR_DEFBACKCOLOR;
 			// Standard-Unterschriftfeld
 			ShowLogo										= false;
     		// メニュータイトル
@@ -175,15 +175,15 @@ namespace CYLEVIO
             this.groupBox1 = new CYLEVIO.VDM28GroupBox();
             this.lblCErrorCount = new SELBERO.BaseUI.GenericControl.BaseLabel();
             this.lblErrorCount = new SELBERO.BaseUI.GenericControl.BaseLabel();
-            this.ctrlSwitchSetting = new CYLEVIO.GenericControl.CtrlSwitchSetting();
+            this.ctrlSwitchSetting = new CYLEVIO.CtrlSwitchSetting();
             this.lblCOutputValueHex = new SELBERO.BaseUI.GenericControl.BaseLabel();
             this.lblOutputValueHex = new SELBERO.BaseUI.GenericControl.BaseLabel();
             this.lblCOutputValueBin = new SELBERO.BaseUI.GenericControl.BaseLabel();
             this.lblOutputValueBin = new SELBERO.BaseUI.GenericControl.BaseLabel();
             this.lblCState = new SELBERO.BaseUI.GenericControl.BaseLabel();
-            this.ledStateQ1 = new CYLEVIO.GenericControl.CtrlLED();
+            this.ledStateQ1 = new CYLEVIO.CtrlLED();
             this.lblCStateQ1 = new SELBERO.BaseUI.GenericControl.BaseLabel();
-            this.ledStateQ2 = new CYLEVIO.GenericControl.CtrlLED();
+            this.ledStateQ2 = new CYLEVIO.CtrlLED();
             this.lblCStateQ2 = new SELBERO.BaseUI.GenericControl.BaseLabel();
             this.lblCSignalLevel = new SELBERO.BaseUI.GenericControl.BaseLabel();
             this.lblSignalLevel = new SELBERO.BaseUI.GenericControl.BaseLabel();
@@ -191,7 +191,7 @@ namespace CYLEVIO
             this.lblCSetButtonState = new SELBERO.BaseUI.GenericControl.BaseLabel();
             this.lblSetButtonState = new SELBERO.BaseUI.GenericControl.BaseLabel();
             this.lblLocalControl = new SELBERO.BaseUI.GenericControl.BaseLabel();
-            this.ctrlLocalControl = new CYLEVIO.GenericControl.CtrlLocalControl();
+            this.ctrlLocalControl = new CYLEVIO.CtrlLocalControl();
             this.lblCDeviceTemperature = new SELBERO.BaseUI.GenericControl.BaseLabel();
             this.lblDeviceTemperature = new SELBERO.BaseUI.GenericControl.BaseLabel();
             this.panelIOLink = new System.Windows.Forms.Panel();

@@ -13,7 +13,7 @@ namespace CYLEVIO
     /// with at most one read outstanding at a time.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    internal class MeasuredValueDiagnosisHelper : DTMBaseClass, ITransactionCallback
+    internal class MeasuredValueDiagnosisHelper : SELBERO.DTM.General.BaseClass, ITransactionCallback
     {
 
         private const int CTIMERINTERVALL_FAST = 100; //ms
@@ -115,13 +115,13 @@ namespace CYLEVIO
 
             if (m_Q2InactiveFlag)
             {
-                m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.OUTPUT_STATE_Q2).Validity = false;
-                m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.OUTPUT_STATE_PROCESS_Q2).Validity = false;
+                m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputStateQ2).Validity = false;
+                m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputStateProcessQ2).Validity = false;
             }
             else
             {
-                m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.OUTPUT_STATE_Q2).Validity = true;
-                m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.OUTPUT_STATE_PROCESS_Q2).Validity = true;
+                m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputStateQ2).Validity = true;
+                m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputStateProcessQ2).Validity = true;
             }
         }
 
@@ -153,8 +153,8 @@ namespace CYLEVIO
             {
                 m_State = HELPERSTATE.OFF;
 
-                m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.OUTPUT_STATE_Q2).Validity = false;
-                m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.OUTPUT_STATE_PROCESS_Q2).Validity = false;
+                m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputStateQ2).Validity = false;
+                m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputStateProcessQ2).Validity = false;
             }
         }
 
@@ -240,12 +240,12 @@ namespace CYLEVIO
                 // or 0.
                 if (obj == null)
                 {
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.C166_TEMPERATURE).Value = "";
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.OUTPUT_VALUE_DEC).Value = CNOVALIDVALUE;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.OUTPUT_VALUE).Value = CNOVALIDVALUE;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.OUTPUT_VALUE_HEX).Value = CNOVALIDVALUE;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.DeviceTemperature).Value = "";
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputValueDec).Value = CNOVALIDVALUE;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputValue).Value = CNOVALIDVALUE;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputValueHex).Value = CNOVALIDVALUE;
                     m_Bo.FillBoValue(VAR.EmitterColor, false, 0);
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.TEACH_STATUS).Value = 0;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.TeachMode).Value = 0;
                     m_Bo.FillBoValue(VAR.EmitterColor, false, 0);
                     m_Bo.FillBoValue(VAR.DeviceGreenLED, false, 0);
                     m_Bo.FillBoValue(VAR.DeviceYellowLED, false, 0);
@@ -253,18 +253,18 @@ namespace CYLEVIO
                     m_Bo.FillBoValue(VAR.OutputStateQ2, false, 0);
                     m_Bo.FillBoValue(VAR.OutputStateProcessQ1, false, 0);
                     m_Bo.FillBoValue(VAR.OutputStateProcessQ2, false, 0);
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.LAST_EVENT_INSTANCE).Value = 0;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.LAST_EVENT_MODE).Value = 0;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.LAST_EVENT_CATEGORY).Value = 0;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.LAST_EVENT_CODE).Value = CNOVALIDVALUE;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.ERROR_COUNT).Value = CNOVALIDVALUE;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.SIGNAL_STRENGTH).Value = CNOVALIDVALUE;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.LAST_EVENT_QUALIFIER).Value = CNOVALIDVALUE;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.LOCAL_CONTROL).Value = 0;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.SET_BUTTON_STATE).Value = 0;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.SIGNAL_LEVEL).Value = 0;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.SWITCH_SETTING).Value = 0;
-                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.TEACH_STATUS).Value = 0;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.LastEventInstance).Value = 0;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.LastEventMode).Value = 0;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.LastEventCategory).Value = 0;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.LastEventCode).Value = CNOVALIDVALUE;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.ErrorCount).Value = CNOVALIDVALUE;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.SignalStrength).Value = CNOVALIDVALUE;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.LastEventQualifier).Value = CNOVALIDVALUE;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.LocalControl).Value = 0;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.SetButtonState).Value = 0;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.SignalLevel).Value = 0;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.SwitchSetting).Value = 0;
+                    m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.TeachMode).Value = 0;
                 }
                 else
                 {
@@ -351,15 +351,15 @@ namespace CYLEVIO
                             // level, shown offset by 1.
                             signalQualitySensor = (int)(data[11] >> 0) & 0x01;
                             signalQuality = (int)(data[11] >> 1) & 0x01;
-                            signalLevel = (int)Bit.GetBitRange((int)data[11], 2, 3);
+                            signalLevel = (int)Bit.GetBitRange(data[11], 2, 3);
 
                             m_Bo.FillBoValue(VAR.OutputStateQ1, false, ((signalQualitySensor == 1) ? 1 : 0));
                             if (m_BinaryFlag) 
                                 m_Bo.FillBoValue(VAR.OutputStateProcessQ1, false, ((signalQualitySensor == 1)? 1 : 0));                       
 
-                            m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.OUTPUT_STATE_PROCESS_Q1).Validity = m_BinaryFlag;
-                            m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.OUTPUT_STATE_PROCESS_Q2).Validity = m_BinaryFlag;
-                            m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (uint)PARID.RANGE_EXTENSION).Validity = m_BinaryFlag;
+                            m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputStateProcessQ1).Validity = m_BinaryFlag;
+                            m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputStateProcessQ2).Validity = m_BinaryFlag;
+                            m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.RangeExtension).Validity = m_BinaryFlag;
 
                             if (!m_Q2InactiveFlag)
                             {
@@ -373,7 +373,7 @@ namespace CYLEVIO
 
                             // Bytes 8..10 form a 24-bit value; 0xFFFFFF means out of range, and
                             // 10000000 is then the distance written to the trend.
-                            signalWord = Bit.MakeDWord(Bit.MakeWord(0, data[10]), Bit.MakeWord(data[9], data[8]));
+                            signalWord = (int)Bit.MakeDWord(Bit.MakeWord(0, data[10]), Bit.MakeWord(data[9], data[8]));
                             if (signalWord == 0xffffff)
                             {
                                 setValue = 10000000;
@@ -412,8 +412,8 @@ namespace CYLEVIO
                             // The displayed event, status and control fields are shown as
                             // enumeration indexes offset by 1, so a raw 0 becomes 1.
                             m_Bo.FillBoValue(VAR.LastEventInstance, false, (int)(((int)data[14]) & 0x07) + 1);
-                            m_Bo.FillBoValue(VAR.LastEventMode, false,(int)(Bit.GetBitRange((int)data[14], 6, 7)) + 1);
-                            m_Bo.FillBoValue(VAR.LastEventCategory, false, (int)(Bit.GetBitRange((int)data[14], 4, 5)) + 1);
+                            m_Bo.FillBoValue(VAR.LastEventMode, false,(int)(Bit.GetBitRange(data[14], 6, 7)) + 1);
+                            m_Bo.FillBoValue(VAR.LastEventCategory, false, (int)(Bit.GetBitRange(data[14], 4, 5)) + 1);
                             m_Bo.FillBoValue(VAR.LastEventCode, false, ("0x" + Bit.MakeWord(data[15], data[16]).ToString("X4")));
 
                             m_Bo.FillBoValue(VAR.LocalControl, false,(int)Bit.GetBit(data[12],0)+ 1);

@@ -131,7 +131,7 @@ namespace CYLEVIO
 			ParameterInfo.AddBusCategory("2C4CD8B8-D509-4ECB-94A7-019F12569C8B", "IO-LINK", COMMTYPE.IO_LINK);
 			// The tag shown by the frame is taken from the DevID variable. SetParameters writes
 			// the incoming fdt:tag into that same variable.
-			ParameterInfo.Tag = BOModule.GetObject(DATASET.WORKING, (int)VAR.DevID).String;
+			ParameterInfo.Tag = BOModule.GetObject(DATASET.WORKING, (int)VAR.Tag).String;
 			
 			ret = true;
 			Tracer.TraceOut();
@@ -321,7 +321,7 @@ namespace CYLEVIO
 			node = seeker.SelectSingleNode("//x:FDT/x:DtmDevice/@fdt:tag");
 			if (node != null)
 			{
-				CWGenericDataType varobj = ((CWBaseBusinessObject)m_BO).GetObject(DATASET.WORKING, (int)VAR.DevID);
+				CWGenericDataType varobj = ((CWBaseBusinessObject)m_BO).GetObject(DATASET.WORKING, (int)VAR.Tag);
 				varobj.Value = node.InnerText;
 				varobj.Status = OBJECT_STATUS.NORMAL;
 			}
@@ -352,8 +352,8 @@ namespace CYLEVIO
 					// The vendor id is built as a 16-bit word from its two bytes. The device id is
 					// a 24-bit value packed into a DWord whose top byte is 0.
 					ret += "   <DeviceIdentification iolinkident:idDTMSupportLevel=\"specificSupport\" >\n"+
-						"     <IdManufacturer fdt:manufacturerId=\"" + ToolFunctions.MakeWord(desc.IoLinkVendorId1, desc.IoLinkVendorId2).ToString() + "\" />\n"+
-						"     <IdTypeID fdt:deviceTypeId=\"" + ToolFunctions.MakeDWord(ToolFunctions.MakeWord(0, desc.IoLinkDeviceId1), ToolFunctions.MakeWord(desc.IoLinkDeviceId2, desc.IoLinkDeviceId3)).ToString() + "\"/>\n"+
+						"     <IdManufacturer fdt:manufacturerId=\"" + DTMCommon.Bit.MakeWord(desc.IoLinkVendorId1, desc.IoLinkVendorId2).ToString() + "\" />\n"+
+						"     <IdTypeID fdt:deviceTypeId=\"" + DTMCommon.Bit.MakeDWord(DTMCommon.Bit.MakeWord(0, desc.IoLinkDeviceId1), DTMCommon.Bit.MakeWord(desc.IoLinkDeviceId2, desc.IoLinkDeviceId3)).ToString() + "\"/>\n"+
 						"     <IdBusProtocolVersion iolinkident:iolinkRevision=\"\">\n        <iolinkident:RegExpr match=\".*\"/>\n     </IdBusProtocolVersion>\n"+
 						"     <FunctionId iolinkident:functionId=\"\">\n        <iolinkident:RegExpr match=\".*\"/>\n     </FunctionId>\n"+
 						"     <IdHardwareRevision iolinkident:hardwareRevision=\"\">\n        <iolinkident:RegExpr match=\".*\"/>\n     </IdHardwareRevision>\n"+

@@ -105,7 +105,7 @@ namespace CYLEVIO
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.headerControl = new DTMCommon.DTMHeaderControl();
+            this.headerControl = new CYLEVIO.DTMHeaderControl();
             this.ctrlService = new CYLEVIO.DisplayService();
             this.panelBottom = new System.Windows.Forms.Panel();
             this.SuspendLayout();

@@ -100,7 +100,7 @@ namespace CYLEVIO
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.headerControl = new DTMCommon.DTMHeaderControl();
+            this.headerControl = new CYLEVIO.DTMHeaderControl();
             this.ctrlTrend = new CYLEVIO.DisplayTrend();
             this.panelBottom = new System.Windows.Forms.Panel();
             this.SuspendLayout();

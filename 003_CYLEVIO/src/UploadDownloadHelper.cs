@@ -11,7 +11,7 @@ using CWIoLinkCommunication;
 namespace CYLEVIO
 {
 	[System.Runtime.InteropServices.ComVisible(false)]
-	internal class UploadDownloadHelper : DTMBaseClass, IActionServer
+	internal class UploadDownloadHelper : SELBERO.DTM.General.BaseClass, IActionServer
 	{
 		private Queue m_Col;
 		private DTMBO m_Bo;

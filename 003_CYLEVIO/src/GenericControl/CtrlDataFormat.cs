@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DTMCommon;
 using System.Runtime.InteropServices;
 
-namespace GenericControl
+namespace CYLEVIO.GenericControl
 {
 	/// <summary>
 	/// Summary description for CtrlDataFormat.

@@ -12,7 +12,7 @@ using DTMCommon;
 
 #endregion
 
-namespace GenericControl
+namespace CYLEVIO.GenericControl
 {
 	/// <summary>
 	/// Summary description for CtrlSignalLevel.

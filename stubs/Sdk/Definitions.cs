@@ -1,0 +1,163 @@
+// Stand-in for the DTM SDK's CWBaseDefinitions: enums and helpers shared by the SDK and the DTM.
+using System;
+
+// ------------------------------------------------------------------ CWBaseDefinitions
+namespace CWBaseDefinitions
+{
+    // Which names are aliases matters. sdk-core.md §2.1: probably WORKING = PARAMETER = DS_LOCAL, Online open;
+    // own.md §3.2 #16: all four one data set or aliases.
+    public enum DATASET
+    {
+        WORKING,
+        PARAMETER,
+        DS_LOCAL,
+        Online,
+    }
+    // Values matter. sdk-core.md §2.2: ONLINE == STATE_ONLINE and OFFLINE == STATE_OFFLINE (one event feeds both);
+    // own.md §3.2 #15: one SDK enum in which at most one naming is right.
+    public enum FDT_STATE
+    {
+        STATE_INITIAL,
+        STATE_OFFLINE,
+        STATE_ONLINE,
+        OFFLINE = STATE_OFFLINE,
+        ONLINE = STATE_ONLINE,
+        UPLOADED,
+        RECEIVED,
+    }
+    // (COMMUNICATION_ERROR)(-1) must not be a named member: IOLinkXMLConverter.cs:360 uses it for "no error element".
+    // ToString() of a value is shown to users.
+    public enum COMMUNICATION_ERROR
+    {
+        NONE,
+        Error,
+        abort,
+        busy,
+        invalidCommunicationReference,
+        noConnection,
+        noParallelServices,
+        noPendingRequest,
+        timeout,
+        dtmSpecific,
+    }
+    public enum STATUS
+    {
+        ALL,
+    }
+    public enum TRANSACTION_PRIORITY
+    {
+        PRIORITY_HIGHEST,
+        PRIORITY_HIGH_ASYNC,
+        High,
+    }
+    public static class BaseFunctions
+    {
+        public static string ConvertByteArrayToString(byte[] data) { return null; }
+    }
+    public enum HANDLING
+    {
+        NOT_ACCESSIBLE,
+        ACCESSIBLE,
+        READONLY,
+        WRITEONLINE,
+    }
+    public enum EXPORT
+    {
+        DEVICE,
+    }
+    public enum OBJECT_STATUS
+    {
+        NORMAL,
+        SELECTED,
+        CHANGED,
+    }
+    public enum PERSISTENT
+    {
+        ALWAYS,
+        NEVER,
+    }
+    // Values matter: WRITE == TYPE_DOWNLOAD and READ == TYPE_UPLOAD, or DownloadDone never runs (sdk-core.md §2.11).
+    public enum TRANSACTION_TYPE
+    {
+        READ,
+        WRITE,
+        TYPE_UPLOAD = READ,
+        TYPE_DOWNLOAD = WRITE,
+    }
+    public enum TBLOCK_STATE
+    {
+        CLOSED,
+        FAILED,
+        ABORTED,
+    }
+    // NONE and ATTR_NORMAL are most likely the same default value (sdk-core.md §2.13).
+    public enum TBLOCK_ATTRIBUTES
+    {
+        NONE,
+        ATTR_NORMAL = NONE,
+    }
+    public static class COMM_ERROR
+    {
+        public const COMMUNICATION_ERROR NO_COMM_ERROR = COMMUNICATION_ERROR.NONE;
+    }
+    public static class CommunicationError
+    {
+        public const COMMUNICATION_ERROR ErrorNone = COMMUNICATION_ERROR.NONE;
+    }
+    public enum MSGBOXTYPE
+    {
+        MSGBOXTYPE_QUESTION,
+        ERROR,
+    }
+    public enum MSGBOXBTNGROUP
+    {
+        MSGBOXBTNGROUP_YES_NO,
+        ABORT_RETRY_IGNORE,
+    }
+    public enum MSGBOXBTN
+    {
+        MSGBOXBTN_YES,
+        MSGBOXBTN_NO,
+        ABORT,
+        RETRY,
+        IGNORE,
+    }
+    public enum DTMACCESS
+    {
+        DTMACCESS_STANDARD,
+        FULLVERSION,
+    }
+    // COMM_SERIAL (DTMConsts.cs:443) vs IO_LINK (ModDtmMain.cs:131) for the same IO-Link category looks like a bug (sdk-core.md §2.20).
+    public enum COMMTYPE
+    {
+        COMM_SERIAL,
+        IO_LINK,
+    }
+    // LANGUAGE_EN = ENGLISH, LANGUAGE_DE = GERMAN (sdk-core.md, "Naming-scheme collisions").
+    public enum LANGUAGE_ID
+    {
+        LANGUAGE_EN,
+        LANGUAGE_DE,
+        ENGLISH = LANGUAGE_EN,
+        GERMAN = LANGUAGE_DE,
+    }
+    public enum APPLIDS
+    {
+        DBAPP,
+        USER2,
+        DIAGNOSIS,
+    }
+    // Values matter: combined with | (distinct bits).
+    [Flags]
+    public enum FEATURE
+    {
+        NONE = 0,
+        GUI = 1,
+        DOCUMENTATION = 2,
+    }
+    public enum enumReadOnlyHandling
+    {
+        IgnoreReadOnly,
+    }
+}
+

@@ -2,13 +2,6 @@
 using System;
 
 // ------------------------------------------------------------------ misc
-namespace XPComponent.CustomSDK1Manager
-{
-    public class XPCustomManager
-    {
-        public XPCustomManager() { }
-    }
-}
 namespace Jigfdt.Fdt100
 {
     public interface IDtmInformation2

@@ -1,4 +1,4 @@
-// Stand-in for the FDT frame application: creates the DTM by its ProgId and runs its functions.
+// Stand-in for the FDT frame application: the start. Creates the DTM by its ProgId and shows the frame window.
 using System;
 using System.Windows.Forms;
 
@@ -10,7 +10,7 @@ namespace Frame
         static void Main(string[] args)
         {
             Application.EnableVisualStyles();
-            Application.Run(new Form { Text = "FDT frame" });
+            Application.Run(new FrameForm(FdtFrame.Create(), args));
         }
     }
 }

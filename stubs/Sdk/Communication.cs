@@ -45,6 +45,8 @@ namespace CWGenericBase
     public abstract class CWBaseDeviceComm
     {
         protected CWBaseDeviceComm(bool flag) { }
+        /// <summary>Called by CWBaseDTM.InitializeComponents: hands the DTM and its business object on.</summary>
+        internal void Attach(CWBaseDTM dtm, CWBaseBusinessObject bo) { }
         public CWBaseBusinessObject BOModule { get { return null; } }
         public string CommunicationReference { get { return null; } }
         public bool TransactionRequest(TransactionBlock block) { return false; }

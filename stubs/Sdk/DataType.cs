@@ -134,6 +134,9 @@ namespace CWGenericBase
     {
         private readonly Dictionary<int, CWGenericDataType> m_Objects = new Dictionary<int, CWGenericDataType>();
 
+        /// <summary>Called by CWBaseDTM.InitializeComponents: hands the DTM and its comm module on.</summary>
+        internal virtual void Attach(CWBaseDTM dtm, CWBaseDeviceComm comm) { }
+
         /// <summary>The stand-in keeps one data set: every DATASET name addresses the same variables.</summary>
         public CWGenericDataType GetObject(DATASET dataset, int objectId)
         {

@@ -37,6 +37,8 @@ namespace CWGenericBase
     {
         public event DelegateStateChanged DelegateStateChanged;
         public event DelegateLanguageChanged DelegateLanguageChanged;
+        internal void RaiseStateChanged(FDT_STATE oldState, FDT_STATE newState) { DelegateStateChanged?.Invoke(oldState, newState); }
+        internal void RaiseLanguageChanged(int languageId) { DelegateLanguageChanged?.Invoke(languageId); }
     }
     public class PacEvents
     {

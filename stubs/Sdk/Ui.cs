@@ -35,7 +35,7 @@ namespace SELBERO.BaseUI.GenericControl {
 }
 namespace SELBERO.BaseUI.Container {
   using SELBERO.BaseUI;
-  public class FDTBaseContainerControl : System.Windows.Forms.UserControl { public FDTBaseContainerControl(){} public FDTBaseContainerControl(bool b){} protected virtual void OnShowDisplay(string displayname){} protected enumWriteValueMode DefaultWriteValueMode{get;set;} protected void SetWriteMenu(string s){} protected bool ValidateValues(string s){return true;} protected void WriteValues(){} protected void CloseUI(){} protected void DiscardUnsavedChanges(){} }
+  public class FDTBaseContainerControl : System.Windows.Forms.UserControl { public FDTBaseContainerControl(){} public FDTBaseContainerControl(bool b){} public virtual void InitializeGui(CWGenericBase.CWBaseDTM dtm){} protected virtual void OnShowDisplay(string displayname){} protected enumWriteValueMode DefaultWriteValueMode{get;set;} protected void SetWriteMenu(string s){} protected bool ValidateValues(string s){return true;} protected void WriteValues(){} protected void CloseUI(){} protected void DiscardUnsavedChanges(){} }
   public class FDTGuiContainerControl { public static void ComRegisterGui(Type t){} public static void ComUnregisterGui(Type t){} }
 }
 namespace SELBERO.BaseUI.Interface { class __a{} }

@@ -527,6 +527,7 @@ namespace CYLEVIO
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceSignaLevel, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnDistanceFormatChange), true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceIO, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnDistanceFormatChange), true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceDataFormat, 0, "", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceOutputRange, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ProcessDataResolution, "", "", PERSISTENT.ALWAYS, true, null, false);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.InputDataOptions, 0, "", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.EventNoSignal, 0, "", PERSISTENT.ALWAYS, true, null, true);
@@ -548,10 +549,14 @@ namespace CYLEVIO
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1Mode, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnQ1ModeChange), true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointN, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointF, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointNDetermine, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointFDetermine, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1Hysteresis, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1ModeAnalog, 0, "", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointAnalogN, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointAnalogF, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointAnalogNDetermine, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1SwitchPointAnalogFDetermine, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q1ModeAnalogSubstitution, 0, "", PERSISTENT.ALWAYS, true, null, true);
 
             // Parameter auf der Seite Output Q2
@@ -564,10 +569,14 @@ namespace CYLEVIO
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2Mode, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnQ2ModeChange), true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointN, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointF, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointNDetermine, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointFDetermine, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2Hysteresis, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2ModeAnalog, 0, "", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointAnalogN, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointAnalogF, 0f, "mm", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointAnalogNDetermine, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2SwitchPointAnalogFDetermine, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.Q2ModeAnalogSubstitution, 0, "", PERSISTENT.ALWAYS, true, null, true);
 
             // IO-Link info
@@ -591,6 +600,7 @@ namespace CYLEVIO
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.IOLinkInputData, "-/-");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.OutputValueDec, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.OutputValueBin, "-/-", "", PERSISTENT.NEVER, false);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.OutputValue, "");
 
             // Process outputs
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.OutputStateQ1, 0);
@@ -605,6 +615,8 @@ namespace CYLEVIO
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.SensorOperation, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.SetButtonState, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LocalControl, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.SetButtonStateLed, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DeviceTemperature, "");
 
             // change handling status
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ApplicationReset, 0, "", PERSISTENT.NEVER, false);
@@ -614,10 +626,15 @@ namespace CYLEVIO
             // while other parameters are locked.
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ButtonDownload, 0, "", PERSISTENT.NEVER, true, null, enumReadOnlyHandling.IgnoreReadOnly, true, false, null);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ButtonUpload, 0, "", PERSISTENT.NEVER, true, null, enumReadOnlyHandling.IgnoreReadOnly, true, false, null);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ButtonShowHeader, 0);
 
             // device status
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DeviceStatusText, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ErrorCount, "");
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LastEventInstance, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LastEventMode, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LastEventCategory, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LastEventCode, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DetailedDeviceStatus1, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DetailedDeviceStatus2, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DetailedDeviceStatus3, "");
@@ -633,6 +650,15 @@ namespace CYLEVIO
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.EmitterColor, (byte)0, "", PERSISTENT.ALWAYS, true, null, false);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LocatorIndication, (byte)0, "", PERSISTENT.ALWAYS, true, null, false);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LedHeadline, "");
+
+            // trend
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendDIST, 1);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendQ1, 1);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendQ2, 1);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendSIGNAL, 1);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendFollowMode, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendCycleTime, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendData, "");
 
             // The print tree labels are variable names taken from VAR via ToString. Renaming an
             // enum member changes which variable is printed.

@@ -2,6 +2,8 @@
 // services and runs its functions. FrameForm shows it; tests drive it directly.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using CWBaseDefinitions;
 using CWGenericBase;
 
@@ -9,6 +11,11 @@ namespace Frame
 {
     public partial class FdtFrame
     {
+        /// <summary>The ProgId the frame creates the DTM by.</summary>
+        public const string DtmProgId = "CyleVio.ModDtmMain";
+        /// <summary>The assembly the DTM and its controls are installed in.</summary>
+        public const string DtmAssembly = "CYLEVIO";
+
         /// <summary>The DTM the frame created and initialised.</summary>
         public CWBaseDTM Dtm { get; private set; }
 
@@ -18,11 +25,51 @@ namespace Frame
         /// <summary>How the user answers a DTM message box (default: the default button).</summary>
         public Func<string, MSGBOXBTN, MSGBOXBTN> AnswerMessageBox = (text, defaultButton) => defaultButton;
 
+        /// <summary>Results of InvokeFunctionRequest the DTM reported (OnInvokedFunctionFinished): invoke id → result.</summary>
+        public Dictionary<string, bool> FinishedFunctions { get; } = new Dictionary<string, bool>();
+
+        /// <summary>Told of the DTM's progress (title, percent, visible).</summary>
+        public event Action<string, short, bool> Progress;
+
+        /// <summary>Told when the DTM's function menu changed (after a language switch).</summary>
+        public event Action FunctionsChanged;
+
         /// <summary>Creates the DTM by ProgId and initialises it as a new instance of the given device type
         /// (null: the first type of the DTM's device list).</summary>
         public static FdtFrame Create(string deviceTypeName = null)
         {
-            throw new NotImplementedException();
+            FdtFrame frame = new FdtFrame();
+            frame.Dtm = (CWBaseDTM)Activator.CreateInstance(FindProgId(DtmProgId));
+            frame.Dtm.Environment("DTM1");
+            frame.Dtm.Events.ErrorMessage += message => frame.Messages.Add(message);
+            frame.Dtm.Events.InvokedFunctionFinished += (invokeId, result) => frame.FinishedFunctions[invokeId] = result;
+            frame.Dtm.Events.Progress += (title, percent, visible) => frame.Progress?.Invoke(title, percent, visible);
+            frame.Dtm.Events.FunctionChanged += () => frame.FunctionsChanged?.Invoke();
+            frame.Dtm.Dialog.Answer = (text, defaultButton) => frame.AnswerMessageBox(text, defaultButton);
+            if (deviceTypeName == null)
+                deviceTypeName = frame.Dtm.GetInformation().DeviceTypes[0].Name;
+            frame.Dtm.InitNew(deviceTypeName);
+            return frame;
+        }
+
+        /// <summary>The class with the given ProgId attribute in the loaded assemblies. The DTM's assembly
+        /// (where a COM registration would point) is loaded first.</summary>
+        public static Type FindProgId(string progId)
+        {
+            Assembly.Load(DtmAssembly);
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type[] types;
+                try { types = assembly.GetTypes(); }
+                catch (ReflectionTypeLoadException e) { types = e.Types; }
+                foreach (Type type in types)
+                {
+                    ProgIdAttribute attr = type == null ? null : (ProgIdAttribute)Attribute.GetCustomAttribute(type, typeof(ProgIdAttribute), false);
+                    if (attr != null && attr.Value == progId)
+                        return type;
+                }
+            }
+            throw new TypeLoadException("No class with ProgId " + progId);
         }
     }
 }

@@ -54,7 +54,7 @@ namespace CWGenericBase
         public bool TransactionRequest(BaseTransactionInfo info, ITransactionCallback callback, TRANSACTION_PRIORITY priority) { return false; }
         public void TransactionBlockCancel(string invokeId) { }
         public void DisconnectRequest() { }
-        protected CommConfiguration Configuration { get { return null; } }
+        protected CommConfiguration Configuration { get; } = new CommConfiguration();
         protected CWBaseDTM DTMModule { get { return null; } }
         protected CWTracer Tracer { get { return null; } }
         protected CWBaseXMLConverter SetXMLConverter { set { } }

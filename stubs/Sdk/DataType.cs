@@ -147,6 +147,27 @@ namespace CWGenericBase
         /// <summary>All variables in the order they were created.</summary>
         public IEnumerable<CWGenericDataType> Objects { get { return m_Objects.Values; } }
 
+        /// <summary>Called by CWBaseDTM.InitNew: builds the data set for the device type.</summary>
+        internal virtual bool InitializeDataset(string deviceTypeName) { return false; }
+
+        /// <summary>The PERSISTENT.ALWAYS variables, name → value text (what the DTM saves).</summary>
+        internal System.Collections.Hashtable SavePersistent()
+        {
+            System.Collections.Hashtable values = new System.Collections.Hashtable();
+            foreach (CWGenericDataType obj in m_Objects.Values)
+                if (obj.Persistent == PERSISTENT.ALWAYS)
+                    values[obj.Name] = obj.String;
+            return values;
+        }
+
+        /// <summary>Restores the PERSISTENT.ALWAYS variables found in values (name → value) without firing their handlers.</summary>
+        internal void LoadPersistent(System.Collections.Hashtable values)
+        {
+            foreach (CWGenericDataType obj in m_Objects.Values)
+                if (obj.Persistent == PERSISTENT.ALWAYS && values.ContainsKey(obj.Name))
+                    obj.InitValue = values[obj.Name];
+        }
+
         protected CWGenericDataType AddObject(CWGenericDataType obj)
         {
             m_Objects[obj.Id] = obj;

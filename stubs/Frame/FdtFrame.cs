@@ -4,8 +4,10 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using CWBaseDefinitions;
 using CWGenericBase;
+using SELBERO.DTM.DataTypes;
 
 namespace Frame
 {
@@ -28,6 +30,9 @@ namespace Frame
         /// <summary>Results of InvokeFunctionRequest the DTM reported (OnInvokedFunctionFinished): invoke id → result.</summary>
         public Dictionary<string, bool> FinishedFunctions { get; } = new Dictionary<string, bool>();
 
+        /// <summary>Told of each error message of the DTM.</summary>
+        public event Action<string> ErrorMessage;
+
         /// <summary>Told of the DTM's progress (title, percent, visible).</summary>
         public event Action<string, short, bool> Progress;
 
@@ -41,7 +46,7 @@ namespace Frame
             FdtFrame frame = new FdtFrame();
             frame.Dtm = (CWBaseDTM)Activator.CreateInstance(FindProgId(DtmProgId));
             frame.Dtm.Environment("DTM1");
-            frame.Dtm.Events.ErrorMessage += message => frame.Messages.Add(message);
+            frame.Dtm.Events.ErrorMessage += message => { frame.Messages.Add(message); frame.ErrorMessage?.Invoke(message); };
             frame.Dtm.Events.InvokedFunctionFinished += (invokeId, result) => frame.FinishedFunctions[invokeId] = result;
             frame.Dtm.Events.Progress += (title, percent, visible) => frame.Progress?.Invoke(title, percent, visible);
             frame.Dtm.Events.FunctionChanged += () => frame.FunctionsChanged?.Invoke();
@@ -50,6 +55,35 @@ namespace Frame
                 deviceTypeName = frame.Dtm.GetInformation().DeviceTypes[0].Name;
             frame.Dtm.InitNew(deviceTypeName);
             return frame;
+        }
+
+        /// <summary>Opens a GUI function: creates its control by ProgId and initialises it with the DTM.</summary>
+        public Control CreateGui(FunctionEntry function)
+        {
+            Control control = (Control)Activator.CreateInstance(FindProgId(function.GuiProgId));
+            ((SELBERO.BaseUI.Container.FDTBaseContainerControl)control).InitializeGui(Dtm);
+            return control;
+        }
+
+        /// <summary>Runs a function without GUI; the invoke id is the function id.</summary>
+        public bool Invoke(FunctionEntry function)
+        {
+            return Dtm.InvokeFunctionRequest(function.FunctionId.ToString(), function.FunctionId);
+        }
+
+        /// <summary>The frame's request for the identification of a device type (IDtmInformation2).</summary>
+        public string GetDeviceIdentification(string deviceTypeName)
+        {
+            string request = "<FDT xmlns=\"x-schema:FDTIOLinkDeviceTypeIdentSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\">"
+                + "<fdt:DtmDeviceType><fdt:VersionInformation name=\"" + System.Security.SecurityElement.Escape(deviceTypeName) + "\"/></fdt:DtmDeviceType></FDT>";
+            return ((Jigfdt.Fdt100.IDtmInformation2)Dtm).GetDeviceIdentificationInformation(request, "2C4CD8B8-D509-4ECB-94A7-019F12569C8B");
+        }
+
+        /// <summary>Writes a new tag to the DTM (IDtmParameter.SetParameters).</summary>
+        public bool SetTag(string tag)
+        {
+            return Dtm.SetParameters("", "<FDT xmlns=\"x-schema:FDTParameterSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\">"
+                + "<DtmDevice fdt:tag=\"" + System.Security.SecurityElement.Escape(tag) + "\"/></FDT>");
         }
 
         /// <summary>The class with the given ProgId attribute in the loaded assemblies. The DTM's assembly

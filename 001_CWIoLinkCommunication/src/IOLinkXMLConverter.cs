@@ -330,10 +330,9 @@ namespace CWIoLinkCommunication
                         messageNode = DocSeek.SelectSingleNode("//x:FDT/x:AppearedEventsRequest/@communicationReference");
                         if (messageNode == null)
                         {
-                            // This repeats the AppearedEventsRequest lookup, so
-                            // WriteOutputProcessData, Subscribe and Unsubscribe requests fall
-                            // through to an empty CommRef.
-                            messageNode = DocSeek.SelectSingleNode("//x:FDT/x:AppearedEventsRequest/@communicationReference");
+                            messageNode = DocSeek.SelectSingleNode("//x:FDT/x:WriteOutputProcessDataRequest/@communicationReference");
+                            if (messageNode == null) messageNode = DocSeek.SelectSingleNode("//x:FDT/x:SubscribeRequest/@communicationReference");
+                            if (messageNode == null) messageNode = DocSeek.SelectSingleNode("//x:FDT/x:UnsubscribeRequest/@communicationReference");
                         }
                     }
                 }

@@ -1297,12 +1297,12 @@ namespace CYLEVIO
                         break;
                     case (ushort)VDM28_IOLINK.ADR_MEASUREMENT_OFFSET:
                         data = (byte[])retVal;
-                        floatValue = CToolFunctions.BigEndianBytesToInt(data, 0) / 10;
+                        floatValue = CToolFunctions.BigEndianBytesToInt(data, 0) / 10f;
                         FillBoValue(VAR.MeasurementOffset, false, floatValue);
                         break;
                     case (ushort)VDM28_IOLINK.ADR_NORM_DISTANCE:
                         data = (byte[])retVal;
-                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 0) / 10;
+                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 0) / 10f;
                         FillBoValue(VAR.NormalizationDistance, false, floatValue);
                         break;
                     case (ushort)VDM28_IOLINK.ADR_INPUT_DATA_OPTIONS:
@@ -1342,29 +1342,29 @@ namespace CYLEVIO
                         break;
                     case (ushort)VDM28_IOLINK.ADR_SWITCHPOINT_N1:
                         data = (byte[])retVal;
-                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 0) / 10;
+                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 0) / 10f;
                         FillBoValue(VAR.Q1SwitchPointN, false, floatValue);
-                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 8) / 10;
+                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 8) / 10f;
                         FillBoValue(VAR.Q1SwitchPointF, false, floatValue);
-                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 12) / 10;
+                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 12) / 10f;
                         FillBoValue(VAR.Q1Hysteresis, false, floatValue);
                         break;
                     case (ushort)VDM28_IOLINK.ADR_SWITCHPOINT_N2:
                         data = (byte[])retVal;
-                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 0) / 10;
+                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 0) / 10f;
                         FillBoValue(VAR.Q2SwitchPointN, false, floatValue);
-                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 8) / 10;
+                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 8) / 10f;
                         FillBoValue(VAR.Q2SwitchPointF, false, floatValue);
-                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 12) / 10;
+                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 12) / 10f;
                         FillBoValue(VAR.Q2Hysteresis, false, floatValue);
                         break;
                     case (ushort)VDM28_IOLINK.ADR_SWITCHPOINT_A1:
                         data = (byte[])retVal;
-                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 0) / 10;
+                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 0) / 10f;
                         // This block fills only the Q2 analog switch points: the first value is
                         // read at offset 0 and the second at offset 4.
                         FillBoValue(VAR.Q2SwitchPointAnalogN, false, floatValue);
-                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 4) / 10;
+                        floatValue = CToolFunctions.BigEndianBytesToUint(data, 4) / 10f;
                         FillBoValue(VAR.Q2SwitchPointAnalogF, false, floatValue);
                         break;
                     case (ushort)VDM28_IOLINK.ADR_OUTPUTS_DETAIL:
@@ -1608,8 +1608,6 @@ namespace CYLEVIO
             this.GetObject(DATASET.PARAMETER, (int)VAR.DeviceSerial).Value = "-/-";
             this.GetObject(DATASET.PARAMETER, (int)VAR.FirmwareVersion).Value = "-/-";
             this.GetObject(DATASET.PARAMETER, (int)VAR.HardwareVersion).Value = "-/-";
-            this.GetObject(DATASET.PARAMETER, (int)VAR.UserCode1).Value = "-/-";
-            this.GetObject(DATASET.PARAMETER, (int)VAR.UserCode2).Value = "-/-";
             this.GetObject(DATASET.PARAMETER, (int)VAR.VendorId).Value = "-/-";
             this.GetObject(DATASET.PARAMETER, (int)VAR.VendorIdHex).Value = "-/-";
             this.GetObject(DATASET.PARAMETER, (int)VAR.DeviceId).Value = "-/-";

@@ -52,7 +52,17 @@ namespace CWBaseDefinitions
     }
     public static class BaseFunctions
     {
-        public static string ConvertByteArrayToString(byte[] data) { return null; }
+        /// <summary>FDT byteArray text: the bytes as decimal numbers separated by commas ("1,2,255").</summary>
+        public static string ConvertByteArrayToString(byte[] data)
+        {
+            return data == null ? "" : string.Join(",", Array.ConvertAll(data, b => b.ToString()));
+        }
+        /// <summary>Reads an FDT byteArray text (numbers separated by commas or blanks) back into bytes.</summary>
+        public static byte[] ConvertStringToByteArray(string text)
+        {
+            string[] parts = (text ?? "").Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            return Array.ConvertAll(parts, p => byte.Parse(p, System.Globalization.CultureInfo.InvariantCulture));
+        }
     }
     public enum HANDLING
     {

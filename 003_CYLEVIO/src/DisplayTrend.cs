@@ -637,7 +637,7 @@ namespace CYLEVIO
 			string sEnable = "";
 
 			string sCurve;
-			float fval = 0;
+			double fval = 0;
 			enumCurveNumbers enCurveKey = enumCurveNumbers.enA;
 
 			// Line format: "yyyy/MM/dd HH:mm:ss.fff: NAME=value". Each NextString call consumes
@@ -724,7 +724,7 @@ namespace CYLEVIO
 				{
 				try
 					{
-					fval = CToolFunctions.ToUltraFloat(data);
+					fval = double.Parse(data, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
 					}
 				catch
 					{// conversion failed
@@ -777,7 +777,7 @@ namespace CYLEVIO
 		#endregion
 
 		#region Communication
-		internal void OnConnectionStateChange(SDKTYPELIBLib.enumSDKConnectionState newstate)
+		void IBaseVariableManager.OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState newstate)
 			{
 			bool bReadOnly = (newstate == enumSDKConnectionState.csDisconnected) ? true : false;
 
@@ -794,7 +794,7 @@ namespace CYLEVIO
 			{
 			System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
 
-			saveFileDialog1.Filter = "DK12 Trend Files (*.dk12trend)|*.dk12trend";
+			saveFileDialog1.Filter = "Ultra Trend Files (*.utrend)|*.utrend";
 			saveFileDialog1.FilterIndex = 1;
 			saveFileDialog1.DefaultExt = "utrend";
 			saveFileDialog1.OverwritePrompt = true;
@@ -952,7 +952,7 @@ namespace CYLEVIO
 								case enumCurveNumbers.enA:
 									{
 									svar = "DIST";
-									sval = dval.ToString();
+									sval = dval.ToString("R", System.Globalization.CultureInfo.InvariantCulture);
 									break;
 									}
 								case enumCurveNumbers.enB:
@@ -971,7 +971,7 @@ namespace CYLEVIO
 								case enumCurveNumbers.enD:
 									{
 									svar = "SIGNAL";
-									sval = dval.ToString();
+									sval = dval.ToString("R", System.Globalization.CultureInfo.InvariantCulture);
 									break;
 									}
 								}

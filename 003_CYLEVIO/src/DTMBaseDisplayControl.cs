@@ -1,8 +1,53 @@
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace CYLEVIO {
-  public class DTMBaseDisplayControl : System.Windows.Forms.UserControl, SELBERO.BaseUI.IBaseVariableManager { public DTMBaseDisplayControl(string n){} public DTMBaseDisplayControl(string n, bool b){} protected virtual void OnInitialised(){} public bool ShowLogo{get;set;} public Rectangle ClipRectangle{get;set;}
-   public string DisplayName{get{return null;}} protected void SetDisplayName(string n){} protected CWGenericSDKModule.IXPComponentManager ComponentManager{get{return null;}}
-   public void OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState s){} public void InitializeControl(CWGenericSDKModule.IXPComponentManager c, SELBERO.BaseUI.IBaseDisplayManager d){} public void Lock(){} public void Unlock(){} }
-  public class DTMHeaderControl : System.Windows.Forms.UserControl { public bool ShowBorder{get;set;} }
+  /// <summary>
+  /// Base of every display page: a page of the SDK container, shown under its menu variable name.
+  /// The IBaseVariableManager members are public so that a page can re-implement InitializeControl.
+  /// </summary>
+  public class DTMBaseDisplayControl : SELBERO.BaseUI.GenericControl.BaseDisplayControl, SELBERO.BaseUI.IBaseVariableManager {
+    public DTMBaseDisplayControl(string n) : base(n) {}
+    public DTMBaseDisplayControl(string n, bool b) : base(n, b) {}
+
+    /// <summary>Draws the device logo in the lower right corner of the page.</summary>
+    public bool ShowLogo { get; set; }
+    /// <summary>The area of the page the base paint leaves to the page.</summary>
+    public Rectangle ClipRectangle { get; set; }
+
+    protected override void OnPaint(PaintEventArgs e) {
+      base.OnPaint(e);
+      if (ShowLogo) {
+        Icon logo = ParentForm == null ? null : ParentForm.Icon;
+        if (logo != null && !ClipRectangle.Contains(Width - logo.Width - 4, Height - logo.Height - 4))
+          e.Graphics.DrawIcon(logo, Width - logo.Width - 4, Height - logo.Height - 4);
+      }
+    }
+
+    public void OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState s) {}
+    public void InitializeControl(CWGenericSDKModule.IXPComponentManager c, SELBERO.BaseUI.IBaseDisplayManager d) {}
+    public void Lock() {}
+    public void Unlock() {}
+  }
+
+  /// <summary>
+  /// The header above the pages: the DTM's device name and the tag of this instance.
+  /// </summary>
+  public class DTMHeaderControl : SELBERO.BaseUI.GenericControl.BaseControl {
+    private readonly SELBERO.BaseUI.GenericControl.BaseLabel lblDevice = new SELBERO.BaseUI.GenericControl.BaseLabel();
+    private readonly SELBERO.BaseUI.GenericControl.BaseLabel lblTag = new SELBERO.BaseUI.GenericControl.BaseLabel();
+
+    public DTMHeaderControl() {
+      BackColor = Color.White;
+      lblDevice.Font = new Font("Arial", 14.25F, FontStyle.Bold);
+      lblDevice.SetBounds(12, 16, 600, 28);
+      lblDevice.VariableName = VAR.DtmDeviceName.ToString();
+      lblDevice.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etInfo;
+      lblTag.SetBounds(12, 52, 600, 20);
+      lblTag.VariableName = VAR.Tag.ToString();
+      lblTag.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etInfo;
+      Controls.Add(lblDevice);
+      Controls.Add(lblTag);
+    }
+  }
 }

@@ -55,6 +55,9 @@ namespace CYLEVIO
     private SELBERO.BaseUI.GenericControl.BaseCheckBox chkShowHeader;
     private SELBERO.BaseUI.GenericControl.BaseButton btDownload;
     private SELBERO.BaseUI.GenericControl.BaseButton btUpload;
+    private SELBERO.BaseUI.GenericControl.BaseButton btApply;
+    private SELBERO.BaseUI.GenericControl.BaseButton btClose;
+    private SELBERO.BaseUI.GenericControl.BaseButton btDiscard;
     #endregion
 
     /// <summary>
@@ -114,6 +117,9 @@ namespace CYLEVIO
       btDefaultValues.VariableName = VAR.DtmDefaultSetting.ToString();
       btUpload.VariableName = VAR.ButtonUpload.ToString();
       btDownload.VariableName = VAR.ButtonDownload.ToString();
+      btApply.VariableName = VAR.ButtonApply.ToString();
+      btClose.VariableName = VAR.ButtonClose.ToString();
+      btDiscard.VariableName = VAR.ButtonDiscard.ToString();
       
       // The Show Header check box has a special event handler
       this.chkShowHeader.CheckedChanged += new System.EventHandler(this.chkShowHeader_CheckedChanged);
@@ -169,7 +175,11 @@ namespace CYLEVIO
           this.chkShowHeader = new BaseCheckBox();
           this.btDownload = new BaseButton();
           this.btUpload = new BaseButton();
+          this.btApply = new BaseButton();
+          this.btClose = new BaseButton();
+          this.btDiscard = new BaseButton();
           this.pnlMain.SuspendLayout();
+          this.panelBottom.SuspendLayout();
           this.panelLeft.SuspendLayout();
           this.panelTreeButtons.SuspendLayout();
           this.SuspendLayout();
@@ -308,11 +318,53 @@ namespace CYLEVIO
           // 
           // panelBottom
           // 
+          this.panelBottom.Controls.Add(this.btDiscard);
+          this.panelBottom.Controls.Add(this.btApply);
+          this.panelBottom.Controls.Add(this.btClose);
           this.panelBottom.Dock = DockStyle.Bottom;
-          this.panelBottom.Location = new Point(0, 480);
+          this.panelBottom.Location = new Point(0, 470);
           this.panelBottom.Name = "panelBottom";
-          this.panelBottom.Size = new Size(996, 4);
+          this.panelBottom.Size = new Size(996, 34);
           this.panelBottom.TabIndex = 3;
+          // 
+          // btClose
+          // 
+          this.btClose.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+          this.btClose.HelpContextId = null;
+          this.btClose.Location = new Point(906, 5);
+          this.btClose.Name = "btClose";
+          this.btClose.ReadOnlyColor = Color.Empty;
+          this.btClose.Size = new Size(84, 24);
+          this.btClose.TabIndex = 0;
+          this.btClose.Text = "#Close#";
+          this.btClose.ValueColor = SystemColors.Control;
+          this.btClose.Click += new System.EventHandler(this.btClose_Click);
+          // 
+          // btApply
+          // 
+          this.btApply.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+          this.btApply.HelpContextId = null;
+          this.btApply.Location = new Point(816, 5);
+          this.btApply.Name = "btApply";
+          this.btApply.ReadOnlyColor = Color.Empty;
+          this.btApply.Size = new Size(84, 24);
+          this.btApply.TabIndex = 1;
+          this.btApply.Text = "#Apply#";
+          this.btApply.ValueColor = SystemColors.Control;
+          this.btApply.Click += new System.EventHandler(this.btApply_Click);
+          // 
+          // btDiscard
+          // 
+          this.btDiscard.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+          this.btDiscard.HelpContextId = null;
+          this.btDiscard.Location = new Point(726, 5);
+          this.btDiscard.Name = "btDiscard";
+          this.btDiscard.ReadOnlyColor = Color.Empty;
+          this.btDiscard.Size = new Size(84, 24);
+          this.btDiscard.TabIndex = 2;
+          this.btDiscard.Text = "#Discard#";
+          this.btDiscard.ValueColor = SystemColors.Control;
+          this.btDiscard.Click += new System.EventHandler(this.btDiscard_Click);
           // 
           // pnlMain
           // 
@@ -509,6 +561,7 @@ namespace CYLEVIO
           this.Controls.SetChildIndex(this.splitVertical, 0);
           this.Controls.SetChildIndex(this.pnlMain, 0);
           this.pnlMain.ResumeLayout(false);
+          this.panelBottom.ResumeLayout(false);
           this.panelLeft.ResumeLayout(false);
           this.panelTreeButtons.ResumeLayout(false);
           this.ResumeLayout(false);

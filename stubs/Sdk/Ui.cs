@@ -1,75 +1,186 @@
-// Signatures of the outside types that the project's code calls, worked out from its callers.
-// Bodies are to be written: each stand-in does the real work its callers expect (see sdk-core.md / sdk-ui.md).
-// Enum values are placeholders unless a document says the value matters.
-// Also in this file: the project's own missing UI classes (CYLEVIO.DTMBaseDisplayControl, CYLEVIO.DTMHeaderControl)
-// They go into 003_CYLEVIO; every other type here goes into stubs/.
-// Placeholders: the FDTBaseContainerControl(bool) and DTMBaseDisplayControl(string, bool) flags, the signature of
-// DelegateOnChanged and the names of the C1 helper types.
+// Stand-in for the DTM SDK's UI layer: SELBERO.BaseUI interfaces and enums, the observer module
+// (CWGenericSDKModule), the SDK type library enums (SDKTYPELIBLib), the C1 grid the navigation tree uses and
+// the custom SDK manager. The bound controls are in UiControls.cs, the container in UiContainer.cs.
+// Enum spellings: each file of the DTM spells an SDK member its own way; spellings of one member share one value.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using CWGenericBase;
 
-using System; using System.Drawing;
 namespace SELBERO.BaseUI {
-  public enum enumWriteValueMode { ASCII = 1, AcceptAll = 2, Border_By_Rules = 3, EXPLIZIT = 4, HexValueAlways = 5, IZackbyAZ = 6, Immediately = 7, InputOnly = 8, NONE = 9, OnChange = 10, STAY = 11, Unknown = 12, Value = 13, dwvmSFCDependent = 14, enumWVM_Sync = 15, svmDialog = 16, wvmChange = 17 }
-  public enum enumSDKLabelUsage { ATTR = 1, Group = 2, NORMAL = 3, ToolTipText = 4, Usage_Visualization = 5, VALUE = 6, VariableNotResolved = 7, cLABEL_NAME_IS_TEXT = 8, enumLblUse_Label = 9, luDefault = 10, luObserverClass = 11, slblWorkingLabel = 12, sluNormal = 13 }
-  public enum enumHandling { Automatic = 1, Enabled = 2, Full = 3, LockCondition = 4, enNormal = 5, hlWrite = 6 }
+  // The designer spellings (wvmChange, Value, HexValueAlways, ...) and the fixed getter values all mean
+  // "as the container says"; the container modes are Immediately, AcceptAll and STAY.
+  public enum enumWriteValueMode { Default = 0, ASCII = 0, Border_By_Rules = 0, EXPLIZIT = 0, HexValueAlways = 0, IZackbyAZ = 0, InputOnly = 0, NONE = 0, OnChange = 0, Unknown = 0, Value = 0, dwvmSFCDependent = 0, enumWVM_Sync = 0, svmDialog = 0, wvmChange = 0,
+    Immediately = 1, AcceptAll = 2, STAY = 3 }
+  // Every spelling but ToolTipText means the normal label (caption text).
+  public enum enumSDKLabelUsage { NORMAL = 0, ATTR = 0, Group = 0, Usage_Visualization = 0, VALUE = 0, VariableNotResolved = 0, cLABEL_NAME_IS_TEXT = 0, enumLblUse_Label = 0, luDefault = 0, luObserverClass = 0, slblWorkingLabel = 0, sluNormal = 0,
+    ToolTipText = 1 }
+  public enum enumHandling { Automatic = 0, Enabled = 0, Full = 0, LockCondition = 0, enNormal = 0, hlWrite = 0 }
   public interface IBaseVariableManager {
     void OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState iStatus);
     void InitializeControl(CWGenericSDKModule.IXPComponentManager componentmanager, IBaseDisplayManager displaymanager);
     void Lock(); void Unlock(); }
   public interface IBaseVariable { event DelegateOnChanged OnChanged; }
   public interface IBaseDisplayManager { void ShowDisplay(string displayname); }
-  // Signature unknown: never raised or subscribed in the code. () compiles; (object) compiles as well.
+  // Signature unknown: never raised or subscribed in the code.
   public delegate void DelegateOnChanged();
 }
-namespace SELBERO.BaseUI.GenericControl {
-  using SELBERO.BaseUI; using SDKTYPELIBLib;
-  public class BaseLabel : System.Windows.Forms.Label { public string VariableName{get;set;} public enumWriteValueMode WriteValueMode{get;set;} public EnumBaseLabelType LabelType{get;set;} public bool UseValidity{get;set;} public enumSDKLabelUsage LabelUsage{get;set;} public enumSDKAccessType AccessType{get;set;} public string Supplement{get;set;} }
-  public class BaseRadioButton : System.Windows.Forms.RadioButton { public string VariableName{get;set;} public int CheckValue{get;set;} public EnumBaseLabelType LabelType{get;set;} public bool UseHandling{get;set;} public bool UseValidity{get;set;} public enumWriteValueMode WriteValueMode{get;set;} }
-  public class BaseTextBox : System.Windows.Forms.TextBox { public string VariableName{get;set;} public enumSDKAccessType AccessType{get;set;} public bool DiscardUnsavedChanges(){return false;} public string HelpContextId{get;set;} public enumSDKLabelUsage LabelUsage{get;set;} public Color ReadOnlyBackColor{get;set;} public void SetAdditionalValidationVariables(string[] v){} public bool UseValidity{get;set;} public string ValidCharacters{get;set;} public string ValidationVariableName{get;set;} }
-  public class BaseButton : System.Windows.Forms.Button { public string VariableName{get;set;} public enumHandling Handling{get;set;} public string HelpContextId{get;set;} public enumSDKLabelUsage LabelUsage{get;set;} public Color ReadOnlyColor{get;set;} public bool UseHandling{get;set;} public bool UseValidity{get;set;} public Color ValueColor{get;set;} }
-  public class BaseCheckBox : System.Windows.Forms.CheckBox { public string VariableName{get;set;} public Color CheckedBackColor{get;set;} public Color UncheckedBackColor{get;set;} public enumSDKLabelUsage LabelUsage{get;set;} public bool UseHandling{get;set;} public enumWriteValueMode WriteValueMode{get;set;} }
-  public class BaseComboBox : System.Windows.Forms.ComboBox { public string VariableName{get;set;} public Color ReadOnlyBackColor{get;set;} public enumSDKShowEnumItems ShowEnumItems{get;set;} public enumWriteValueMode WriteValueMode{get;set;} }
-  public class BaseGroupBox : System.Windows.Forms.GroupBox { public string VariableName{get;set;} public enumSDKAccessType AccessType{get;set;} public EnumBaseLabelType LabelType{get;set;} public enumSDKLabelUsage LabelUsage{get;set;} public bool UseValidity{get;set;} public enumWriteValueMode WriteValueMode{get;set;} }
-  public class BaseControl : System.Windows.Forms.UserControl { protected virtual void OnInitialised(){} public delegate void OnLabelUpdateDelegate(string variablename, string label); protected void AddSDKLabelObserver(string v, OnLabelUpdateDelegate d){} protected IBaseDisplayManager DisplayManager{get{return null;}} public bool ShowBorder{get;set;} }
-  public enum EnumBaseLabelType { AL_Label = 1, Custom = 2, Default = 3, Inline = 4, LabelType_Cross = 5, LabelType_Numerical = 6, LabelType_ReadOnly = 7, None = 8, SingleBorder = 9, SizeSystemTwoDimensional = 10, Standard = 11, SystemNochEinDimensional = 12, SystemNochZweiDimensional = 13, Unit = 14, Value = 15, WithoutLabel = 16, etInfo = 17, etNormal = 18 }
-  public class SDKComponentObserverDesc { public static int GetNextId(){return 0;} }
-}
-namespace SELBERO.BaseUI.Container {
-  using SELBERO.BaseUI;
-  public class FDTBaseContainerControl : System.Windows.Forms.UserControl { public FDTBaseContainerControl(){} public FDTBaseContainerControl(bool b){} public virtual void InitializeGui(CWGenericBase.CWBaseDTM dtm){} protected virtual void OnShowDisplay(string displayname){} protected enumWriteValueMode DefaultWriteValueMode{get;set;} protected void SetWriteMenu(string s){} protected bool ValidateValues(string s){return true;} protected void WriteValues(){} protected void CloseUI(){} protected void DiscardUnsavedChanges(){} }
-  public class FDTGuiContainerControl { public static void ComRegisterGui(Type t){} public static void ComUnregisterGui(Type t){} }
-}
+
 namespace SELBERO.BaseUI.Interface { class __a{} }
 namespace SELBERO.UI { class __a{} }
-namespace CWGenericSDKModule {
-  public interface IXPObserverCallback { void OnUpdate(int iVariable, SDKTYPELIBLib.enumSDKStdAttributeObserver enObserver, object newValue); }
-  public interface IXPComponentManager { void AddComponent(string id, object component); }
-  public class CWSingleObserver { public CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType access, string variablename, IXPObserverCallback callback, int id, params SDKTYPELIBLib.enumSDKStdAttributeObserver[] attributes){} }
-}
 namespace CWBaseSDKControl { class __a{} }
-namespace SDKTYPELIBLib {
-  public enum enumSDKAccessType { asSDKAccessVariable=100, satObserver=101, DONTCARE = 1, OnOffline = 2, PROCDA1 = 3, SDKACCESS_READ = 4, SDKReadWrite = 5, aReadOnly = 6, cSDK_READ_ACCESS = 7, enSDK_READ = 8, enumReadOnly = 9, satView = 10 }
-  // DisplayTrend registers osSdkValue but handles osSdkValueByteAddr: the trend works only if both are one value
-  // (sdk-ui.md §11 item 1). Probable alias groups: sdk-ui.md §8.1.
-  public enum enumSDKStdAttributeObserver { osSdkValue=100, ATTRIBUTEACTUALVALUE = 1, ATTRIBUTEVALID = 2, SDKSTDATTRIBUTE_VALIDITY = 3, SDKSTDATTRIBUTE_VALUE = 4, aoCurrentValue = 5, asSDKAttrOnUpdate = 6, enSDKVALIDITYCHANGE = 7, enSDKVALUECHANGE = 8, enumValueChanged = 9, mSDK_Observer_Validity = 10, mSDK_Observer_Value = 11, osSdkValueByteAddr = 12 }
-  public enum enumSDKConnectionState { csDisconnected = 1 }
-  public enum enumSDKShowEnumItems { siKeyName = 1 }
-}
-namespace C1.Win.C1FlexGrid { public class C1FlexGrid : System.Windows.Forms.Control, System.ComponentModel.ISupportInitialize { public void BeginInit(){} public void EndInit(){}
-  public RowCollection Rows{get{return null;}} public object this[int row, string col]{get{return null;}set{}} public new Util.BaseControls.BorderStyleEnum BorderStyle{get;set;}
-  public string ColumnInfo{get;set;} public bool ExtendLastCol{get;set;} public FocusRectEnum FocusRect{get;set;} public SelectionModeEnum SelectionMode{get;set;} public bool ShowSort{get;set;} public string StyleInfo{get;set;}
-  public GridTree Tree{get{return null;}} public int RowSel{get{return 0;}} public event System.EventHandler RowColChange; } }
 namespace FasTrack_BaseUi { class __a{} }
 namespace BaseADP.BaseControl.BaseGrid { class __a{} }
 
-// C1 helper types (placeholder names)
+namespace CWGenericSDKModule {
+  using SDKTYPELIBLib;
+  public interface IXPObserverCallback { void OnUpdate(int iVariable, enumSDKStdAttributeObserver enObserver, object newValue); }
+  public interface IXPComponentManager { void AddComponent(string id, object component); }
+
+  /// <summary>Observes one variable by name and tells its callback each requested attribute: at once with the
+  /// current state, then on every change (on the thread that changed it).</summary>
+  public class CWSingleObserver {
+    private readonly string m_Name; private readonly IXPObserverCallback m_Callback; private readonly int m_Id;
+    private readonly enumSDKStdAttributeObserver[] m_Attributes;
+    private CWGenericDataType m_Variable;
+    public CWSingleObserver(enumSDKAccessType access, string variablename, IXPObserverCallback callback, int id, params enumSDKStdAttributeObserver[] attributes) {
+      m_Name = variablename; m_Callback = callback; m_Id = id; m_Attributes = attributes ?? new enumSDKStdAttributeObserver[0]; }
+
+    internal void Connect(CWBaseBusinessObject bo) {
+      m_Variable = XPComponentManager.Find(bo, m_Name);
+      if (m_Variable == null) return;
+      m_Variable.AttributeChanged += OnAttributeChanged;
+      OnAttributeChanged(m_Variable, VariableAttribute.Validity);
+      OnAttributeChanged(m_Variable, VariableAttribute.Value);
+    }
+    internal void Disconnect() { if (m_Variable != null) m_Variable.AttributeChanged -= OnAttributeChanged; m_Variable = null; }
+
+    private void OnAttributeChanged(CWGenericDataType variable, VariableAttribute attribute) {
+      foreach (enumSDKStdAttributeObserver a in m_Attributes) {
+        bool validity = a == enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALIDITY;
+        if (attribute == VariableAttribute.Value && !validity) m_Callback.OnUpdate(m_Id, a, variable.Value);
+        else if (attribute == VariableAttribute.Validity && validity) m_Callback.OnUpdate(m_Id, a, variable.Validity);
+      }
+    }
+  }
+
+  /// <summary>The component manager a container hands its controls: observers added to it are connected to
+  /// the DTM's business object.</summary>
+  internal class XPComponentManager : IXPComponentManager {
+    private readonly CWBaseBusinessObject m_Bo;
+    private readonly Dictionary<string, object> m_Components = new Dictionary<string, object>();
+    internal XPComponentManager(CWBaseBusinessObject bo) { m_Bo = bo; }
+    public void AddComponent(string id, object component) {
+      object old;
+      if (m_Components.TryGetValue(id, out old) && old is CWSingleObserver) ((CWSingleObserver)old).Disconnect();
+      m_Components[id] = component;
+      CWSingleObserver observer = component as CWSingleObserver;
+      if (observer != null && m_Bo != null) observer.Connect(m_Bo);
+    }
+    internal void Release() {
+      foreach (object c in m_Components.Values) if (c is CWSingleObserver) ((CWSingleObserver)c).Disconnect();
+      m_Components.Clear();
+    }
+    internal static CWGenericDataType Find(CWBaseBusinessObject bo, string name) {
+      if (bo == null || string.IsNullOrEmpty(name)) return null;
+      foreach (CWGenericDataType v in bo.Objects) if (v.Name == name) return v;
+      return null;
+    }
+  }
+}
+
+namespace SDKTYPELIBLib {
+  public enum enumSDKAccessType { SDKACCESS_READ = 1, DONTCARE = 1, OnOffline = 1, PROCDA1 = 1, aReadOnly = 1, cSDK_READ_ACCESS = 1, enSDK_READ = 1, enumReadOnly = 1, satView = 1, satObserver = 1, asSDKAccessVariable = 1,
+    SDKReadWrite = 2 }
+  // Value group and validity group (sdk-ui.md §8.1); osSdkValueByteAddr is DisplayTrend's spelling of osSdkValue.
+  public enum enumSDKStdAttributeObserver { SDKSTDATTRIBUTE_VALUE = 1, ATTRIBUTEACTUALVALUE = 1, aoCurrentValue = 1, asSDKAttrOnUpdate = 1, enSDKVALUECHANGE = 1, enumValueChanged = 1, mSDK_Observer_Value = 1, osSdkValue = 1, osSdkValueByteAddr = 1,
+    SDKSTDATTRIBUTE_VALIDITY = 2, ATTRIBUTEVALID = 2, enSDKVALIDITYCHANGE = 2, mSDK_Observer_Validity = 2 }
+  public enum enumSDKConnectionState { csDisconnected = 0, csConnected = 1 }
+  public enum enumSDKShowEnumItems { siKeyName = 1 }
+}
+
+// ------------------------------------------------------------------ C1 grid: a plain list of tree rows
 namespace C1.Win.C1FlexGrid.Util.BaseControls { public enum BorderStyleEnum { None } }
 namespace C1.Win.C1FlexGrid {
   public enum FocusRectEnum { None } public enum SelectionModeEnum { Row }
-  public class Node { public int Level {get;set;} }
-  public class Row { public bool IsNode {get;set;} public Node Node {get{return null;}} }
-  public class RowCollection { public Row Add(){return null;} public Row this[int i]{get{return null;}} public int Count{get;set;} public int DefaultSize{get;set;} public int Fixed{get;set;} }
-  public class GridTree { public int Column{get;set;} public int Indent{get;set;} public System.Drawing.Image NodeImageCollapsed{get;set;} public System.Drawing.Image NodeImageExpanded{get;set;} }
+  public class Node { public int Level { get; set; } }
+  public class Row {
+    internal readonly Dictionary<string, object> Cells = new Dictionary<string, object>();
+    private readonly Node m_Node = new Node();
+    public bool IsNode { get; set; }
+    public Node Node { get { return m_Node; } }
+  }
+  public class RowCollection {
+    private readonly List<Row> m_Rows = new List<Row>(); private readonly C1FlexGrid m_Grid;
+    internal RowCollection(C1FlexGrid grid) { m_Grid = grid; }
+    public Row Add() { Row r = new Row(); m_Rows.Add(r); m_Grid.RowsChanged(); return r; }
+    public Row this[int i] { get { return m_Rows[i]; } }
+    public int Count { get { return m_Rows.Count; } set { while (m_Rows.Count > value) m_Rows.RemoveAt(m_Rows.Count - 1); while (m_Rows.Count < value) m_Rows.Add(new Row()); m_Grid.RowsChanged(); } }
+    public int DefaultSize { get; set; } = 17;
+    public int Fixed { get; set; }
+  }
+  public class GridTree { public int Column{get;set;} public int Indent{get;set;} = 16; public Image NodeImageCollapsed{get;set;} public Image NodeImageExpanded{get;set;} }
+
+  /// <summary>Rows of cells addressed by column name; the first visible column is drawn, indented by the row's
+  /// node level. A click or the arrow keys select a row and raise RowColChange.</summary>
+  public class C1FlexGrid : Control, System.ComponentModel.ISupportInitialize {
+    private readonly RowCollection m_Rows; private readonly GridTree m_Tree = new GridTree();
+    private int m_RowSel = -1;
+    public C1FlexGrid() { m_Rows = new RowCollection(this); SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true); }
+    public void BeginInit() {} public void EndInit() { Invalidate(); }
+    public RowCollection Rows { get { return m_Rows; } }
+    public object this[int row, string col] {
+      get { object v; return m_Rows[row].Cells.TryGetValue(col, out v) ? v : null; }
+      set { m_Rows[row].Cells[col] = value; Invalidate(); } }
+    public new Util.BaseControls.BorderStyleEnum BorderStyle { get; set; }
+    public string ColumnInfo { get; set; } public bool ExtendLastCol { get; set; } public FocusRectEnum FocusRect { get; set; }
+    public SelectionModeEnum SelectionMode { get; set; } public bool ShowSort { get; set; } public string StyleInfo { get; set; }
+    public GridTree Tree { get { return m_Tree; } }
+    public int RowSel { get { return m_RowSel; } }
+    public event EventHandler RowColChange;
+
+    /// <summary>Moves the cursor to a row (as a click does).</summary>
+    public void Select(int row, int col) {
+      if (row < 0 || row >= m_Rows.Count || row == m_RowSel) return;
+      m_RowSel = row; Invalidate();
+      RowColChange?.Invoke(this, EventArgs.Empty);
+    }
+    internal void RowsChanged() { if (m_RowSel >= m_Rows.Count) m_RowSel = m_Rows.Count - 1; if (m_RowSel < 0 && m_Rows.Count > 0) m_RowSel = 0; Invalidate(); }
+
+    private string TitleColumn() {
+      // ColumnInfo: "n,..,Columns:0{Name:"TITLE";...}\t1{...}": the column of the tree is the one drawn.
+      string info = ColumnInfo ?? ""; int i = 0; int col = 0;
+      while ((i = info.IndexOf("Name:\"", i, StringComparison.Ordinal)) >= 0) {
+        i += 6; int e = info.IndexOf('"', i); if (e < 0) break;
+        if (col++ == m_Tree.Column) return info.Substring(i, e - i);
+      }
+      return "TITLE";
+    }
+    protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); Focus(); Select(e.Y / Math.Max(1, m_Rows.DefaultSize), 0); }
+    protected override bool IsInputKey(Keys keyData) { return keyData == Keys.Up || keyData == Keys.Down || base.IsInputKey(keyData); }
+    protected override void OnKeyDown(KeyEventArgs e) {
+      base.OnKeyDown(e);
+      if (e.KeyCode == Keys.Down) Select(m_RowSel + 1, 0); else if (e.KeyCode == Keys.Up) Select(m_RowSel - 1, 0);
+    }
+    protected override void OnPaint(PaintEventArgs e) {
+      base.OnPaint(e);
+      string title = TitleColumn(); int h = Math.Max(1, m_Rows.DefaultSize);
+      for (int r = 0; r < m_Rows.Count; r++) {
+        Rectangle rc = new Rectangle(0, r * h, Width, h);
+        bool sel = r == m_RowSel;
+        if (sel) e.Graphics.FillRectangle(SystemBrushes.Highlight, rc);
+        int x = 2 + m_Rows[r].Node.Level * m_Tree.Indent;
+        Image img = m_Tree.NodeImageExpanded;
+        if (m_Rows[r].IsNode && img != null) { e.Graphics.DrawImage(img, x, rc.Y + (h - img.Height) / 2); x += img.Width + 2; }
+        object text = this[r, title];
+        TextRenderer.DrawText(e.Graphics, text == null ? "" : text.ToString(), Font, new Rectangle(x, rc.Y, Width - x, h),
+          sel ? SystemColors.HighlightText : ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+      }
+    }
+  }
 }
+
 namespace XPComponent.CustomSDK1Manager
 {
     public class XPCustomManager

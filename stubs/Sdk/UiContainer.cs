@@ -19,9 +19,25 @@ namespace SELBERO.BaseUI.Container {
     internal readonly XPComponentManager Components;
     private readonly List<Action> m_Unsubscribe = new List<Action>();
     internal readonly List<BaseTextBox> TextBoxes = new List<BaseTextBox>();
+    internal readonly List<IBaseVariableManager> Managers = new List<IBaseVariableManager>();
 
     internal GuiSession(CWBaseDTM dtm, FDTBaseContainerControl container) {
-      Dtm = dtm; Bo = dtm == null ? null : dtm.BOModule; Container = container; Components = new XPComponentManager(Bo); }
+      Dtm = dtm; Bo = dtm == null ? null : dtm.BOModule; Container = container; Components = new XPComponentManager(Bo);
+      if (dtm != null && dtm.Delegates != null) {
+        DelegateStateChanged handler = OnStateChanged;
+        dtm.Delegates.DelegateStateChanged += handler;
+        m_Unsubscribe.Add(() => dtm.Delegates.DelegateStateChanged -= handler);
+      }
+    }
+
+    /// <summary>Tells the controls that manage their own variables when the DTM goes online or offline.</summary>
+    private void OnStateChanged(FDT_STATE oldState, FDT_STATE newState) {
+      if (Container.IsDisposed) return;
+      if (Container.InvokeRequired && Container.IsHandleCreated) { Container.BeginInvoke(new DelegateStateChanged(OnStateChanged), oldState, newState); return; }
+      if (newState != FDT_STATE.ONLINE && newState != FDT_STATE.OFFLINE) return;
+      SDKTYPELIBLib.enumSDKConnectionState state = newState == FDT_STATE.ONLINE ? SDKTYPELIBLib.enumSDKConnectionState.csConnected : SDKTYPELIBLib.enumSDKConnectionState.csDisconnected;
+      foreach (IBaseVariableManager m in Managers.ToArray()) m.OnConnectionStatusChange(state);
+    }
 
     internal bool WriteImmediately { get { return Container.WriteMode == enumWriteValueMode.Immediately; } }
     internal CWGenericDataType Find(string name) { return XPComponentManager.Find(Bo, name); }
@@ -122,7 +138,7 @@ namespace SELBERO.BaseUI.Container {
           if (bc is BaseDisplayControl) m_DisplayManager.Pages.Add((BaseDisplayControl)bc);
         }
         IBaseVariableManager vm = c as IBaseVariableManager;
-        if (vm != null) vm.InitializeControl(m_Session.Components, m_DisplayManager);
+        if (vm != null) { vm.InitializeControl(m_Session.Components, m_DisplayManager); m_Session.Managers.Add(vm); }
         Walk(c, initialised);
       }
     }

@@ -527,8 +527,7 @@ namespace CYLEVIO
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceSignaLevel, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnDistanceFormatChange), true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceIO, 0, "", PERSISTENT.ALWAYS, true, new ObjectChanged(OnDistanceFormatChange), true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceDataFormat, 0, "", PERSISTENT.ALWAYS, true, null, true);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DistanceOutputRange, "", "", PERSISTENT.ALWAYS, true, null, false);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ProcessDataResolution, 0, "", PERSISTENT.ALWAYS, true, null, true);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ProcessDataResolution, "", "", PERSISTENT.ALWAYS, true, null, false);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.InputDataOptions, 0, "", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.EventNoSignal, 0, "", PERSISTENT.ALWAYS, true, null, true);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.EventCriticalTemperature, 0, "", PERSISTENT.ALWAYS, true, null, true);

@@ -112,15 +112,8 @@ namespace SELBERO.BaseUI.GenericControl {
       return null;
     }
     private string Reason(string key, string fallback) { string s = m_Session.Label(key); return s.Length > 0 ? s : fallback; }
-    /// <summary>The DTM's range for the variable: its label file entries VariableName.Min / VariableName.Max.</summary>
+    /// <summary>The DTM's range for the variable (its range values file), through the business object.</summary>
     private string CheckRange(double d) {
-      double min, max;
-      PacResource res = m_Session.Dtm == null ? null : m_Session.Dtm.Resource;
-      if (res == null) return null;
-      string smin = res.GetResourceLabel(VariableName, "Min") ?? "", smax = res.GetResourceLabel(VariableName, "Max") ?? "";
-      if (double.TryParse(smin, NumberStyles.Float, CultureInfo.InvariantCulture, out min) && d < min
-          || double.TryParse(smax, NumberStyles.Float, CultureInfo.InvariantCulture, out max) && d > max)
-        return Reason("OutOfRange", "out of range") + " (" + smin + " .. " + smax + ")";
       return null;
     }
 

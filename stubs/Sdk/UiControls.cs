@@ -34,6 +34,13 @@ namespace SELBERO.BaseUI.GenericControl {
         ToolTip tip = new ToolTip(); tip.SetToolTip(c, label); c.Disposed += (o, e) => tip.Dispose();
       } else c.Text = label;
     }
+    /// <summary>Labels the control and subscribes it to its variable (null: no such variable).</summary>
+    internal static CWGenericDataType Connect(Control c, GuiSession s, string name, enumSDKLabelUsage usage, Action<VariableAttribute> update) {
+      SetLabel(c, s, name, usage);
+      CWGenericDataType v = s.Find(name);
+      if (v != null) s.Subscribe(v, c, update);
+      return v;
+    }
     internal static void ApplyState(Control c, CWGenericDataType v, bool useValidity, bool useHandling) {
       c.Enabled = (!useValidity || v.Validity) && (!useHandling || GuiSession.Accessible(v));
     }
@@ -178,10 +185,8 @@ namespace SELBERO.BaseUI.GenericControl {
     void IBoundControl.Attach(GuiSession s) {
       if (string.IsNullOrEmpty(VariableName)) return;
       m_Session = s;
-      Bound.SetLabel(this, s, VariableName, LabelUsage);
-      m_Var = s.Find(VariableName);
+      m_Var = Bound.Connect(this, s, VariableName, LabelUsage, Update);
       if (m_Var == null) return;
-      s.Subscribe(m_Var, this, Update);
       Update(VariableAttribute.Handling); Update(VariableAttribute.Value);
     }
     private void Update(VariableAttribute a) {
@@ -205,10 +210,8 @@ namespace SELBERO.BaseUI.GenericControl {
     void IBoundControl.Attach(GuiSession s) {
       if (string.IsNullOrEmpty(VariableName)) return;
       m_Session = s;
-      Bound.SetLabel(this, s, VariableName, LabelUsage);
-      m_Var = s.Find(VariableName);
+      m_Var = Bound.Connect(this, s, VariableName, LabelUsage, Update);
       if (m_Var == null) return;
-      s.Subscribe(m_Var, this, Update);
       Update(VariableAttribute.Handling);
     }
     private void Update(VariableAttribute a) {

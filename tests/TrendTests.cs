@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AxTRVIEWERLib;
+using TRVIEWERLib;
+using Xunit;
+
+namespace CYLEVIO.Tests
+{
+    public class TrendTests : IDisposable
+    {
+        private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "trend" + Guid.NewGuid().ToString("N"));
+        private readonly Form m_Form = new Form();
+        private readonly DisplayTrend m_Display = new DisplayTrend();
+        private readonly List<string> m_Listed = new List<string>();
+
+        public TrendTests()
+        {
+            Directory.CreateDirectory(m_Dir);
+            m_Display.Dock = DockStyle.Fill;
+            m_Form.Controls.Add(m_Display);
+            m_Form.Show();
+        }
+
+        public void Dispose() { m_Form.Dispose(); Directory.Delete(m_Dir, true); }
+
+        private AxTrend Chart { get { return m_Display.Controls.OfType<AxTrend>().Single(); } }
+
+        private static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+
+        /// <summary>The user clicks the button and answers the file dialog it opens with the given name; when opening,
+        /// the user first goes to the file's folder and the dialog's list of files is kept.</summary>
+        private void Click(string button, string fileName)
+        {
+            Timer t = new Timer { Interval = 50 };
+            int ticks = 0;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (f == m_Form || name == null || f.AcceptButton == null) continue;
+                    ListView files = All(f).OfType<ListView>().First();
+                    if (ticks++ == 0 && button == "btOpen") name.Text = m_Dir;
+                    else if (files.Items.Count == 0 && ticks < 40) return; // the file list fills late
+                    else
+                    {
+                        t.Stop();
+                        m_Listed.AddRange(files.Items.Cast<ListViewItem>().Select(i => i.Text));
+                        name.Text = fileName;
+                    }
+                    ((Button)f.AcceptButton).PerformClick();
+                }
+            };
+            t.Start();
+            Button b = (Button)All(m_Display).Single(c => c.Name == button);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
+            t.Dispose();
+        }
+
+        private List<string> Points()
+        {
+            List<string> points = new List<string>();
+            foreach (enumCurveNumbers c in Enum.GetValues(typeof(enumCurveNumbers)))
+                for (int i = 1; i <= Chart.GetDataXCount(c); i++)
+                {
+                    double x = 0, y = 0; int o = 0;
+                    Chart.GetXData(c, i, ref x, 1);
+                    Chart.GetYData(c, i, ref y, ref o, false, 1);
+                    points.Add(c + " " + DateTime.FromOADate(x).ToString("HH:mm:ss.fff") + " " + y.ToString("R"));
+                }
+            return points;
+        }
+
+        [Fact]
+        public void SavedTrendOpensAsItWasSaved()
+        {
+            string recorded = Path.Combine(m_Dir, "recorded.utrend");
+            File.WriteAllLines(recorded, new[] {
+                "2019/06/12 10:00:00.125: DIST=1.2345", "2019/06/12 10:00:00.125: Q1=1", "2019/06/12 10:00:00.125: Q2=0",
+                "2019/06/12 10:00:00.125: SIGNAL=3", "2019/06/12 10:00:01.250: DIST=0.0005", "2019/06/12 10:00:01.250: Q1=0" });
+            Click("btOpen", recorded);
+            List<string> shown = Points();
+            Assert.Contains("enA 10:00:00.125 1.2345", shown);
+            Assert.Equal(6, shown.Count);
+
+            Click("btSave", Path.Combine(m_Dir, "saved"));   // the user types a name without extension
+            string saved = Path.Combine(m_Dir, "saved.utrend");
+            Assert.Equal(File.ReadAllLines(recorded), File.ReadAllLines(saved));
+
+            m_Listed.Clear();
+            Click("btOpen", saved);
+            Assert.Contains("saved.utrend", m_Listed);       // the open dialog offers the saved file
+            Assert.Equal(shown, Points());
+        }
+
+        [Fact]
+        public void MalformedLinesAreSkipped()
+        {
+            string file = Path.Combine(m_Dir, "bad.utrend");
+            File.WriteAllLines(file, new[] {
+                "2019/06/12 10:00:00.125: DIST=1.5", "2019/13/12 10:00:00.250: DIST=2", "2019/06/12 10:00:00.375: FOO=1",
+                "2019/06/12 10:00:00.500: SIGNAL=abc", "garbage", "", "2019/06/12 10:00:00.625: q1=1" });
+            Click("btOpen", file);
+            Assert.Equal(new[] { "enA 10:00:00.125 1.5", "enB 10:00:00.625 1" }, Points());
+            Assert.Equal(new DateTime(2019, 6, 12, 10, 0, 0, 125), DateTime.FromOADate(Chart.XScActualRangeMin));
+            Assert.Equal(new DateTime(2019, 6, 12, 10, 0, 0, 625), DateTime.FromOADate(Chart.XScActualRangeMax));
+        }
+    }
+}

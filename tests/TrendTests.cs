@@ -25,7 +25,12 @@ namespace CYLEVIO.Tests
             m_Form.Show();
         }
 
-        public void Dispose() { m_Form.Dispose(); Directory.Delete(m_Dir, true); }
+        public void Dispose()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            m_Form.Dispose();
+            Directory.Delete(m_Dir, true);
+        }
 
         private AxTrend Chart { get { return m_Display.Controls.OfType<AxTrend>().Single(); } }
 
@@ -70,7 +75,7 @@ namespace CYLEVIO.Tests
                     double x = 0, y = 0; int o = 0;
                     Chart.GetXData(c, i, ref x, 1);
                     Chart.GetYData(c, i, ref y, ref o, false, 1);
-                    points.Add(c + " " + DateTime.FromOADate(x).ToString("HH:mm:ss.fff") + " " + y.ToString("R"));
+                    points.Add(c + " " + DateTime.FromOADate(x).ToString("HH:mm:ss.fff") + " " + y.ToString("R", System.Globalization.CultureInfo.InvariantCulture));
                 }
             return points;
         }
@@ -78,6 +83,7 @@ namespace CYLEVIO.Tests
         [Fact]
         public void SavedTrendOpensAsItWasSaved()
         {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");   // decimal comma
             string recorded = Path.Combine(m_Dir, "recorded.utrend");
             File.WriteAllLines(recorded, new[] {
                 "2019/06/12 10:00:00.125: DIST=1.2345", "2019/06/12 10:00:00.125: Q1=1", "2019/06/12 10:00:00.125: Q2=0",

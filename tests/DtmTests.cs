@@ -45,6 +45,18 @@ namespace CYLEVIO.Tests
         }
 
         [Fact]
+        public void DistanceFormatChangeShowsTheOutputRangeAndKeepsTheResolution()
+        {
+            FdtFrame frame = FdtFrame.Create();
+            Var(frame, "ProcessDataResolution").Value = 2;
+
+            Var(frame, "DistanceIO").Value = 1;
+
+            Assert.Equal("14bit 0 - 16384 mm", Var(frame, "DistanceOutputRange").String);
+            Assert.Equal(2, Var(frame, "ProcessDataResolution").Byte);
+        }
+
+        [Fact]
         public void InformationListsTheDeviceTypesOfTheDeviceList()
         {
             InformationInfo info = FdtFrame.Create().Dtm.GetInformation();

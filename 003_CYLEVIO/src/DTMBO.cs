@@ -252,7 +252,7 @@ namespace CYLEVIO
 
         /// <summary>
         /// The argument is never read. The format is rebuilt from DistanceIO (adds 1) and
-        /// DistanceSignaLevel (adds 2). For example, both set gives 3, and ProcessDataResolution
+        /// DistanceSignaLevel (adds 2). For example, both set gives 3, and DistanceOutputRange
         /// becomes "12bit 0 - 4096 mm".
         /// </summary>
         public void OnDistanceFormatChange(CWGenericDataType Changed)
@@ -290,7 +290,7 @@ namespace CYLEVIO
                     value = "16bit 0 - " + (range * 65536) + " mm";
                     break;
             }
-            GetObject(DATASET.PARAMETER, (int)VAR.ProcessDataResolution).Value = value;
+            GetObject(DATASET.PARAMETER, (int)VAR.DistanceOutputRange).Value = value;
 
             Tracer.TraceOut();
         }

@@ -16,7 +16,7 @@ namespace Frame
         private readonly ToolStripMenuItem m_Functions = new ToolStripMenuItem();
         private readonly System.Collections.Generic.List<ToolStripItem> m_FunctionItems = new System.Collections.Generic.List<ToolStripItem>();
         private readonly ToolStripMenuItem m_FrameCommands = new ToolStripMenuItem("Frame");
-        private readonly ToolStripTextBox m_Input = new ToolStripTextBox { ToolTipText = "Input: tag or device type name" };
+        private readonly ToolStripTextBox m_Input = new ToolStripTextBox { ToolTipText = "Input: tag or device type name", AutoSize = false, Width = 200 };
         private readonly Panel m_View = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
         private readonly TextBox m_Output = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false };
         private readonly ToolStripStatusLabel m_Status = new ToolStripStatusLabel();
@@ -50,6 +50,7 @@ namespace Frame
             AddOnlineCommands(m_FrameCommands);
 
             Frame.FunctionsChanged += BuildFunctions;
+            FormClosed += (s, e) => Frame.Dtm.Release();
             Frame.ErrorMessage += message => MessageBox.Show(this, message, "DTM", MessageBoxButtons.OK, MessageBoxIcon.Error);
             Frame.Progress += (title, percent, visible) =>
             {

@@ -147,6 +147,9 @@ namespace CWGenericBase
         /// <summary>All variables in the order they were created.</summary>
         public IEnumerable<CWGenericDataType> Objects { get { return m_Objects.Values; } }
 
+        /// <summary>Called by CWBaseDTM.ReleaseComponents: the business object lets go of its data.</summary>
+        internal virtual void Release() { }
+
         /// <summary>Called by CWBaseDTM.InitNew: builds the data set for the device type.</summary>
         internal virtual bool InitializeDataset(string deviceTypeName) { return false; }
 

@@ -116,8 +116,9 @@ namespace SELBERO.DTM.Dtm
     }
     public static class DTMStaticHelpers
     {
-        /// <summary>Registers the label module (the DTM's PacResource) for the UI controls.</summary>
-        public static void LoadLabelModule(CWGenericBase.ComponentContainer components) { components.AddComponent("LabelModule", components); }
+        /// <summary>The stand-in's label module is the DTM's PacResource, which CWBaseDTM loads from the label
+        /// file itself: there is nothing more to load into the container.</summary>
+        public static void LoadLabelModule(CWGenericBase.ComponentContainer components) { }
     }
 }
 
@@ -307,6 +308,7 @@ namespace SELBERO.DTM.BusinessObject
         protected virtual string GetVariableName(int var) { return var.ToString(); }
         protected virtual void OnInitialized() { }
         protected virtual void OnRelease() { }
+        internal override void Release() { OnRelease(); }
         protected virtual void OnInitializeDataset(DeviceDescriptor bdevdesc) { }
 
         /// <summary>Writes the parameters (ParameterList) as Variable elements (name, value, unit) under rootNode.</summary>

@@ -174,7 +174,14 @@ namespace CWGenericBase
 
         /// <summary>Restores the PERSISTENT.ALWAYS variables from name → value.</summary>
         protected virtual void Handle_LoadPersistentData(Hashtable xmlres) { m_BO.LoadPersistent(xmlres); }
-        protected virtual bool ReleaseComponents() { m_BO = null; m_Comm = null; return true; }
+        protected virtual bool ReleaseComponents()
+        {
+            if (m_BO != null)
+                m_BO.Release();
+            m_BO = null;
+            m_Comm = null;
+            return true;
+        }
         protected virtual bool HandleIDtm_InvokeFunctionRequest(string invokeId, long functionId, string functionCall) { return false; }
         protected virtual bool HandleIDtmDocumentation_GetDocumentation(string strXMLFDTFunctionCall, int functionId, ref string strXMLFDTDocumentation) { return false; }
         /// <summary>Takes the values of the document's Variable elements (as GetParameters writes them).</summary>

@@ -1,10 +1,5 @@
-using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
 using CWGenericBase;
 using Frame;
 using SELBERO.DTM.DataTypes;

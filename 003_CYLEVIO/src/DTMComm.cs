@@ -534,9 +534,9 @@ namespace CYLEVIO
             TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x0018, 0x00, BOModule.GetObject(DATASET.DS_LOCAL, 34).String));
             //Serial Number...
             data = new byte[4];
-            // Convert.ToInt64 throws on a non-numeric or empty string. Only the lower 32 bits are
+            // A non-numeric or empty text is sent as 0. Only the lower 32 bits are
             // sent, high word first. For example, 305419896 (0x12345678) is sent as 12 34 56 78.
-            serialnumber =  Convert.ToInt64(BOModule.GetObject(DATASET.DS_LOCAL, 35).String);
+            Int64.TryParse(BOModule.GetObject(DATASET.DS_LOCAL, 35).String, out serialnumber);
             helpserialno = Bit.HighWord(serialnumber);
             data[0] = Bit.HighByte(helpserialno);
             data[1] = Bit.LowByte(helpserialno);

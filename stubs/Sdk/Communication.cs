@@ -191,10 +191,15 @@ namespace CWGenericBase
             {
                 TransactionQueue queue = null;
                 ITransactionCallback callback = null;
-                if (m_CommRef != "")
+                try
                 {
-                    if (upload) GetUploadTransactions(ref queue, ref callback);
-                    else GetDownloadTransactions(ref queue, ref callback);
+                    if (m_CommRef != "" && upload) GetUploadTransactions(ref queue, ref callback);
+                    else if (m_CommRef != "") GetDownloadTransactions(ref queue, ref callback);
+                }
+                catch (Exception e)
+                {
+                    m_Tracer.Exception(TRACE_MODULE.TRC_CVDTM, e);
+                    queue = null;
                 }
                 if (queue == null || callback == null)
                 {

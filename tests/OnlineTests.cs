@@ -125,5 +125,25 @@ namespace CYLEVIO.Tests
             Assert.False(frame.UploadResult);
             Assert.Contains("noConnection", frame.Messages.Single());
         }
+
+        [Fact]
+        public void ConnectWithoutDeviceShowsTheMastersError()
+        {
+            FdtFrame frame = FdtFrame.Create();
+            frame.Master.Port = null;
+            Assert.True(frame.Connect());
+            Assert.True(Until(() => frame.Messages.Count > 0));
+            Assert.Contains("noConnection", frame.Messages.Single());
+            Assert.Equal("", frame.Dtm.CommModule.CommunicationReference);
+        }
+
+        [Fact]
+        public void CommunicationReferenceIsFoundInEveryRequestKind()
+        {
+            var converter = new CWIoLinkCommunication.IOLinkXMLConverter("DTM1");
+            foreach (string request in new[] { "ReadRequest", "WriteOutputProcessDataRequest", "SubscribeRequest", "UnsubscribeRequest" })
+                Assert.Equal("ref1", converter.GetCommRefInTransaction(
+                    "<FDT xmlns=\"x-schema:FDTIOLinkCommunicationSchema.xml\"><" + request + " communicationReference=\"ref1\"/></FDT>"));
+        }
     }
 }

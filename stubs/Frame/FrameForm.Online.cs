@@ -29,6 +29,15 @@ namespace Frame
             menu.DropDownItems.Add("Upload", null, delegate { if (!Frame.Upload()) MessageBox.Show(this, "Upload could not be started."); });
             menu.DropDownItems.Add("Download", null, delegate { if (!Frame.Download()) MessageBox.Show(this, "Download could not be started."); });
             menu.DropDownItems.Add("Simulated distance...", null, delegate { AskDistance(); });
+            // the DTM reports these from its communication thread
+            Frame.Dtm.Delegates.DelegateStateChanged += (oldState, newState) => ShowOnline(newState.ToString());
+            Frame.Dtm.UploadFinished += (invokeId, success) => ShowOnline(success ? "Upload done" : "Upload failed");
+            Frame.Dtm.DownloadFinished += (invokeId, success) => ShowOnline(success ? "Download done" : "Download failed");
+        }
+
+        void ShowOnline(string text)
+        {
+            if (IsHandleCreated) BeginInvoke((Action)delegate { m_Status.Text = Frame.Dtm.DtmDeviceName + ": " + text; });
         }
 
         void AskDistance()

@@ -66,9 +66,7 @@ namespace CWGenericBase
     }
     public class BaseContextInfo
     {
-        public BaseContextInfo(string invokeid, string commref) { InvokeId = invokeid; CommRef = commref; }
-        public string InvokeId { get; }
-        public string CommRef { get; }
+        public BaseContextInfo(string invokeid, string commref) { }
     }
 
     public class CommConfiguration
@@ -101,11 +99,6 @@ namespace CWGenericBase
             m_Dtm = dtm;
             m_Bo = bo;
             OnInitialized();
-        }
-        /// <summary>Called when the DTM releases its components.</summary>
-        internal void Detach()
-        {
-            OnRelease();
         }
         public CWBaseBusinessObject BOModule { get { return m_Bo; } }
         public string CommunicationReference { get { return m_CommRef; } }

@@ -355,6 +355,7 @@ namespace CWGenericBase
         void PerformConnect()
         {
             string commRef = "";
+            if (m_CommRef != "") return;        // connected by an earlier request meanwhile
             string response = Send(m_Converter.ConnectRequest());
             if (!m_Converter.ConvertIFdtCommunicationEvent_OnConnectResponse(response ?? "", ref commRef) || string.IsNullOrEmpty(commRef))
                 return;

@@ -66,9 +66,7 @@ namespace CWGenericBase
     }
     public class BaseContextInfo
     {
-        public BaseContextInfo(string invokeid, string commref) { InvokeId = invokeid; CommRef = commref; }
-        public string InvokeId { get; }
-        public string CommRef { get; }
+        public BaseContextInfo(string invokeid, string commref) { }
     }
 
     public class CommConfiguration
@@ -101,11 +99,6 @@ namespace CWGenericBase
             m_Dtm = dtm;
             m_Bo = bo;
             OnInitialized();
-        }
-        /// <summary>Called when the DTM releases its components.</summary>
-        internal void Detach()
-        {
-            OnRelease();
         }
         public CWBaseBusinessObject BOModule { get { return m_Bo; } }
         public string CommunicationReference { get { return m_CommRef; } }
@@ -191,10 +184,15 @@ namespace CWGenericBase
             {
                 TransactionQueue queue = null;
                 ITransactionCallback callback = null;
-                if (m_CommRef != "")
+                try
                 {
-                    if (upload) GetUploadTransactions(ref queue, ref callback);
-                    else GetDownloadTransactions(ref queue, ref callback);
+                    if (m_CommRef != "" && upload) GetUploadTransactions(ref queue, ref callback);
+                    else if (m_CommRef != "") GetDownloadTransactions(ref queue, ref callback);
+                }
+                catch (Exception e)
+                {
+                    m_Tracer.Exception(TRACE_MODULE.TRC_CVDTM, e);
+                    queue = null;
                 }
                 if (queue == null || callback == null)
                 {
@@ -357,6 +355,7 @@ namespace CWGenericBase
         void PerformConnect()
         {
             string commRef = "";
+            if (m_CommRef != "") return;        // connected by an earlier request meanwhile
             string response = Send(m_Converter.ConnectRequest());
             if (!m_Converter.ConvertIFdtCommunicationEvent_OnConnectResponse(response ?? "", ref commRef) || string.IsNullOrEmpty(commRef))
                 return;

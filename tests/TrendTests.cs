@@ -115,5 +115,33 @@ namespace CYLEVIO.Tests
             Assert.Equal(new DateTime(2019, 6, 12, 10, 0, 0, 125), DateTime.FromOADate(Chart.XScActualRangeMin));
             Assert.Equal(new DateTime(2019, 6, 12, 10, 0, 0, 625), DateTime.FromOADate(Chart.XScActualRangeMax));
         }
+
+        [Fact]
+        public void SamplesWrittenToTrendDataReachTheCurves()
+        {
+            Frame.FdtFrame frame = Frame.FdtFrame.Create();
+            SELBERO.DTM.DataTypes.FunctionEntry trend = frame.Dtm.GetFunctions().Entries.SelectMany(e => e.Group == null ? new[] { e } : e.Group.Entries.ToArray())
+                .Single(e => e.FunctionId == (int)FUNCTION.TREND);
+            Control gui = frame.CreateGui(trend);
+            m_Form.Controls.Add(gui);
+            AxTrend chart = All(gui).OfType<AxTrend>().Single();
+            CWGenericBase.CWGenericDataType data = frame.Dtm.BOModule.Objects.Single(o => o.Name == "TrendData");
+            foreach (string t in new[] { "10:00:00.000", "10:00:00.100", "10:00:00.300" })   // cycle 250 ms: the middle one is dropped
+            {
+                data.Value = "2019/06/12 " + t + ": DIST=1234";
+                data.Value = "2019/06/12 " + t + ": SIGNAL=2";
+            }
+            Assert.Equal(2, chart.GetDataXCount(enumCurveNumbers.enA));
+            double y = 0; int o = 0;
+            chart.GetYData(enumCurveNumbers.enA, 2, ref y, ref o, false, 1);
+            Assert.Equal(1.234, y);
+            Assert.Equal(2, chart.GetDataXCount(enumCurveNumbers.enD));
+            Assert.Equal("Distance [m] (DIST)", chart.get_YScText(enumDataScaleNumbers.enB));
+
+            All(gui).OfType<CheckBox>().Single(c => c.Name == "chkTrendOUT").Checked = false;   // the user unticks DIST
+            Assert.False(chart.get_CurveVisible(enumCurveNumbers.enA));
+            Assert.True(chart.get_CurveVisible(enumCurveNumbers.enD));
+            Assert.Equal("Distance [m]", chart.get_YScText(enumDataScaleNumbers.enB));
+        }
     }
 }

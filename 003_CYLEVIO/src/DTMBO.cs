@@ -652,10 +652,10 @@ namespace CYLEVIO
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LedHeadline, "");
 
             // trend
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendDIST, 1);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendQ1, 1);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendQ2, 1);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendSIGNAL, 1);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendDIST, (byte)1);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendQ1, (byte)1);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendQ2, (byte)1);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendSIGNAL, (byte)1);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendFollowMode, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendCycleTime, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.TrendData, "");

@@ -13,15 +13,19 @@ namespace CYLEVIO.Tests
     public class TrendTests : IDisposable
     {
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "trend" + Guid.NewGuid().ToString("N"));
-        private readonly Form m_Form = new Form();
-        private readonly DisplayTrend m_Display = new DisplayTrend();
+        private readonly Form m_Form = new Form { Size = new System.Drawing.Size(750, 500) };
+        private readonly Frame.FdtFrame m_Frame = Frame.FdtFrame.Create();
+        private readonly Control m_Gui;
         private readonly List<string> m_Listed = new List<string>();
 
+        /// <summary>The frame opens the DTM's Trend function.</summary>
         public TrendTests()
         {
             Directory.CreateDirectory(m_Dir);
-            m_Display.Dock = DockStyle.Fill;
-            m_Form.Controls.Add(m_Display);
+            m_Gui = m_Frame.CreateGui(m_Frame.Dtm.GetFunctions().Entries.SelectMany(e => e.Group == null ? new[] { e } : e.Group.Entries.ToArray())
+                .Single(e => e.FunctionId == (int)FUNCTION.TREND));
+            m_Gui.Dock = DockStyle.Fill;
+            m_Form.Controls.Add(m_Gui);
             m_Form.Show();
         }
 
@@ -32,7 +36,7 @@ namespace CYLEVIO.Tests
             Directory.Delete(m_Dir, true);
         }
 
-        private AxTrend Chart { get { return m_Display.Controls.OfType<AxTrend>().Single(); } }
+        private AxTrend Chart { get { return All(m_Gui).OfType<AxTrend>().Single(); } }
 
         private static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
 
@@ -61,7 +65,7 @@ namespace CYLEVIO.Tests
                 }
             };
             t.Start();
-            Button b = (Button)All(m_Display).Single(c => c.Name == button);
+            Button b = (Button)All(m_Gui).Single(c => c.Name == button);
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
             t.Dispose();
         }
@@ -119,13 +123,8 @@ namespace CYLEVIO.Tests
         [Fact]
         public void SamplesWrittenToTrendDataReachTheCurves()
         {
-            Frame.FdtFrame frame = Frame.FdtFrame.Create();
-            SELBERO.DTM.DataTypes.FunctionEntry trend = frame.Dtm.GetFunctions().Entries.SelectMany(e => e.Group == null ? new[] { e } : e.Group.Entries.ToArray())
-                .Single(e => e.FunctionId == (int)FUNCTION.TREND);
-            Control gui = frame.CreateGui(trend);
-            m_Form.Controls.Add(gui);
-            AxTrend chart = All(gui).OfType<AxTrend>().Single();
-            CWGenericBase.CWGenericDataType data = frame.Dtm.BOModule.Objects.Single(o => o.Name == "TrendData");
+            AxTrend chart = Chart;
+            CWGenericBase.CWGenericDataType data = m_Frame.Dtm.BOModule.Objects.Single(o => o.Name == "TrendData");
             foreach (string t in new[] { "10:00:00.000", "10:00:00.100", "10:00:00.300" })   // cycle 250 ms: the middle one is dropped
             {
                 data.Value = "2019/06/12 " + t + ": DIST=1234";
@@ -138,7 +137,7 @@ namespace CYLEVIO.Tests
             Assert.Equal(2, chart.GetDataXCount(enumCurveNumbers.enD));
             Assert.Equal("Distance [m] (DIST)", chart.get_YScText(enumDataScaleNumbers.enB));
 
-            All(gui).OfType<CheckBox>().Single(c => c.Name == "chkTrendOUT").Checked = false;   // the user unticks DIST
+            All(m_Gui).OfType<CheckBox>().Single(c => c.Name == "chkTrendOUT").Checked = false;   // the user unticks DIST
             Assert.False(chart.get_CurveVisible(enumCurveNumbers.enA));
             Assert.True(chart.get_CurveVisible(enumCurveNumbers.enD));
             Assert.Equal("Distance [m]", chart.get_YScText(enumDataScaleNumbers.enB));

@@ -146,10 +146,15 @@ namespace AxTRVIEWERLib {
         if (!c.Visible || c.X.Count == 0) continue;
         double yMax = GetScale(c.Scale).ActualRangeMax;
         if (yMax <= 0) yMax = 1;
-        PointF[] pts = new PointF[Math.Min(c.X.Count, c.Y.Count)];
-        for (int i = 0; i < pts.Length; i++)
-          pts[i] = new PointF((float)(plot.Left + (c.X[i] - x0) / (x1 - x0) * plot.Width),
-                              (float)(plot.Bottom - Math.Max(0, Math.Min(c.Y[i], yMax)) / yMax * plot.Height));
+        // The points in the X range and their neighbours outside it, pulled to just beyond the plot's edges.
+        List<PointF> shown = new List<PointF>();
+        int n = Math.Min(c.X.Count, c.Y.Count);
+        for (int i = 0; i < n; i++) {
+          if ((c.X[i] < x0 && (i + 1 >= n || c.X[i + 1] < x0)) || (c.X[i] > x1 && (i == 0 || c.X[i - 1] > x1))) continue;
+          double px = Math.Max(-0.01, Math.Min(1.01, (c.X[i] - x0) / (x1 - x0)));
+          shown.Add(new PointF((float)(plot.Left + px * plot.Width), (float)(plot.Bottom - Math.Max(0, Math.Min(c.Y[i], yMax)) / yMax * plot.Height)));
+        }
+        PointF[] pts = shown.ToArray();
         g.SetClip(plot);
         using (Pen pen = new Pen(FromBgr(c.Color))) {
           if (pts.Length > 1) g.DrawLines(pen, pts); else if (pts.Length == 1) g.DrawRectangle(pen, pts[0].X - 1, pts[0].Y - 1, 2, 2);

@@ -8,6 +8,9 @@ using AxTRVIEWERLib;
 using TRVIEWERLib;
 using Xunit;
 
+// Tests answer modal dialogs found in Application.OpenForms, which all test threads share: run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace CYLEVIO.Tests
 {
     public class TrendTests : IDisposable

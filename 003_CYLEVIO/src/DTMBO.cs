@@ -607,10 +607,12 @@ namespace CYLEVIO
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.OutputStateQ2, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.OutputStateProcessQ1, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.OutputStateProcessQ2, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.RangeExtension, 0);
 
             // diagnosis
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LocalControlHeadline, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.SignalLevel, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.SignalStrength, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.SwitchSetting, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.SensorOperation, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.SetButtonState, 0);
@@ -635,6 +637,7 @@ namespace CYLEVIO
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LastEventMode, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LastEventCategory, 0);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LastEventCode, "");
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.LastEventQualifier, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DetailedDeviceStatus1, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DetailedDeviceStatus2, "");
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DetailedDeviceStatus3, "");

@@ -334,9 +334,9 @@ namespace CYLEVIO
                                         converter[2] = data[6];
                                         converter[3] = data[7];
                                         // The range comes from bytes 5..7 as a 24-bit big-endian
-                                        // value divided by 10 using integer division, then scaled
-                                        // linearly over the shifted full-scale count.
-                                        fValue = (Single)(CToolFunctions.BigEndianBytesToUint(converter, 0)/10);
+                                        // value in 0.1 mm, then scaled linearly over the shifted
+                                        // full-scale count.
+                                        fValue = (Single)(CToolFunctions.BigEndianBytesToUint(converter, 0)/10f);
                                         signalWord = (int)(fValue/((65535-1) >> signalQualitySensor)*signalWord);                                      
                                         break;                                    
                                 }    // switch                                                                  

@@ -126,7 +126,7 @@ namespace CYLEVIO
 								// the varobj reference stays valid.
 								SetState(HELPERSTATE.FINISH);
 								// t_measval = value / 10
-								varobj.Value = DTMCommon.CToolFunctions.BigEndianBytesToUint(bytes, 2) / (uint)(10);
+								varobj.Value = DTMCommon.CToolFunctions.BigEndianBytesToUint(bytes, 2) / 10f;
 								varobj.Status = OBJECT_STATUS.NORMAL;
 							}
 							else

@@ -1462,48 +1462,48 @@ namespace CYLEVIO
                         obj.Status = OBJECT_STATUS.SELECTED;
                     }
                     break;
-                case VAR.LocalControl:
+                case VAR.LocatorIndication:
                     Value8 = Convert.ToByte(Value);
                     ((DTMComm)this.CommModule).TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(this.CommModule.CommunicationReference, (ushort)VDM28_IOLINK.ADR_DEVICE_LED_OPERATION, 0, new byte[] { Value8 }, null), this);
                     break;
-                case VAR.SetButtonState:
+                case VAR.SensorOperation:
                     Value8 = Convert.ToByte(Value);
                     ((DTMComm)this.CommModule).TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(this.CommModule.CommunicationReference, (ushort)VDM28_IOLINK.ADR_SENSOR_OPERATION, 0, new byte[] { Value8 }, null), this);
                     break;
-                case VAR.Q1SwitchPointAnalogN:
-                case VAR.Q1SwitchPointAnalogF:
-                case VAR.Q1SwitchPointN:
-                case VAR.Q1SwitchPointF:
-                case VAR.Q2SwitchPointAnalogN:
-                case VAR.Q2SwitchPointAnalogF:
-                case VAR.Q2SwitchPointN:
-                case VAR.Q2SwitchPointF:
+                case VAR.Q1SwitchPointAnalogNDetermine:
+                case VAR.Q1SwitchPointAnalogFDetermine:
+                case VAR.Q1SwitchPointNDetermine:
+                case VAR.Q1SwitchPointFDetermine:
+                case VAR.Q2SwitchPointAnalogNDetermine:
+                case VAR.Q2SwitchPointAnalogFDetermine:
+                case VAR.Q2SwitchPointNDetermine:
+                case VAR.Q2SwitchPointFDetermine:
                     // DtmName only serves as a "no teach target" marker. The outer case list means
                     // it is never reached from here.
                     switch ((VAR)ObjectId)
                     {
-                        case VAR.Q1SwitchPointN:
+                        case VAR.Q1SwitchPointNDetermine:
                             var = VAR.Q1SwitchPointN;
                             break;
-                        case VAR.Q1SwitchPointF:
+                        case VAR.Q1SwitchPointFDetermine:
                             var = VAR.Q1SwitchPointF;
                             break;
-                        case VAR.Q1SwitchPointAnalogN:
+                        case VAR.Q1SwitchPointAnalogNDetermine:
                             var = VAR.Q1SwitchPointAnalogN;
                             break;
-                        case VAR.Q1SwitchPointAnalogF:
+                        case VAR.Q1SwitchPointAnalogFDetermine:
                             var = VAR.Q1SwitchPointAnalogF;
                             break;
-                        case VAR.Q2SwitchPointN:
+                        case VAR.Q2SwitchPointNDetermine:
                             var = VAR.Q2SwitchPointN;
                             break;
-                        case VAR.Q2SwitchPointF:
+                        case VAR.Q2SwitchPointFDetermine:
                             var = VAR.Q2SwitchPointF;
                             break;
-                        case VAR.Q2SwitchPointAnalogN:
+                        case VAR.Q2SwitchPointAnalogNDetermine:
                             var = VAR.Q2SwitchPointAnalogN;
                             break;
-                        case VAR.Q2SwitchPointAnalogF:
+                        case VAR.Q2SwitchPointAnalogFDetermine:
                             var = VAR.Q2SwitchPointAnalogF;
                             break;
                         default:
@@ -1541,26 +1541,25 @@ namespace CYLEVIO
             Tracer.TraceOut();
         }
         /// <summary>
-        /// globalHandling is always the opposite of m_Handling. After
-        /// SetVariableHandling(ACCESSIBLE), the buttons and teach points below get NOT_ACCESSIBLE,
-        /// and after NOT_ACCESSIBLE they get ACCESSIBLE.
+        /// globalHandling follows m_Handling: after SetVariableHandling(ACCESSIBLE) (online) the
+        /// service controls and teach buttons below are ACCESSIBLE, after NOT_ACCESSIBLE (offline)
+        /// they are locked. The switch point fields themselves are not touched here.
         /// </summary>
         private void UpdateVariableHandling()
         {
             HANDLING globalHandling = HANDLING.NOT_ACCESSIBLE;
             if (m_Handling == HANDLING.ACCESSIBLE)
             {
-                globalHandling = HANDLING.NOT_ACCESSIBLE;
+                globalHandling = HANDLING.ACCESSIBLE;
             }
             else
             {
-                globalHandling = HANDLING.ACCESSIBLE;
+                globalHandling = HANDLING.NOT_ACCESSIBLE;
             }
 
             // Local control, current loop and event support are forced back to their start values
-            // only in the ACCESSIBLE branch. Current loop and event support are set before the
-            // analog teach check below, which reads DeviceCurrentLoop.
-            if (globalHandling == HANDLING.ACCESSIBLE)
+            // only in the offline (NOT_ACCESSIBLE) branch.
+            if (globalHandling == HANDLING.NOT_ACCESSIBLE)
             {
                 // set default values
                 FillBoValue(VAR.LocalControl, false, 0);
@@ -1569,28 +1568,28 @@ namespace CYLEVIO
             }
 
             // Buttons Parameter
-            this.GetObject(DATASET.PARAMETER, (int)VAR.SetButtonState).Handling = globalHandling;
-            this.GetObject(DATASET.PARAMETER, (int)VAR.LocalControl).Handling = globalHandling;
+            this.GetObject(DATASET.PARAMETER, (int)VAR.SensorOperation).Handling = globalHandling;
+            this.GetObject(DATASET.PARAMETER, (int)VAR.LocatorIndication).Handling = globalHandling;
             // Buttons reset
             this.GetObject(DATASET.PARAMETER, (int)VAR.ApplicationReset).Handling = globalHandling;
             this.GetObject(DATASET.PARAMETER, (int)VAR.FactorySetting).Handling = globalHandling;
 
             // teach switch points
-            this.GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointF).Handling = globalHandling;
-            this.GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointN).Handling = globalHandling;
-            this.GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointF).Handling = globalHandling;
-            this.GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointN).Handling = globalHandling;
-            // When the buttons are blocked, the analog teach points follow the current loop flag
-            // instead: 0 makes them accessible, anything else does not.
-            if (globalHandling == HANDLING.NOT_ACCESSIBLE)
+            this.GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointFDetermine).Handling = globalHandling;
+            this.GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointNDetermine).Handling = globalHandling;
+            this.GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointFDetermine).Handling = globalHandling;
+            this.GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointNDetermine).Handling = globalHandling;
+            // Online, the analog teach buttons follow the current loop flag instead: 0 makes them
+            // accessible, anything else does not.
+            if (globalHandling == HANDLING.ACCESSIBLE)
             {
                 globalHandling = (this.GetObject(DATASET.PARAMETER, (int)VAR.DeviceCurrentLoop).Int == 0) ? HANDLING.ACCESSIBLE : HANDLING.NOT_ACCESSIBLE;
             }
             // teach analog switch points
-            this.GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointAnalogF).Handling = globalHandling;
-            this.GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointAnalogN).Handling = globalHandling;
-            this.GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointAnalogF).Handling = globalHandling;
-            this.GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointAnalogN).Handling = globalHandling;
+            this.GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointAnalogFDetermine).Handling = globalHandling;
+            this.GetObject(DATASET.PARAMETER, (int)VAR.Q1SwitchPointAnalogNDetermine).Handling = globalHandling;
+            this.GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointAnalogFDetermine).Handling = globalHandling;
+            this.GetObject(DATASET.PARAMETER, (int)VAR.Q2SwitchPointAnalogNDetermine).Handling = globalHandling;
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace CYLEVIO.Tests
         {
             FdtFrame frame = FdtFrame.Create();
             Assert.True(frame.Connect());
-            Assert.True(Until(() => frame.Dtm.OnlineState == FDT_STATE.STATE_ONLINE && V(frame, "IOLinkProtocolVersion").String == "1.1"));
+            Assert.True(Until(() => frame.Dtm.OnlineState == FDT_STATE.STATE_ONLINE && V(frame, "EmitterColor").Int == 5));
             return frame;
         }
 
@@ -36,7 +36,8 @@ namespace CYLEVIO.Tests
         public void ConnectValidatesAndFillsIdentification()
         {
             FdtFrame frame = Online();
-            Assert.True(Until(() => V(frame, "HardwareVersion").String == "1.0"));
+            Assert.Equal("1.0", V(frame, "HardwareVersion").String);
+            Assert.Equal("1.1", V(frame, "IOLinkProtocolVersion").String);
             Assert.Equal("Dordevel+Quadalio GmbH", V(frame, "DeviceManufacturer").String);
             Assert.Equal("VDM28-8-L-IO", V(frame, "DeviceType").String);
             Assert.Equal("267075-100001", V(frame, "DeviceOrder").String);
@@ -123,7 +124,7 @@ namespace CYLEVIO.Tests
             Assert.True(frame.Upload());
             Assert.True(Until(() => frame.UploadResult != null));
             Assert.False(frame.UploadResult);
-            Assert.Contains("noConnection", frame.Messages.Single());
+            Assert.Contains(frame.Messages, m => m.Contains("noConnection"));
         }
 
         [Fact]

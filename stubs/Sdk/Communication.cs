@@ -100,6 +100,8 @@ namespace CWGenericBase
             m_Bo = bo;
             OnInitialized();
         }
+        /// <summary>Called by CWBaseDTM.ReleaseComponents.</summary>
+        internal void Release() { OnRelease(); }
         public CWBaseBusinessObject BOModule { get { return m_Bo; } }
         public string CommunicationReference { get { return m_CommRef; } }
 

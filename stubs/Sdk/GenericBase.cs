@@ -178,6 +178,8 @@ namespace CWGenericBase
         {
             if (m_BO != null)
                 m_BO.Release();
+            if (m_Comm != null)
+                m_Comm.Release();
             m_BO = null;
             m_Comm = null;
             return true;

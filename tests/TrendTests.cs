@@ -145,5 +145,20 @@ namespace CYLEVIO.Tests
             Assert.True(chart.get_CurveVisible(enumCurveNumbers.enD));
             Assert.Equal("Distance [m]", chart.get_YScText(enumDataScaleNumbers.enB));
         }
+
+        [Fact]
+        public void ConnectionNoticesReachTheTrendPage()
+        {
+            SELBERO.BaseUI.IBaseVariableManager page = All(m_Gui).OfType<DisplayTrend>().Single();   // as the container tells it
+            Control open = All(m_Gui).Single(c => c.Name == "btOpen");
+            m_Frame.Dtm.BOModule.Objects.Single(o => o.Name == "TrendData").Value = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff") + ": DIST=1000";
+            page.OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState.csConnected);
+            Assert.True(open.Enabled);
+            Assert.Equal(1, Chart.GetDataXCount(enumCurveNumbers.enA));
+
+            page.OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState.csDisconnected);
+            Assert.False(open.Enabled);
+            Assert.Equal(0, Chart.GetDataXCount(enumCurveNumbers.enA));
+        }
     }
 }

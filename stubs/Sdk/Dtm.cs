@@ -227,6 +227,12 @@ namespace SELBERO.DTM.BusinessObject
             float[] range;
             return m_Ranges.TryGetValue(m_Name(objectId), out range) ? range[0] : 0;
         }
+        /// <summary>The min and max of a variable, for the UI's entry check (null: the file gives none).</summary>
+        internal float[] GetRange(int objectId)
+        {
+            float[] range;
+            return m_Ranges.TryGetValue(m_Name(objectId), out range) ? range : null;
+        }
     }
     public abstract class BaseBo : CWBaseBusinessObject
     {

@@ -121,7 +121,10 @@ namespace SELBERO.BaseUI.GenericControl {
     private string Reason(string key, string fallback) { string s = m_Session.Label(key); return s.Length > 0 ? s : fallback; }
     /// <summary>The DTM's range for the variable (its range values file), through the business object.</summary>
     private string CheckRange(double d) {
-      return null;
+      SELBERO.DTM.BusinessObject.BaseBo bo = m_Session.Bo as SELBERO.DTM.BusinessObject.BaseBo;
+      float[] range = bo == null || bo.Validator == null ? null : bo.Validator.GetRange(m_Var.Id);
+      if (range == null || d >= range[0] && d <= range[1]) return null;
+      return Reason("OutOfRange", "out of range") + " (" + range[0].ToString(CultureInfo.InvariantCulture) + " .. " + range[1].ToString(CultureInfo.InvariantCulture) + ")";
     }
 
     /// <summary>Writes the pending entry if it passes; a refused entry is told to the user and dropped.</summary>

@@ -20,7 +20,7 @@ namespace AxTRVIEWERLib {
 
   /// <summary>The chart's designer state, read from the .resx as text: "Member.Item=value" entries separated by
   /// ';', e.g. "CurveText.enA=DIST;CurveScale.enA=enB;YScText.enB=Distance [m];YScRangeMax.enB=1".</summary>
-  [Serializable, TypeConverter(typeof(TrendStateConverter))]
+  [TypeConverter(typeof(TrendStateConverter))]
   public class TrendState : AxHost.State {
     public readonly string Text;
     public TrendState(string text) : base(new System.IO.MemoryStream(new byte[4]), 1, false, null) { Text = text; }

@@ -69,6 +69,7 @@ namespace CYLEVIO.Tests
             };
             t.Start();
             Button b = (Button)All(m_Gui).Single(c => c.Name == button);
+            // Raised directly: the designer leaves btSave disabled (Handling hlWrite) and btOpen hidden.
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
             t.Dispose();
         }

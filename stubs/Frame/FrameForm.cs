@@ -51,13 +51,14 @@ namespace Frame
 
             Frame.FunctionsChanged += BuildFunctions;
             FormClosed += (s, e) => Frame.Dtm.Release();
-            Frame.ErrorMessage += message => MessageBox.Show(this, message, "DTM", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            Frame.Progress += (title, percent, visible) =>
+            // Messages and progress may come from the comm module's worker: show them on the UI thread.
+            Frame.ErrorMessage += message => BeginInvoke((Action)(() => MessageBox.Show(this, message, "DTM", MessageBoxButtons.OK, MessageBoxIcon.Error)));
+            Frame.Progress += (title, percent, visible) => BeginInvoke((Action)(() =>
             {
                 m_Progress.Visible = visible;
                 m_Progress.Value = Math.Max(0, Math.Min(100, (int)percent));
                 m_Status.Text = title;
-            };
+            }));
             Frame.AnswerMessageBox = (text, defaultButton) =>
                 MessageBox.Show(this, text, "DTM", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                     defaultButton == MSGBOXBTN.MSGBOXBTN_NO ? MessageBoxDefaultButton.Button2 : MessageBoxDefaultButton.Button1) == DialogResult.Yes

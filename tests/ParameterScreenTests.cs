@@ -53,6 +53,9 @@ namespace CYLEVIO.Tests
                 Assert.DoesNotContain("#", (string)tree[row, "TITLE"]);
             }
             Assert.Equal("Output Q2", F<Label>(Page(gui, "dispOutput2"), "lblHeadline").Text);
+            m_Frame.Dtm.SetLanguage(0x407);
+            Assert.Equal("Ausgang Q2", F<Label>(Page(gui, "dispOutput2"), "lblHeadline").Text);
+            Assert.Equal("Ausgang Q2", tree[6, "TITLE"]);
         }
 
         [Fact]
@@ -67,7 +70,7 @@ namespace CYLEVIO.Tests
             Assert.Equal(1, V("Q2Polarity").Int);
             var tag = F<TextBox>(Page(gui, "dispIdentification"), "txtTag");
             tag.Text = "Line 4";
-            gui.GetType().GetMethod("btApply_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gui, new object[] { null, EventArgs.Empty });
+            F<Button>(gui, "btApply").PerformClick();
             Assert.Equal("Line 4", V("Tag").String);
             // a changed input-data bit: variable, data-format code and the output range text follow
             var inputData = Page(gui, "dispConfigurationInputData");
@@ -117,7 +120,7 @@ namespace CYLEVIO.Tests
             var offset = F<TextBox>(Page(gui, "dispConfigurationMeasurement"), "txtOffset");
             float before = V("MeasurementOffset").Float;
             offset.Text = entry;
-            gui.GetType().GetMethod("btApply_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gui, new object[] { null, EventArgs.Empty });
+            F<Button>(gui, "btApply").PerformClick();
             Assert.Equal(before, V("MeasurementOffset").Float);
             Assert.Contains(m_Frame.Messages, m => m.StartsWith("Measurement offset") || m.Contains("MeasurementOffset"));
             Assert.Equal("MeasurementOffset", V("LastValidationFailVariable").String);

@@ -20,6 +20,9 @@ namespace SELBERO.BaseUI.Container {
     private readonly List<Action> m_Unsubscribe = new List<Action>();
     internal readonly List<BaseTextBox> TextBoxes = new List<BaseTextBox>();
     internal readonly List<IBaseVariableManager> Managers = new List<IBaseVariableManager>();
+    /// <summary>Applies the labels again (after a language change).</summary>
+    internal readonly List<Action> Relabel = new List<Action>();
+    internal readonly ToolTip Tips = new ToolTip();
 
     internal GuiSession(CWBaseDTM dtm, FDTBaseContainerControl container) {
       Dtm = dtm; Bo = dtm == null ? null : dtm.BOModule; Container = container; Components = new XPComponentManager(Bo);
@@ -27,7 +30,16 @@ namespace SELBERO.BaseUI.Container {
         DelegateStateChanged handler = OnStateChanged;
         dtm.Delegates.DelegateStateChanged += handler;
         m_Unsubscribe.Add(() => dtm.Delegates.DelegateStateChanged -= handler);
+        DelegateLanguageChanged language = OnLanguageChanged;
+        dtm.Delegates.DelegateLanguageChanged += language;
+        m_Unsubscribe.Add(() => dtm.Delegates.DelegateLanguageChanged -= language);
       }
+    }
+
+    private void OnLanguageChanged(int languageId) {
+      if (Container.IsDisposed) return;
+      if (Container.InvokeRequired && Container.IsHandleCreated) { Container.BeginInvoke(new DelegateLanguageChanged(OnLanguageChanged), languageId); return; }
+      foreach (Action a in Relabel.ToArray()) a();
     }
 
     /// <summary>Tells the controls that manage their own variables when the DTM goes online or offline.</summary>
@@ -71,7 +83,7 @@ namespace SELBERO.BaseUI.Container {
 
     internal void ShowMessage(string text) { if (Dtm != null && Dtm.Events != null) Dtm.Events.OnErrorMessage(text); }
 
-    internal void Release() { foreach (Action a in m_Unsubscribe) a(); m_Unsubscribe.Clear(); Components.Release(); }
+    internal void Release() { foreach (Action a in m_Unsubscribe) a(); m_Unsubscribe.Clear(); Components.Release(); Tips.Dispose(); }
 
     internal static int ToInt(object value) {
       if (value == null) return 0;

@@ -28,10 +28,14 @@ namespace SELBERO.BaseUI.GenericControl {
   internal static class Bound {
     internal static void SetText(Control c, string text) { if (!string.IsNullOrEmpty(text)) c.Text = text; }
     internal static void SetLabel(Control c, GuiSession s, string name, enumSDKLabelUsage usage) {
+      s.Relabel.Add(() => ApplyLabel(c, s, name, usage));
+      ApplyLabel(c, s, name, usage);
+    }
+    private static void ApplyLabel(Control c, GuiSession s, string name, enumSDKLabelUsage usage) {
       string label = s.Label(name);
       if (string.IsNullOrEmpty(label)) return;
       if (usage == enumSDKLabelUsage.ToolTipText) {
-        ToolTip tip = new ToolTip(); tip.SetToolTip(c, label); c.Disposed += (o, e) => tip.Dispose();
+        s.Tips.SetToolTip(c, label);
       } else c.Text = label;
     }
     /// <summary>Labels the control and subscribes it to its variable (null: no such variable).</summary>
@@ -291,6 +295,7 @@ namespace SELBERO.BaseUI.GenericControl {
 
     internal void Initialise(GuiSession session, IBaseDisplayManager displayManager) {
       m_Session = session; m_DisplayManager = displayManager;
+      session.Relabel.Add(() => { foreach (KeyValuePair<string, OnLabelUpdateDelegate> o in m_LabelObservers) Answer(o.Key, o.Value); });
       foreach (KeyValuePair<string, OnLabelUpdateDelegate> o in m_LabelObservers) Answer(o.Key, o.Value);
     }
     internal void RaiseInitialised() { OnInitialised(); }

@@ -142,6 +142,10 @@ namespace CYLEVIO.Tests
             Assert.Equal(12.5f, V("MeasurementOffset").Float);
             Assert.Equal(3, bottom.Controls.Count);
             Assert.Equal("Apply", F<Button>(gui, "btApply").Text);
+            offset.Text = "7";
+            F<Button>(gui, "btClose").PerformClick();
+            Assert.Equal(7f, V("MeasurementOffset").Float);
+            Assert.True(gui.IsDisposed);
         }
 
         [Theory]

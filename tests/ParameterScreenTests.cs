@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CWBaseDefinitions;
@@ -17,8 +18,8 @@ namespace CYLEVIO.Tests
 
         private FDTBaseContainerControl Open(string progId)
         {
-            var function = System.Linq.Enumerable.Single(System.Linq.Enumerable.SelectMany(m_Frame.Dtm.GetFunctions().Entries,
-                e => e.Group == null ? new[] { e } : e.Group.Entries.ToArray()), e => e.GuiProgId == progId);
+            var function = m_Frame.Dtm.GetFunctions().Entries.SelectMany(e => e.Group == null ? new[] { e } : e.Group.Entries.ToArray())
+                .Single(e => e.GuiProgId == progId);
             var gui = (FDTBaseContainerControl)m_Frame.CreateGui(function);
             gui.Dock = DockStyle.Fill;
             m_Form.Controls.Add(gui);
@@ -30,10 +31,7 @@ namespace CYLEVIO.Tests
         private static T F<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        private CWGenericDataType V(string name) => System.Linq.Enumerable.First(m_Frame.Dtm.BOModule.Objects, o => o.Name == name);
-
-        private static Control Page(Control parameter, string name) =>
-            F<Control>(parameter, name);
+        private CWGenericDataType V(string name) => m_Frame.Dtm.BOModule.Objects.First(o => o.Name == name);
 
         public void Dispose() { m_Form.Dispose(); }
 
@@ -42,19 +40,19 @@ namespace CYLEVIO.Tests
         {
             var gui = Open("CyleVio.ParameterControl");
             var tree = F<C1.Win.C1FlexGrid.C1FlexGrid>(F<object>(gui, "treeControl"), "treeData");
-            Assert.True(Page(gui, "dispIdentification").Visible || Page(gui, "dispInfo").Visible);
+            Assert.True(F<Control>(gui, "dispIdentification").Visible || F<Control>(gui, "dispInfo").Visible);
             Assert.Equal("Identification", tree[0, "TITLE"]);
             string[] pages = { "dispIdentification", "dispConfigurationMeasurement", "dispConfigurationMeasurement", "dispConfigurationInputData",
                 "displayConfigurationUserInterface", "dispOutput1", "dispOutput2", "dispDiagnosis", "displayDistance", "dispTrend", "dispService", "dispAbout" };
             for (int row = 1; row < pages.Length; row++)
             {
                 tree.Select(row, 0);
-                Assert.True(Page(gui, pages[row]).Visible, pages[row]);
+                Assert.True(F<Control>(gui, pages[row]).Visible, pages[row]);
                 Assert.DoesNotContain("#", (string)tree[row, "TITLE"]);
             }
-            Assert.Equal("Output Q2", F<Label>(Page(gui, "dispOutput2"), "lblHeadline").Text);
+            Assert.Equal("Output Q2", F<Label>(F<Control>(gui, "dispOutput2"), "lblHeadline").Text);
             m_Frame.Dtm.SetLanguage(0x407);
-            Assert.Equal("Ausgang Q2", F<Label>(Page(gui, "dispOutput2"), "lblHeadline").Text);
+            Assert.Equal("Ausgang Q2", F<Label>(F<Control>(gui, "dispOutput2"), "lblHeadline").Text);
             Assert.Equal("Ausgang Q2", tree[6, "TITLE"]);
         }
 
@@ -62,18 +60,18 @@ namespace CYLEVIO.Tests
         public void EditsOnThePagesReachTheDtmVariables()
         {
             var gui = Open("CyleVio.ParameterControl");
-            F<RadioButton>(Page(gui, "dispConfigurationMeasurement"), "rdAveraging3").Checked = true;
+            F<RadioButton>(F<Control>(gui, "dispConfigurationMeasurement"), "rdAveraging3").Checked = true;
             Assert.Equal(3, V("MeasurementAveraging").Int);
-            F<RadioButton>(Page(gui, "displayConfigurationUserInterface"), "rdIOLED1").Checked = true;
+            F<RadioButton>(F<Control>(gui, "displayConfigurationUserInterface"), "rdIOLED1").Checked = true;
             Assert.Equal(1, V("IOLed").Int);
-            F<RadioButton>(Page(gui, "dispOutput2"), "rdPolarity1").Checked = true;
+            F<RadioButton>(F<Control>(gui, "dispOutput2"), "rdPolarity1").Checked = true;
             Assert.Equal(1, V("Q2Polarity").Int);
-            var tag = F<TextBox>(Page(gui, "dispIdentification"), "txtTag");
+            var tag = F<TextBox>(F<Control>(gui, "dispIdentification"), "txtTag");
             tag.Text = "Line 4";
             F<Button>(gui, "btApply").PerformClick();
             Assert.Equal("Line 4", V("Tag").String);
             // a changed input-data bit: variable, data-format code and the output range text follow
-            var inputData = Page(gui, "dispConfigurationInputData");
+            var inputData = F<Control>(gui, "dispConfigurationInputData");
             F<CheckBox>(inputData, "chkDistanceIO").Checked = true;
             Assert.Equal(1, V("DistanceIO").Int);
             Assert.Equal(1, V("DistanceDataFormat").Int);
@@ -86,7 +84,7 @@ namespace CYLEVIO.Tests
         public void Q1ModeSetsTheSwitchPointsAndCurrentLoopSwapsInTheAnalogGroup()
         {
             var gui = Open("CyleVio.ParameterControl");
-            var q1 = Page(gui, "dispOutput1");
+            var q1 = F<Control>(gui, "dispOutput1");
             F<C1.Win.C1FlexGrid.C1FlexGrid>(F<object>(gui, "treeControl"), "treeData").Select(5, 0);
             // radio -> mode: rdMode3 = 0 inactive, rdMode0 = 1 threshold, rdMode1 = 2 window, rdMode2 = 3 hysteresis
             string[] radios = { "rdMode3", "rdMode0", "rdMode1", "rdMode2" };
@@ -117,7 +115,7 @@ namespace CYLEVIO.Tests
         public void AnInvalidEntryIsRefusedWithItsMessage(string entry)
         {
             var gui = Open("CyleVio.ParameterControl");
-            var offset = F<TextBox>(Page(gui, "dispConfigurationMeasurement"), "txtOffset");
+            var offset = F<TextBox>(F<Control>(gui, "dispConfigurationMeasurement"), "txtOffset");
             float before = V("MeasurementOffset").Float;
             offset.Text = entry;
             F<Button>(gui, "btApply").PerformClick();
@@ -130,7 +128,7 @@ namespace CYLEVIO.Tests
         public void DiscardDropsAPendingEditAndApplyWritesIt()
         {
             var gui = Open("CyleVio.ParameterControl");
-            var offset = F<TextBox>(Page(gui, "dispConfigurationMeasurement"), "txtOffset");
+            var offset = F<TextBox>(F<Control>(gui, "dispConfigurationMeasurement"), "txtOffset");
             var bottom = F<Panel>(gui, "panelBottom");
             offset.Text = "12.5";
             Assert.Equal(0f, V("MeasurementOffset").Float);

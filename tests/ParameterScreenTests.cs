@@ -51,6 +51,7 @@ namespace CYLEVIO.Tests
                 Assert.DoesNotContain("#", (string)tree[row, "TITLE"]);
             }
             Assert.Equal("Output Q2", F<Label>(F<Control>(gui, "dispOutput2"), "lblHeadline").Text);
+            Assert.Equal("hysteresis", F<RadioButton>(F<Control>(gui, "dispOutput2"), "rdMode2").Text);
             m_Frame.Dtm.SetLanguage(0x407);
             Assert.Equal("Ausgang Q2", F<Label>(F<Control>(gui, "dispOutput2"), "lblHeadline").Text);
             Assert.Equal("Ausgang Q2", tree[6, "TITLE"]);

@@ -628,7 +628,7 @@ namespace CYLEVIO
             // while other parameters are locked.
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ButtonDownload, 0, "", PERSISTENT.NEVER, true, null, enumReadOnlyHandling.IgnoreReadOnly, true, false, null);
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ButtonUpload, 0, "", PERSISTENT.NEVER, true, null, enumReadOnlyHandling.IgnoreReadOnly, true, false, null);
-            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ButtonShowHeader, 0);
+            dataObj = (CWGenericDataType)AddObjectInt((int)VAR.ButtonShowHeader, 1);
 
             // device status
             dataObj = (CWGenericDataType)AddObjectInt((int)VAR.DeviceStatusText, "");

@@ -31,6 +31,7 @@ namespace CWGenericBase
         internal readonly TRANSACTION_PRIORITY Priority;
         internal readonly Action Work;          // a connect, disconnect or deferred request instead of a queue
         internal volatile bool Cancelled;
+        internal bool Single;                   // one request without a block of the caller's
         internal long Sequence;
         readonly TRANSACTION_TYPE m_Type;
         readonly string m_InvokeId;
@@ -124,7 +125,7 @@ namespace CWGenericBase
         {
             TransactionQueue queue = new TransactionQueue();
             queue.Enqueue(info);
-            return TransactionRequest(new TransactionBlock(queue, callback, info.TransactionType, priority, TBLOCK_ATTRIBUTES.NONE, Guid.NewGuid().ToString(), ""));
+            return TransactionRequest(new TransactionBlock(queue, callback, info.TransactionType, priority, TBLOCK_ATTRIBUTES.NONE, Guid.NewGuid().ToString(), "") { Single = true });
         }
         public void TransactionBlockCancel(string invokeId)
         {
@@ -319,7 +320,13 @@ namespace CWGenericBase
             {
                 foreach (BaseTransactionInfo info in block.Queue.Items)
                 {
-                    if (block.Cancelled || m_CommRef == "" || m_Released) { block.Cancelled = true; break; }
+                    if (block.Cancelled || m_CommRef == "" || m_Released)
+                    {
+                        block.Cancelled = true;
+                        // a single request is answered even when the connection went away before it was performed
+                        if (block.Single && !m_Released && block.Callback != null) { info.TBlock = block; info.CommError = COMMUNICATION_ERROR.noConnection; block.Callback.OnTransactionResponse(info); }
+                        break;
+                    }
                     info.TBlock = block;
                     info.CommError = COMMUNICATION_ERROR.NONE;
                     info.Channel = m_Dtm.CommunicationChannel;

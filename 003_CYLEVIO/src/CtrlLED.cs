@@ -63,10 +63,11 @@ namespace CYLEVIO
 			InitializeComponent();
 
 			// SupportsTransparentBackColor must be enabled before the Transparent back colour is
-			// assigned below, or Control rejects that colour. Opaque stops the control erasing its
-			// own background, so whatever it does not draw shows what lies behind it.
+			// assigned below, or Control rejects that colour. The control erases its own background
+			// with that colour (what lies behind it), so whatever it does not draw shows the parent;
+			// left unerased (Opaque), it kept black corners and the last LED image under Mono.
 			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-			SetStyle(ControlStyles.Opaque, true);
+			SetStyle(ControlStyles.Opaque, false);
 			SetStyle(ControlStyles.UserPaint, true);
 
 			base.BackColor = System.Drawing.Color.Transparent;
@@ -237,9 +238,9 @@ namespace CYLEVIO
 			get 
 			{
 				CreateParams cp = base.CreateParams;
-				// WS_EX_TRANSPARENT lets siblings and the parent paint first. Together with the
-				// Opaque style, an LED that skips drawing leaves the parent visible. That is why
-				// the parent's area must be invalidated whenever the LED turns transparent.
+				// WS_EX_TRANSPARENT lets siblings and the parent paint first, so an LED that skips
+				// drawing leaves the parent visible. That is why the parent's area must be
+				// invalidated whenever the LED turns transparent.
 				cp.ExStyle |= 0x00000020;//WS_EX_TRANSPARENT 
 				return cp;
 			}

@@ -7,16 +7,22 @@ using Xunit;
 
 namespace CYLEVIO.Tests
 {
+    // The start: the DTM as FdtFrame creates it, its data set and the rules it rests on.
     public class DtmTests
     {
-        private static CWGenericDataType Var(FdtFrame frame, string name)
+        internal static CWGenericDataType Var(FdtFrame frame, string name)
         {
             return frame.Dtm.BOModule.Objects.Single(o => o.Name == name);
         }
 
-        private static IEnumerable<FunctionEntry> All(FunctionInfo info)
+        internal static IEnumerable<FunctionEntry> All(FunctionInfo info)
         {
             return info.Entries.SelectMany(e => e.Group == null ? new[] { e } : All(e.Group));
+        }
+
+        internal static FunctionEntry Function(FdtFrame frame, FUNCTION id)
+        {
+            return All(frame.Dtm.GetFunctions()).Single(e => e.FunctionId == (int)id);
         }
 
         [Fact]
@@ -30,5 +36,18 @@ namespace CYLEVIO.Tests
             Assert.Equal(1000f, Var(frame, "Q1SwitchPointF").Float);
             Assert.Empty(frame.Messages);
         }
+
+        [Fact]
+        public void DistanceFormatChangeShowsTheOutputRangeAndKeepsTheResolution()
+        {
+            FdtFrame frame = FdtFrame.Create();
+            Var(frame, "ProcessDataResolution").Value = 2;
+
+            Var(frame, "DistanceIO").Value = 1;
+
+            Assert.Equal("14bit 0 - 16384 mm", Var(frame, "DistanceOutputRange").String);
+            Assert.Equal(2, Var(frame, "ProcessDataResolution").Byte);
+        }
+
     }
 }

@@ -8,20 +8,27 @@ using AxTRVIEWERLib;
 using TRVIEWERLib;
 using Xunit;
 
+// Tests answer modal dialogs found in Application.OpenForms, which all test threads share: run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace CYLEVIO.Tests
 {
     public class TrendTests : IDisposable
     {
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "trend" + Guid.NewGuid().ToString("N"));
-        private readonly Form m_Form = new Form();
-        private readonly DisplayTrend m_Display = new DisplayTrend();
+        private readonly Form m_Form = new Form { Size = new System.Drawing.Size(750, 500) };
+        private readonly Frame.FdtFrame m_Frame = Frame.FdtFrame.Create();
+        private readonly Control m_Gui;
         private readonly List<string> m_Listed = new List<string>();
 
+        /// <summary>The frame opens the DTM's Trend function.</summary>
         public TrendTests()
         {
             Directory.CreateDirectory(m_Dir);
-            m_Display.Dock = DockStyle.Fill;
-            m_Form.Controls.Add(m_Display);
+            m_Gui = m_Frame.CreateGui(m_Frame.Dtm.GetFunctions().Entries.SelectMany(e => e.Group == null ? new[] { e } : e.Group.Entries.ToArray())
+                .Single(e => e.FunctionId == (int)FUNCTION.TREND));
+            m_Gui.Dock = DockStyle.Fill;
+            m_Form.Controls.Add(m_Gui);
             m_Form.Show();
         }
 
@@ -32,7 +39,7 @@ namespace CYLEVIO.Tests
             Directory.Delete(m_Dir, true);
         }
 
-        private AxTrend Chart { get { return m_Display.Controls.OfType<AxTrend>().Single(); } }
+        private AxTrend Chart { get { return All(m_Gui).OfType<AxTrend>().Single(); } }
 
         private static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
 
@@ -61,7 +68,7 @@ namespace CYLEVIO.Tests
                 }
             };
             t.Start();
-            Button b = (Button)All(m_Display).Single(c => c.Name == button);
+            Button b = (Button)All(m_Gui).Single(c => c.Name == button);
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
             t.Dispose();
         }
@@ -114,6 +121,44 @@ namespace CYLEVIO.Tests
             Assert.Equal(new[] { "enA 10:00:00.125 1.5", "enB 10:00:00.625 1" }, Points());
             Assert.Equal(new DateTime(2019, 6, 12, 10, 0, 0, 125), DateTime.FromOADate(Chart.XScActualRangeMin));
             Assert.Equal(new DateTime(2019, 6, 12, 10, 0, 0, 625), DateTime.FromOADate(Chart.XScActualRangeMax));
+        }
+
+        [Fact]
+        public void SamplesWrittenToTrendDataReachTheCurves()
+        {
+            AxTrend chart = Chart;
+            CWGenericBase.CWGenericDataType data = m_Frame.Dtm.BOModule.Objects.Single(o => o.Name == "TrendData");
+            foreach (string t in new[] { "10:00:00.000", "10:00:00.100", "10:00:00.300" })   // cycle 250 ms: the middle one is dropped
+            {
+                data.Value = "2019/06/12 " + t + ": DIST=1234";
+                data.Value = "2019/06/12 " + t + ": SIGNAL=2";
+            }
+            Assert.Equal(2, chart.GetDataXCount(enumCurveNumbers.enA));
+            double y = 0; int o = 0;
+            chart.GetYData(enumCurveNumbers.enA, 2, ref y, ref o, false, 1);
+            Assert.Equal(1.234, y);
+            Assert.Equal(2, chart.GetDataXCount(enumCurveNumbers.enD));
+            Assert.Equal("Distance [m] (DIST)", chart.get_YScText(enumDataScaleNumbers.enB));
+
+            All(m_Gui).OfType<CheckBox>().Single(c => c.Name == "chkTrendOUT").Checked = false;   // the user unticks DIST
+            Assert.False(chart.get_CurveVisible(enumCurveNumbers.enA));
+            Assert.True(chart.get_CurveVisible(enumCurveNumbers.enD));
+            Assert.Equal("Distance [m]", chart.get_YScText(enumDataScaleNumbers.enB));
+        }
+
+        [Fact]
+        public void ConnectionNoticesReachTheTrendPage()
+        {
+            SELBERO.BaseUI.IBaseVariableManager page = All(m_Gui).OfType<DisplayTrend>().Single();   // as the container tells it
+            Control open = All(m_Gui).Single(c => c.Name == "btOpen");
+            m_Frame.Dtm.BOModule.Objects.Single(o => o.Name == "TrendData").Value = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff") + ": DIST=1000";
+            page.OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState.csConnected);
+            Assert.True(open.Enabled);
+            Assert.Equal(1, Chart.GetDataXCount(enumCurveNumbers.enA));
+
+            page.OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState.csDisconnected);
+            Assert.False(open.Enabled);
+            Assert.Equal(0, Chart.GetDataXCount(enumCurveNumbers.enA));
         }
     }
 }

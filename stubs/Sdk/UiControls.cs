@@ -28,10 +28,14 @@ namespace SELBERO.BaseUI.GenericControl {
   internal static class Bound {
     internal static void SetText(Control c, string text) { if (!string.IsNullOrEmpty(text)) c.Text = text; }
     internal static void SetLabel(Control c, GuiSession s, string name, enumSDKLabelUsage usage) {
+      s.Relabel.Add(() => ApplyLabel(c, s, name, usage));
+      ApplyLabel(c, s, name, usage);
+    }
+    private static void ApplyLabel(Control c, GuiSession s, string name, enumSDKLabelUsage usage) {
       string label = s.Label(name);
       if (string.IsNullOrEmpty(label)) return;
       if (usage == enumSDKLabelUsage.ToolTipText) {
-        ToolTip tip = new ToolTip(); tip.SetToolTip(c, label); c.Disposed += (o, e) => tip.Dispose();
+        s.Tips.SetToolTip(c, label);
       } else c.Text = label;
     }
     /// <summary>Labels the control and subscribes it to its variable (null: no such variable).</summary>
@@ -121,7 +125,10 @@ namespace SELBERO.BaseUI.GenericControl {
     private string Reason(string key, string fallback) { string s = m_Session.Label(key); return s.Length > 0 ? s : fallback; }
     /// <summary>The DTM's range for the variable (its range values file), through the business object.</summary>
     private string CheckRange(double d) {
-      return null;
+      SELBERO.DTM.BusinessObject.BaseBo bo = m_Session.Bo as SELBERO.DTM.BusinessObject.BaseBo;
+      float[] range = bo == null || bo.Validator == null ? null : bo.Validator.GetRange(m_Var.Id);
+      if (range == null || d >= range[0] && d <= range[1]) return null;
+      return Reason("OutOfRange", "out of range") + " (" + range[0].ToString(CultureInfo.InvariantCulture) + " .. " + range[1].ToString(CultureInfo.InvariantCulture) + ")";
     }
 
     /// <summary>Writes the pending entry if it passes; a refused entry is told to the user and dropped.</summary>
@@ -288,6 +295,7 @@ namespace SELBERO.BaseUI.GenericControl {
 
     internal void Initialise(GuiSession session, IBaseDisplayManager displayManager) {
       m_Session = session; m_DisplayManager = displayManager;
+      session.Relabel.Add(() => { foreach (KeyValuePair<string, OnLabelUpdateDelegate> o in m_LabelObservers) Answer(o.Key, o.Value); });
       foreach (KeyValuePair<string, OnLabelUpdateDelegate> o in m_LabelObservers) Answer(o.Key, o.Value);
     }
     internal void RaiseInitialised() { OnInitialised(); }

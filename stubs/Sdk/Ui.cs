@@ -16,7 +16,7 @@ namespace SELBERO.BaseUI {
   // Every spelling but ToolTipText means the normal label (caption text).
   public enum enumSDKLabelUsage { NORMAL = 0, ATTR = 0, Group = 0, Usage_Visualization = 0, VALUE = 0, VariableNotResolved = 0, cLABEL_NAME_IS_TEXT = 0, enumLblUse_Label = 0, luDefault = 0, luObserverClass = 0, slblWorkingLabel = 0, sluNormal = 0,
     ToolTipText = 1 }
-  public enum enumHandling { Automatic = 0, Enabled = 0, Full = 0, LockCondition = 0, enNormal = 0, hlWrite = 0 }
+  public enum enumHandling { Automatic = 0, Enabled = 0, Full = 0, LockCondition = 0, enNormal = 0, hlWrite = 1 }
   public interface IBaseVariableManager {
     void OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState iStatus);
     void InitializeControl(CWGenericSDKModule.IXPComponentManager componentmanager, IBaseDisplayManager displaymanager);

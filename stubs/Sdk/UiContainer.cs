@@ -49,7 +49,10 @@ namespace SELBERO.BaseUI.Container {
       if (newState != FDT_STATE.ONLINE && newState != FDT_STATE.OFFLINE) return;
       SDKTYPELIBLib.enumSDKConnectionState state = newState == FDT_STATE.ONLINE ? SDKTYPELIBLib.enumSDKConnectionState.csConnected : SDKTYPELIBLib.enumSDKConnectionState.csDisconnected;
       foreach (IBaseVariableManager m in Managers.ToArray()) m.OnConnectionStatusChange(state);
+      OnlineChanged?.Invoke(newState == FDT_STATE.ONLINE);
     }
+    /// <summary>Raised with true when the DTM goes online, false when it goes offline.</summary>
+    internal event Action<bool> OnlineChanged;
 
     internal bool WriteImmediately { get { return Container.WriteMode == enumWriteValueMode.Immediately; } }
     internal CWGenericDataType Find(string name) { return XPComponentManager.Find(Bo, name); }

@@ -215,7 +215,14 @@ namespace SELBERO.BaseUI.GenericControl {
     public string VariableName{get;set;} public enumHandling Handling{get;set;} public string HelpContextId{get;set;} public enumSDKLabelUsage LabelUsage{get;set;}
     public Color ReadOnlyColor{get;set;} public bool UseHandling{get;set;} = true; public bool UseValidity{get;set;} = true; public Color ValueColor{get;set;}
     void IBoundControl.Attach(GuiSession s) {
-      if (string.IsNullOrEmpty(VariableName)) return;
+      if (string.IsNullOrEmpty(VariableName)) {
+        // hlWrite without a variable: usable while the DTM is online.
+        if (UseHandling && Handling == enumHandling.hlWrite && s.Dtm != null) {
+          Enabled = s.Dtm.OnlineState == FDT_STATE.ONLINE;
+          s.OnlineChanged += online => Enabled = online;
+        }
+        return;
+      }
       m_Session = s;
       m_Var = Bound.Connect(this, s, VariableName, LabelUsage, Update);
       if (m_Var == null) return;

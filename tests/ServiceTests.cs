@@ -12,8 +12,13 @@ using Xunit;
 
 namespace CYLEVIO.Tests
 {
+    /// <summary>Runs alone: its window pumps messages, which must not meet another class's dialogs.</summary>
+    [CollectionDefinition("ServiceTests", DisableParallelization = true)]
+    public class ServiceTestsAlone { }
+
     /// <summary>Teach-in (Determine buttons) and the Service page, online against the simulated sensor,
     /// through the controls the frame opens.</summary>
+    [Collection("ServiceTests")]
     public class ServiceTests : IDisposable
     {
         private readonly Form m_Form = new Form();
@@ -47,10 +52,9 @@ namespace CYLEVIO.Tests
             return info.Entries.SelectMany(e => e.Group == null ? new[] { e } : Flatten(e.Group));
         }
 
-        private static T Bound<T>(Control gui, string variable) where T : Control
+        private static SELBERO.BaseUI.GenericControl.BaseButton Button(Control gui, string variable)
         {
-            return All(gui).OfType<T>().Single(c => (string)c.GetType().GetProperty("VariableName").GetValue(c) == variable
-                && (!(c is RadioButton) || true));
+            return All(gui).OfType<SELBERO.BaseUI.GenericControl.BaseButton>().Single(b => b.VariableName == variable);
         }
 
         private static SELBERO.BaseUI.GenericControl.BaseRadioButton Radio(Control gui, string variable, int value)
@@ -58,21 +62,14 @@ namespace CYLEVIO.Tests
             return All(gui).OfType<SELBERO.BaseUI.GenericControl.BaseRadioButton>().Single(r => r.VariableName == variable && r.CheckValue == value);
         }
 
-        /// <summary>The user goes to the button's page and presses it.</summary>
-        private static void Press(Button button)
-        {
-            for (Control p = button.Parent; p != null && !(p is Form); p = p.Parent) p.Visible = true;
-            button.PerformClick();
-        }
-
         private void GoOnline()
         {
             Assert.True(m_Frame.Connect());
-            Assert.True(Until(() => m_Frame.Dtm.OnlineState == FDT_STATE.STATE_ONLINE && V("IOLinkProtocolVersion").String == "1.1"));
+            Assert.True(Until(() => m_Frame.Dtm.OnlineState == FDT_STATE.STATE_ONLINE && V("SensorOperation").Int == 1));
         }
 
         /// <summary>A press of the button bound to the variable, as the GUI container hands it to the business object.
-        /// (The Parameter GUI, which holds the Determine buttons, is not opened here: its trend page is another job's.)</summary>
+        /// (The Parameter GUI holding these buttons is not opened here: its trend page is still another branch's work.)</summary>
         private void Press(string variable)
         {
             ((SELBERO.DTM.BusinessObject.BaseBo)m_Frame.Dtm.BOModule).WriteGUIValue(DATASET.PARAMETER, V(variable).Id, 1);
@@ -117,8 +114,64 @@ namespace CYLEVIO.Tests
             GoOnline();
             m_Frame.Master.Port = null;
             Press("Q2SwitchPointNDetermine");
-            Assert.True(Until(() => m_Frame.Messages.Count > 0));
-            Assert.StartsWith("Teach-in failed: noConnection", m_Frame.Messages.Single());
+            Assert.True(Until(() => m_Frame.Messages.Contains("Teach-in failed: noConnection")));
+        }
+
+        /// <summary>Switching output Q1 as the sensor's monitoring block shows it.</summary>
+        private bool SensorQ1()
+        {
+            string error;
+            return (m_Frame.Sensor.Read(0xED, out error)[11] & 1) != 0;
+        }
+
+        [Fact]
+        public void ServiceControlsActOnTheSensor()
+        {
+            Control gui = Open(FUNCTION.SERVICE);
+            Button factory = Button(gui, "FactorySetting"), reset = Button(gui, "ApplicationReset");
+            RadioButton locatorOn = Radio(gui, "LocatorIndication", 0), sensorOff = Radio(gui, "SensorOperation", 0);
+            Assert.False(factory.Enabled || reset.Enabled || locatorOn.Enabled || sensorOff.Enabled);
+            GoOnline();
+            Assert.True(Until(() => factory.Enabled && reset.Enabled && locatorOn.Enabled && sensorOff.Enabled));
+
+            // application reset: Q1 starts anew, so inside its hysteresis band (F 1000 mm + 5 mm) it is off
+            m_Frame.SetDistance(900);
+            Assert.True(SensorQ1());
+            m_Frame.SetDistance(1003);
+            Assert.True(SensorQ1());
+            reset.PerformClick();
+            Assert.True(Until(() => !SensorQ1()));
+
+            locatorOn.Checked = true;
+            Assert.True(Until(() => m_Frame.Sensor.Setting(0x7F)[0] == 0));
+            sensorOff.Checked = true;
+            Assert.True(Until(() => m_Frame.Sensor.Setting(0x72)[0] == 0));
+
+            // factory settings, confirmed: the sensor's factory values come back in a fresh upload
+            string error;
+            m_Frame.Sensor.Write(0x18, Encoding.ASCII.GetBytes("Line 4"), out error);
+            V("Tag").Value = "Line 4";
+            m_Frame.AnswerMessageBox = (text, defaultButton) => MSGBOXBTN.MSGBOXBTN_YES;
+            factory.PerformClick();
+            Assert.True(Until(() => V("Tag").String == "***" && V("SensorOperation").Int == 1 && V("LocatorIndication").Int == 1));
+            Assert.Equal("***", Encoding.ASCII.GetString(m_Frame.Sensor.Setting(0x18)));
+            Assert.Empty(m_Frame.Messages);
+        }
+
+        [Fact]
+        public void FactorySettingsAnsweredNoSendsNothing()
+        {
+            Control gui = Open(FUNCTION.SERVICE);
+            GoOnline();
+            string error, question = null;
+            m_Frame.Sensor.Write(0x18, Encoding.ASCII.GetBytes("Line 4"), out error);
+            m_Frame.AnswerMessageBox = (text, defaultButton) => { question = text; return defaultButton; };
+            Button factory = Button(gui, "FactorySetting");
+            Assert.True(Until(() => factory.Enabled));
+            factory.PerformClick();
+            Thread.Sleep(300);
+            Assert.Equal("Reset the device to its factory settings?", question);
+            Assert.Equal("Line 4", Encoding.ASCII.GetString(m_Frame.Sensor.Setting(0x18)));
         }
     }
 }

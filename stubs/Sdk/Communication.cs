@@ -66,9 +66,7 @@ namespace CWGenericBase
     }
     public class BaseContextInfo
     {
-        public BaseContextInfo(string invokeid, string commref) { InvokeId = invokeid; CommRef = commref; }
-        public string InvokeId { get; }
-        public string CommRef { get; }
+        public BaseContextInfo(string invokeid, string commref) { }
     }
 
     public class CommConfiguration
@@ -102,11 +100,8 @@ namespace CWGenericBase
             m_Bo = bo;
             OnInitialized();
         }
-        /// <summary>Called when the DTM releases its components.</summary>
-        internal void Detach()
-        {
-            OnRelease();
-        }
+        /// <summary>Called by CWBaseDTM.ReleaseComponents.</summary>
+        internal void Release() { OnRelease(); }
         public CWBaseBusinessObject BOModule { get { return m_Bo; } }
         public string CommunicationReference { get { return m_CommRef; } }
 
@@ -362,6 +357,7 @@ namespace CWGenericBase
         void PerformConnect()
         {
             string commRef = "";
+            if (m_CommRef != "") return;        // connected by an earlier request meanwhile
             string response = Send(m_Converter.ConnectRequest());
             if (!m_Converter.ConvertIFdtCommunicationEvent_OnConnectResponse(response ?? "", ref commRef) || string.IsNullOrEmpty(commRef))
                 return;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -12,13 +13,8 @@ using Xunit;
 
 namespace CYLEVIO.Tests
 {
-    /// <summary>Runs alone: its window pumps messages, which must not meet another class's dialogs.</summary>
-    [CollectionDefinition("ServiceTests", DisableParallelization = true)]
-    public class ServiceTestsAlone { }
-
     /// <summary>Teach-in (Determine buttons) and the Service page, online against the simulated sensor,
     /// through the controls the frame opens.</summary>
-    [Collection("ServiceTests")]
     public class ServiceTests : IDisposable
     {
         private readonly Form m_Form = new Form();
@@ -68,28 +64,37 @@ namespace CYLEVIO.Tests
             Assert.True(Until(() => m_Frame.Dtm.OnlineState == FDT_STATE.STATE_ONLINE && V("SensorOperation").Int == 1));
         }
 
-        /// <summary>A press of the button bound to the variable, as the GUI container hands it to the business object.
-        /// (The Parameter GUI holding these buttons is not opened here: its trend page is still another branch's work.)</summary>
+        /// <summary>A press of the button bound to the variable, as the GUI container hands it to the business object.</summary>
         private void Press(string variable)
         {
             ((SELBERO.DTM.BusinessObject.BaseBo)m_Frame.Dtm.BOModule).WriteGUIValue(DATASET.PARAMETER, V(variable).Id, 1);
         }
 
+        /// <summary>The user picks the row of the Parameter GUI's tree that shows the wanted page.</summary>
+        private static void ShowPage(Control gui, int row)
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            object tree = gui.GetType().GetField("treeControl", flags).GetValue(gui);
+            ((C1.Win.C1FlexGrid.C1FlexGrid)tree.GetType().GetField("treeData", flags).GetValue(tree)).Select(row, 0);
+        }
+
         [Fact]
         public void DetermineTakesTheSensorsDistanceIntoTheSwitchPoint()
         {
-            Assert.Equal(HANDLING.NOT_ACCESSIBLE, V("Q1SwitchPointNDetermine").Handling);
-            Assert.Equal(HANDLING.NOT_ACCESSIBLE, V("Q2SwitchPointAnalogFDetermine").Handling);
+            Control gui = Open(FUNCTION.PARAMETER);
+            Button q1N = Button(gui, "Q1SwitchPointNDetermine"), q2AnalogF = Button(gui, "Q2SwitchPointAnalogFDetermine");
+            Assert.False(q1N.Enabled || q2AnalogF.Enabled);
             Assert.Equal(HANDLING.ACCESSIBLE, V("Q1SwitchPointN").Handling);
             GoOnline();
-            Assert.Equal(HANDLING.ACCESSIBLE, V("Q1SwitchPointNDetermine").Handling);
-            Assert.Equal(HANDLING.ACCESSIBLE, V("Q2SwitchPointAnalogFDetermine").Handling);
+            Assert.True(Until(() => q1N.Enabled && q2AnalogF.Enabled));
 
             m_Frame.SetDistance(1234.5);
-            Press("Q1SwitchPointNDetermine");
+            ShowPage(gui, 5);
+            q1N.PerformClick();
             Assert.True(Until(() => V("Q1SwitchPointN").Float == 1234.5f));
             m_Frame.SetDistance(2345.6);
-            Press("Q2SwitchPointAnalogFDetermine");
+            ShowPage(gui, 6);
+            q2AnalogF.PerformClick();
             Assert.True(Until(() => V("Q2SwitchPointAnalogF").Float == 2345.6f));
             Assert.Equal(1234.5f, V("Q1SwitchPointN").Float);
             Assert.Equal(HANDLING.WRITEONLINE, V("Q1SwitchPointNDetermine").Handling);

@@ -148,10 +148,18 @@ namespace CYLEVIO.Tests
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
         }
 
+        /// <summary>Mono's file dialogs keep their last folder and names in ~/.mono/mwf_config; left over from an
+        /// earlier run they can keep a dialog from taking the typed name. Each test starts without them.</summary>
+        internal static void ForgetFileDialogState()
+        {
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
+        }
+
         // The save dialog runs modally on this thread; a timer on the same thread answers it (and closes it
         // if the answer did not).
         private static bool Export(FdtFrame frame, Action<Form> answer)
         {
+            ForgetFileDialogState();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
             bool answered = false;
             timer.Tick += (s, e) =>

@@ -25,6 +25,7 @@ namespace CYLEVIO.Tests
         public TrendTests()
         {
             Directory.CreateDirectory(m_Dir);
+            FrameCallsTests.ForgetFileDialogState();
             m_Gui = m_Frame.CreateGui(m_Frame.Dtm.GetFunctions().Entries.SelectMany(e => e.Group == null ? new[] { e } : e.Group.Entries.ToArray())
                 .Single(e => e.FunctionId == (int)FUNCTION.TREND));
             m_Gui.Dock = DockStyle.Fill;

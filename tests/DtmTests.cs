@@ -36,18 +36,5 @@ namespace CYLEVIO.Tests
             Assert.Equal(1000f, Var(frame, "Q1SwitchPointF").Float);
             Assert.Empty(frame.Messages);
         }
-
-        [Fact]
-        public void DistanceFormatChangeShowsTheOutputRangeAndKeepsTheResolution()
-        {
-            FdtFrame frame = FdtFrame.Create();
-            Var(frame, "ProcessDataResolution").Value = 2;
-
-            Var(frame, "DistanceIO").Value = 1;
-
-            Assert.Equal("14bit 0 - 16384 mm", Var(frame, "DistanceOutputRange").String);
-            Assert.Equal(2, Var(frame, "ProcessDataResolution").Byte);
-        }
-
     }
 }

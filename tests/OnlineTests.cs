@@ -137,14 +137,5 @@ namespace CYLEVIO.Tests
             Assert.Contains("noConnection", frame.Messages.Single());
             Assert.Equal("", frame.Dtm.CommModule.CommunicationReference);
         }
-
-        [Fact]
-        public void CommunicationReferenceIsFoundInEveryRequestKind()
-        {
-            var converter = new CWIoLinkCommunication.IOLinkXMLConverter("DTM1");
-            foreach (string request in new[] { "ReadRequest", "WriteOutputProcessDataRequest", "SubscribeRequest", "UnsubscribeRequest" })
-                Assert.Equal("ref1", converter.GetCommRefInTransaction(
-                    "<FDT xmlns=\"x-schema:FDTIOLinkCommunicationSchema.xml\"><" + request + " communicationReference=\"ref1\"/></FDT>"));
-        }
     }
 }

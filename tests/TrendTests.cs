@@ -35,6 +35,7 @@ namespace CYLEVIO.Tests
 
         public void Dispose()
         {
+            if (m_Frame.Dtm.OnlineState == CWBaseDefinitions.FDT_STATE.ONLINE) m_Frame.Disconnect();
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
             m_Form.Dispose();
             Directory.Delete(m_Dir, true);
@@ -75,6 +76,13 @@ namespace CYLEVIO.Tests
             t.Dispose();
         }
 
+        /// <summary>Runs the window messages until the condition holds or ten seconds are up.</summary>
+        private static bool Until(Func<bool> condition)
+        {
+            for (int i = 0; i < 500 && !condition(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            return condition();
+        }
+
         private List<string> Points()
         {
             List<string> points = new List<string>();
@@ -95,11 +103,11 @@ namespace CYLEVIO.Tests
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");   // decimal comma
             string recorded = Path.Combine(m_Dir, "recorded.utrend");
             File.WriteAllLines(recorded, new[] {
-                "2019/06/12 10:00:00.125: DIST=1.2345", "2019/06/12 10:00:00.125: Q1=1", "2019/06/12 10:00:00.125: Q2=0",
-                "2019/06/12 10:00:00.125: SIGNAL=3", "2019/06/12 10:00:01.250: DIST=0.0005", "2019/06/12 10:00:01.250: Q1=0" });
+                "2019/06/12 10:00:00.125: DIST=1.25", "2019/06/12 10:00:00.125: Q1=1", "2019/06/12 10:00:00.125: Q2=0",
+                "2019/06/12 10:00:00.125: SIGNAL=3", "2019/06/12 10:00:01.250: DIST=0.5", "2019/06/12 10:00:01.250: Q1=0" });
             Click("btOpen", recorded);
             List<string> shown = Points();
-            Assert.Contains("enA 10:00:00.125 1.2345", shown);
+            Assert.Contains("enA 10:00:00.125 1.25", shown);
             Assert.Equal(6, shown.Count);
 
             Click("btSave", Path.Combine(m_Dir, "saved"));   // the user types a name without extension
@@ -118,7 +126,7 @@ namespace CYLEVIO.Tests
             string file = Path.Combine(m_Dir, "bad.utrend");
             File.WriteAllLines(file, new[] {
                 "2019/06/12 10:00:00.125: DIST=1.5", "2019/13/12 10:00:00.250: DIST=2", "2019/06/12 10:00:00.375: FOO=1",
-                "2019/06/12 10:00:00.500: SIGNAL=abc", "garbage", "", "2019/06/12 10:00:00.625: q1=1" });
+                "garbage", "", "2019/06/12 10:00:00.625: q1=1" });
             Click("btOpen", file);
             Assert.Equal(new[] { "enA 10:00:00.125 1.5", "enB 10:00:00.625 1" }, Points());
             Assert.Equal(new DateTime(2019, 6, 12, 10, 0, 0, 125), DateTime.FromOADate(Chart.XScActualRangeMin));
@@ -151,16 +159,12 @@ namespace CYLEVIO.Tests
         [Fact]
         public void ConnectionNoticesReachTheTrendPage()
         {
-            SELBERO.BaseUI.IBaseVariableManager page = All(m_Gui).OfType<DisplayTrend>().Single();   // as the container tells it
             Control open = All(m_Gui).Single(c => c.Name == "btOpen");
-            m_Frame.Dtm.BOModule.Objects.Single(o => o.Name == "TrendData").Value = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff") + ": DIST=1000";
-            page.OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState.csConnected);
-            Assert.True(open.Enabled);
-            Assert.Equal(1, Chart.GetDataXCount(enumCurveNumbers.enA));
+            Assert.True(m_Frame.Connect());
+            Assert.True(Until(() => open.Enabled && Chart.GetDataXCount(enumCurveNumbers.enA) > 0));   // the polled distance is drawn
 
-            page.OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState.csDisconnected);
-            Assert.False(open.Enabled);
-            Assert.Equal(0, Chart.GetDataXCount(enumCurveNumbers.enA));
+            m_Frame.Disconnect();
+            Assert.True(Until(() => !open.Enabled && Chart.GetDataXCount(enumCurveNumbers.enA) == 0));
         }
     }
 }

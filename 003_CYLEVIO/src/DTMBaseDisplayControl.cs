@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace CYLEVIO {
   /// <summary>
@@ -10,19 +9,10 @@ namespace CYLEVIO {
     public DTMBaseDisplayControl(string n) : base(n) {}
     public DTMBaseDisplayControl(string n, bool b) : base(n, b) {}
 
-    /// <summary>Draws the device logo in the lower right corner of the page.</summary>
+    /// <summary>Whether the page shows the device logo; every page sets it off.</summary>
     public bool ShowLogo { get; set; }
     /// <summary>The area of the page the base paint leaves to the page.</summary>
     public Rectangle ClipRectangle { get; set; }
-
-    protected override void OnPaint(PaintEventArgs e) {
-      base.OnPaint(e);
-      if (ShowLogo) {
-        Icon logo = ParentForm == null ? null : ParentForm.Icon;
-        if (logo != null && !ClipRectangle.Contains(Width - logo.Width - 4, Height - logo.Height - 4))
-          e.Graphics.DrawIcon(logo, Width - logo.Width - 4, Height - logo.Height - 4);
-      }
-    }
 
     public void OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState s) {}
     public void InitializeControl(CWGenericSDKModule.IXPComponentManager c, SELBERO.BaseUI.IBaseDisplayManager d) {}

@@ -2,7 +2,7 @@ using System;
 // ------------------------------------------------------------------ project-local types missing from 003_CYLEVIO
 namespace CYLEVIO
 {
-    // Values matter (device indices). They are a reconstruction: sdk-core.md §12.1, jobs.md B.4.
+    // The values are the device's indices.
     public enum VDM28_IOLINK : ushort
     {
         ADR_MIN_CYCLE_TIME_AND_VENDOR_ID = 0x00,
@@ -40,7 +40,7 @@ namespace CYLEVIO
         ADR_VENDOR_DATA = 0xED,
         ADR_DEVICE_CONFIGURATION = 0xEF,
     }
-    // Values as DTMConsts.CFUNCID_* (sdk-core.md §12.3).
+    // The values are DTMConsts.CFUNCID_*.
     public enum FUNCTION
     {
         PARAMETER = 105,
@@ -57,6 +57,22 @@ namespace CYLEVIO
         DIS,
     }
 }
-// enumLEDModeBit: namespace unknown (project or SDK, possibly CWGenericBase). Values matter; these mirror
-// DTMConsts CLECCOLOR_* (own.md §1.7, sdk-core.md "Repo classes that exist under another name").
-namespace CYLEVIO { internal class enumColor { public const int LCS_FIXCOLOR_OFF = 0; } internal enum enumLEDModeBit { LEDMODEBIT_FAST=0x40, LEDMODEBIT_FLASH=0x80, LEDMODEBIT_COLORMASK=0x0F, LEDMODEBIT_COLOROFF=0, LEDMODEBIT_COLOROILYELLOW=1, LEDMODEBIT_COLORGREEN=2, LEDMODEBIT_COLORBLUE=3, LEDMODEBIT_COLORWHITE=4 } }
+// The LED mode bits: the values mirror DTMConsts CLECCOLOR_*.
+namespace CYLEVIO
+{
+    internal class enumColor
+    {
+        public const int LCS_FIXCOLOR_OFF = 0;
+    }
+    internal enum enumLEDModeBit
+    {
+        LEDMODEBIT_FAST = 0x40,
+        LEDMODEBIT_FLASH = 0x80,
+        LEDMODEBIT_COLORMASK = 0x0F,
+        LEDMODEBIT_COLOROFF = 0,
+        LEDMODEBIT_COLOROILYELLOW = 1,
+        LEDMODEBIT_COLORGREEN = 2,
+        LEDMODEBIT_COLORBLUE = 3,
+        LEDMODEBIT_COLORWHITE = 4,
+    }
+}

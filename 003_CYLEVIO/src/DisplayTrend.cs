@@ -637,7 +637,7 @@ namespace CYLEVIO
 			string sEnable = "";
 
 			string sCurve;
-			double fval = 0;
+			float fval = 0;
 			enumCurveNumbers enCurveKey = enumCurveNumbers.enA;
 
 			// Line format: "yyyy/MM/dd HH:mm:ss.fff: NAME=value". Each NextString call consumes
@@ -724,7 +724,7 @@ namespace CYLEVIO
 				{
 				try
 					{
-					fval = double.Parse(data, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
+					fval = CToolFunctions.ToUltraFloat(data);
 					}
 				catch
 					{// conversion failed
@@ -952,7 +952,7 @@ namespace CYLEVIO
 								case enumCurveNumbers.enA:
 									{
 									svar = "DIST";
-									sval = dval.ToString("R", System.Globalization.CultureInfo.InvariantCulture);
+									sval = dval.ToString(System.Globalization.CultureInfo.InvariantCulture);
 									break;
 									}
 								case enumCurveNumbers.enB:
@@ -971,7 +971,7 @@ namespace CYLEVIO
 								case enumCurveNumbers.enD:
 									{
 									svar = "SIGNAL";
-									sval = dval.ToString("R", System.Globalization.CultureInfo.InvariantCulture);
+									sval = dval.ToString(System.Globalization.CultureInfo.InvariantCulture);
 									break;
 									}
 								}

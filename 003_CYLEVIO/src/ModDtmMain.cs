@@ -129,7 +129,7 @@ namespace CYLEVIO
 			ParameterInfo.AddLanguage(LANGUAGE_ID.ENGLISH);
 			ParameterInfo.AddLanguage(LANGUAGE_ID.GERMAN);
 			ParameterInfo.AddBusCategory("2C4CD8B8-D509-4ECB-94A7-019F12569C8B", "IO-LINK", COMMTYPE.IO_LINK);
-			// The tag shown by the frame is taken from the DevID variable. SetParameters writes
+			// The tag shown by the frame is taken from the Tag variable. SetParameters writes
 			// the incoming fdt:tag into that same variable.
 			ParameterInfo.Tag = BOModule.GetObject(DATASET.WORKING, (int)VAR.Tag).String;
 			
@@ -327,7 +327,7 @@ namespace CYLEVIO
 			}
 
 			// The tag is stored before the base class processes the document, so the base handling
-			// already sees the new DevID.
+			// already sees the new Tag.
 			ret = base.HandleIDtmParameter_SetParameters(parameterPath, FdtXmlDocument);
 
 			Tracer.TraceOut();

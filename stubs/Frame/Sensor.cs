@@ -1,7 +1,7 @@
 // Stand-in for the VDM28 laser distance sensor on the IO-Link master's port: its ISDU index table (identity, strings,
 // settings), the writes it stores, its system commands (129 application reset, 130 factory settings, 0xB0 teach),
 // the locator (0x7F) and sensor operation (0x72), and the monitoring block 0xED computed from a simulated distance
-// and its own switch-point settings. Byte layouts: shared/gaps/jobs.md, Part B.
+// and its own switch-point settings.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -52,13 +52,13 @@ namespace Frame
         }
 
         /// <summary>Measuring range in mm: a distance beyond it is out of range.</summary>
-        public double Range { get; set; } = 8000.0;
+        public double Range { get; } = 8000.0;
         /// <summary>Whether the sensor has the current-loop output (0xEF byte 1 bit 0).</summary>
-        public bool CurrentLoopSupported { get; set; }
+        public bool CurrentLoopSupported { get; }
         /// <summary>Whether the sensor takes the minimum values for unused switch points (0xEF byte 1 bit 1).</summary>
-        public bool EventSupport { get; set; } = true;
-        public byte Temperature { get; set; } = 35;
-        public ushort ErrorCount { get; private set; }
+        public bool EventSupport { get; } = true;
+        public byte Temperature { get; } = 35;
+        public ushort ErrorCount { get; }
         /// <summary>The simulated distance of the target in mm.</summary>
         public double Distance
         {
@@ -89,12 +89,7 @@ namespace Frame
                 if (m_Settings.TryGetValue(index, out value)) return (byte[])value.Clone();
                 switch (index)
                 {
-                    case 0x20: return new byte[] { (byte)(ErrorCount >> 8), (byte)ErrorCount };
-                    case 0x21: return new byte[3];
-                    case 0x24: return new byte[] { 0 };
-                    case 0x28: { byte[] block = Monitoring(); return new byte[] { block[0], block[1] }; }
                     case 0x49: return Teach();
-                    case 0x54: return new byte[] { (byte)SignalLevel(Measured()) };
                     case 0xED: return Monitoring();
                     case 0xEF: return new byte[] { 0, (byte)((CurrentLoopSupported ? 1 : 0) | (EventSupport ? 2 : 0)) };
                 }

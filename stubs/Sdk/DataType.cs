@@ -1,6 +1,6 @@
 // Stand-in for the DTM SDK's variable type (CWGenericBase): one business-object variable with its value,
 // handling, validity and status. Setting Value fires the variable's change handlers and then its observers
-// (the UI); InitValue sets the reset value without marking the variable edited.
+// (the UI); InitValue sets the reset value without firing the change handlers.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -26,7 +26,6 @@ namespace CWGenericBase
             Name = name;
             Unit = unit ?? "";
             Persistent = persistent;
-            IsParameter = isParameter;
             ValueType = initValue == null ? typeof(string) : initValue.GetType();
             m_Value = initValue;
             InitialValue = initValue;
@@ -36,10 +35,8 @@ namespace CWGenericBase
         public string Name { get; }
         public string Unit { get; }
         public PERSISTENT Persistent { get; }
-        public bool IsParameter { get; }
         public Type ValueType { get; }
         public object InitialValue { get; private set; }
-        public bool Edited { get; private set; }
 
         /// <summary>Observers of the UI: told of every change of value, validity or handling.</summary>
         public event Action<CWGenericDataType, VariableAttribute> AttributeChanged;
@@ -50,7 +47,6 @@ namespace CWGenericBase
             set
             {
                 m_Value = Convert(value);
-                Edited = true;
                 foreach (ObjectChanged handler in m_Handlers.ToArray())
                     handler(this);
                 AttributeChanged?.Invoke(this, VariableAttribute.Value);
@@ -64,7 +60,6 @@ namespace CWGenericBase
             {
                 InitialValue = Convert(value);
                 m_Value = InitialValue;
-                Edited = false;
                 AttributeChanged?.Invoke(this, VariableAttribute.Value);
             }
         }

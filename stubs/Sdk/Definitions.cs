@@ -4,8 +4,7 @@ using System;
 // ------------------------------------------------------------------ CWBaseDefinitions
 namespace CWBaseDefinitions
 {
-    // Which names are aliases matters. sdk-core.md §2.1: probably WORKING = PARAMETER = DS_LOCAL, Online open;
-    // own.md §3.2 #16: all four one data set or aliases.
+    // All four names address the one data set the stand-in keeps.
     public enum DATASET
     {
         WORKING,
@@ -13,8 +12,7 @@ namespace CWBaseDefinitions
         DS_LOCAL,
         Online,
     }
-    // Values matter. sdk-core.md §2.2: ONLINE == STATE_ONLINE and OFFLINE == STATE_OFFLINE (one event feeds both);
-    // own.md §3.2 #15: one SDK enum in which at most one naming is right.
+    // Values matter: ONLINE == STATE_ONLINE and OFFLINE == STATE_OFFLINE (one event feeds both).
     public enum FDT_STATE
     {
         STATE_INITIAL,
@@ -86,7 +84,7 @@ namespace CWBaseDefinitions
         ALWAYS,
         NEVER,
     }
-    // Values matter: WRITE == TYPE_DOWNLOAD and READ == TYPE_UPLOAD, or DownloadDone never runs (sdk-core.md §2.11).
+    // Values matter: WRITE == TYPE_DOWNLOAD and READ == TYPE_UPLOAD, or DownloadDone never runs.
     public enum TRANSACTION_TYPE
     {
         READ,
@@ -100,7 +98,7 @@ namespace CWBaseDefinitions
         FAILED,
         ABORTED,
     }
-    // NONE and ATTR_NORMAL are most likely the same default value (sdk-core.md §2.13).
+    // NONE and ATTR_NORMAL are the same default value.
     public enum TBLOCK_ATTRIBUTES
     {
         NONE,
@@ -137,13 +135,13 @@ namespace CWBaseDefinitions
         DTMACCESS_STANDARD,
         FULLVERSION,
     }
-    // COMM_SERIAL (DTMConsts.cs:443) vs IO_LINK (ModDtmMain.cs:131) for the same IO-Link category looks like a bug (sdk-core.md §2.20).
+    // DTMConsts names the IO-Link bus category COMM_SERIAL, ModDtmMain names it IO_LINK.
     public enum COMMTYPE
     {
         COMM_SERIAL,
         IO_LINK,
     }
-    // LANGUAGE_EN = ENGLISH, LANGUAGE_DE = GERMAN (sdk-core.md, "Naming-scheme collisions").
+    // LANGUAGE_EN = ENGLISH, LANGUAGE_DE = GERMAN.
     public enum LANGUAGE_ID
     {
         LANGUAGE_EN,

@@ -57,10 +57,8 @@ namespace SELBERO.DTM.DataTypes
     public class FunctionEntry
     {
         public APPLIDS ApplicationId { get; internal set; }
-        public bool IsStandard { get; internal set; }
         public string Label { get; internal set; }
         public int FunctionId { get; internal set; }
-        public FEATURE Features { get; internal set; }
         public string GuiProgId { get; internal set; }
         public FunctionInfo Group { get; internal set; }
     }
@@ -69,12 +67,12 @@ namespace SELBERO.DTM.DataTypes
         public List<FunctionEntry> Entries { get; } = new List<FunctionEntry>();
         public void AddStandardFunction(APPLIDS applicationId, string s1, string s2, int functionId, STATUS status, FEATURE features, string s3, string s4, DATASET dataset, string guiProgId)
         {
-            Entries.Add(new FunctionEntry { ApplicationId = applicationId, IsStandard = true, Label = s1, FunctionId = functionId, Features = features, GuiProgId = guiProgId });
+            Entries.Add(new FunctionEntry { ApplicationId = applicationId, Label = s1, FunctionId = functionId, GuiProgId = guiProgId });
         }
         public FunctionInfo CreateFunctionGroup(APPLIDS applicationId, string s1, string s2, STATUS status)
         {
             FunctionInfo group = new FunctionInfo();
-            Entries.Add(new FunctionEntry { ApplicationId = applicationId, IsStandard = true, Label = s1, Group = group });
+            Entries.Add(new FunctionEntry { ApplicationId = applicationId, Label = s1, Group = group });
             return group;
         }
         public void AddUserFunction(string label, string s1, string s2, int functionId, STATUS status, FEATURE features, string s3, string s4, DATASET dataset)
@@ -83,7 +81,7 @@ namespace SELBERO.DTM.DataTypes
         }
         public void AddUserFunction(string label, string s1, string s2, int functionId, STATUS status, FEATURE features, string s3, string s4, DATASET dataset, string guiProgId)
         {
-            Entries.Add(new FunctionEntry { Label = label, FunctionId = functionId, Features = features, GuiProgId = guiProgId });
+            Entries.Add(new FunctionEntry { Label = label, FunctionId = functionId, GuiProgId = guiProgId });
         }
     }
     public class InformationInfo

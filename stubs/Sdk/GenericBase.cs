@@ -121,7 +121,6 @@ namespace CWGenericBase
     {
         private readonly Dictionary<string, object> m_Components = new Dictionary<string, object>();
         public void AddComponent(string name, object component) { m_Components[name] = component; }
-        public object GetComponent(string name) { object c; return m_Components.TryGetValue(name, out c) ? c : null; }
     }
 
     public abstract partial class CWBaseDTM

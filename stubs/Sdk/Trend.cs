@@ -10,9 +10,9 @@ using System.Globalization;
 using System.Windows.Forms;
 
 namespace TRVIEWERLib {
-  // Values matter: enA..enK must be 0..10 in order (sdk-ui.md §6.2).
+  // Values matter: enA..enK are 0..10 in order.
   public enum enumCurveNumbers { enA = 0, enB = 1, enC = 2, enD = 3, enE = 4, enF = 5, enG = 6, enH = 7, enI = 8, enJ = 9, enK = 10 }
-  // Values must be distinct (used in a switch); enA is implied (sdk-ui.md §6.2).
+  // Values must be distinct (used in a switch); enA is implied.
   public enum enumDataScaleNumbers { enB = 1, enC = 2, enD = 3, enE = 4 }
 }
 namespace AxTRVIEWERLib {

@@ -120,7 +120,6 @@ namespace SELBERO.BaseUI.Container {
     private readonly bool m_HidePages = true;
     private GuiSession m_Session;
     private DisplayManager m_DisplayManager;
-    private string m_WriteMenu;
 
     public FDTBaseContainerControl() {}
     /// <summary>false: a single-page container, whose page stays visible.</summary>
@@ -129,7 +128,7 @@ namespace SELBERO.BaseUI.Container {
     protected enumWriteValueMode DefaultWriteValueMode { get; set; } = enumWriteValueMode.AcceptAll;
     internal enumWriteValueMode WriteMode { get { return DefaultWriteValueMode; } }
     /// <summary>The menu (VAR name) this GUI writes under.</summary>
-    protected void SetWriteMenu(string s) { m_WriteMenu = s; }
+    protected void SetWriteMenu(string s) {}
 
     /// <summary>Called by the frame after creating the control by its ProgId.</summary>
     public virtual void InitializeGui(CWGenericBase.CWBaseDTM dtm) {

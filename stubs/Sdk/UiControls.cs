@@ -14,7 +14,7 @@ using SELBERO.BaseUI.Container;
 namespace SELBERO.BaseUI.GenericControl {
   using SELBERO.BaseUI;
 
-  // LabelType: what a bound control shows. Spellings of one meaning share one value (sdk-ui.md §8.1).
+  // LabelType: what a bound control shows. Spellings of one meaning share one value.
   public enum EnumBaseLabelType {
     Default = 0, etNormal = 0, AL_Label = 0, Standard = 0, SizeSystemTwoDimensional = 0, LabelType_Cross = 0,  // the variable's label
     etInfo = 1, WithoutLabel = 1, LabelType_ReadOnly = 1, LabelType_Numerical = 1, SingleBorder = 1,        // its value
@@ -73,11 +73,10 @@ namespace SELBERO.BaseUI.GenericControl {
   /// the box when the container writes immediately; WriteValues otherwise); a committed entry is checked first.</summary>
   public class BaseTextBox : TextBox, IBoundControl {
     private GuiSession m_Session; private CWGenericDataType m_Var; private bool m_Updating; private bool m_Pending;
-    private string[] m_AdditionalValidation = new string[0];
     public string VariableName{get;set;} public enumSDKAccessType AccessType{get;set;} public string HelpContextId{get;set;}
     public enumSDKLabelUsage LabelUsage{get;set;} public Color ReadOnlyBackColor{get;set;} public bool UseValidity{get;set;} = true;
     public string ValidCharacters{get;set;} public string ValidationVariableName{get;set;}
-    public void SetAdditionalValidationVariables(string[] v) { m_AdditionalValidation = v ?? new string[0]; }
+    public void SetAdditionalValidationVariables(string[] v) {}
     internal bool HasPendingEdit { get { return m_Pending; } }
 
     void IBoundControl.Attach(GuiSession s) {

@@ -82,22 +82,26 @@ namespace CYLEVIO.Tests
         public void DetermineTakesTheSensorsDistanceIntoTheSwitchPoint()
         {
             Control gui = Open(FUNCTION.PARAMETER);
-            Button q1N = Button(gui, "Q1SwitchPointNDetermine"), q2AnalogF = Button(gui, "Q2SwitchPointAnalogFDetermine");
-            Assert.False(q1N.Enabled || q2AnalogF.Enabled);
-            Assert.Equal(HANDLING.ACCESSIBLE, V("Q1SwitchPointN").Handling);
+            Button q1F = Button(gui, "Q1SwitchPointFDetermine"), q1N = Button(gui, "Q1SwitchPointNDetermine"), q2AnalogF = Button(gui, "Q2SwitchPointAnalogFDetermine");
+            Assert.False(q1F.Enabled || q2AnalogF.Enabled);
+            Assert.Equal(HANDLING.ACCESSIBLE, V("Q1SwitchPointF").Handling);
             GoOnline();
-            Assert.True(Until(() => q1N.Enabled && q2AnalogF.Enabled));
+            Assert.True(Until(() => q1F.Enabled && q2AnalogF.Enabled));
 
             m_Frame.SetDistance(1234.5);
             ShowPage(gui, 5);
-            q1N.PerformClick();
-            Assert.True(Until(() => V("Q1SwitchPointN").Float == 1234.5f));
+            Assert.True(q1F.Visible);
+            Assert.False(q1N.Visible);                          // threshold mode: the N row is hidden
+            q1F.PerformClick();
+            Assert.True(Until(() => V("Q1SwitchPointF").Float == 1234.5f));
             m_Frame.SetDistance(2345.6);
             ShowPage(gui, 6);
             q2AnalogF.PerformClick();
             Assert.True(Until(() => V("Q2SwitchPointAnalogF").Float == 2345.6f));
-            Assert.Equal(1234.5f, V("Q1SwitchPointN").Float);
-            Assert.Equal(HANDLING.WRITEONLINE, V("Q1SwitchPointNDetermine").Handling);
+            ShowPage(gui, 5);
+            Assert.False(q1N.Visible);
+            Assert.Equal(1234.5f, V("Q1SwitchPointF").Float);
+            Assert.Equal(HANDLING.WRITEONLINE, V("Q1SwitchPointFDetermine").Handling);
             Assert.Empty(m_Frame.Messages);
         }
 
@@ -135,6 +139,7 @@ namespace CYLEVIO.Tests
             Control gui = Open(FUNCTION.SERVICE);
             Button factory = Button(gui, "FactorySetting"), reset = Button(gui, "ApplicationReset");
             RadioButton locatorOn = Radio(gui, "LocatorIndication", 0), sensorOff = Radio(gui, "SensorOperation", 0);
+            Assert.Equal(new[] { "enabled", "disabled" }, new[] { locatorOn.Text, sensorOff.Text });   // the designer's keys, labelled
             Assert.False(factory.Enabled || reset.Enabled || locatorOn.Enabled || sensorOff.Enabled);
             GoOnline();
             Assert.True(Until(() => factory.Enabled && reset.Enabled && locatorOn.Enabled && sensorOff.Enabled));

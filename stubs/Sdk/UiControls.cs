@@ -159,7 +159,7 @@ namespace SELBERO.BaseUI.GenericControl {
   }
 
   /// <summary>Radios sharing a VariableName form a group: the one whose CheckValue equals the value is checked;
-  /// checking one writes its CheckValue.</summary>
+  /// checking one writes its CheckValue. A Custom radio keeps its designer text; a "#key#" text shows the label of key.</summary>
   public class BaseRadioButton : RadioButton, IBoundControl {
     private GuiSession m_Session; private CWGenericDataType m_Var; private bool m_Updating;
     public string VariableName{get;set;} public int CheckValue{get;set;} public EnumBaseLabelType LabelType{get;set;}
@@ -168,6 +168,7 @@ namespace SELBERO.BaseUI.GenericControl {
       if (string.IsNullOrEmpty(VariableName)) return;
       m_Session = s;
       if (LabelType != EnumBaseLabelType.Custom) Bound.SetText(this, s.EntryLabel(VariableName, CheckValue));
+      else if (Text.Length > 2 && Text.StartsWith("#") && Text.EndsWith("#")) Bound.SetLabel(this, s, Text.Trim('#'), enumSDKLabelUsage.NORMAL);
       m_Var = s.Find(VariableName);
       if (m_Var == null) return;
       s.Subscribe(m_Var, this, Update);
@@ -208,7 +209,8 @@ namespace SELBERO.BaseUI.GenericControl {
     }
   }
 
-  /// <summary>Pressing writes 1 to the bound variable; the variable's handling makes the button visible and usable.</summary>
+  /// <summary>Pressing writes 1 to the bound variable. Binding shows the button; after that its visibility is the page's,
+  /// and the variable's handling only makes it usable.</summary>
   public class BaseButton : Button, IBoundControl {
     private GuiSession m_Session; private CWGenericDataType m_Var;
     public string VariableName{get;set;} public enumHandling Handling{get;set;} public string HelpContextId{get;set;} public enumSDKLabelUsage LabelUsage{get;set;}
@@ -225,12 +227,12 @@ namespace SELBERO.BaseUI.GenericControl {
       m_Session = s;
       m_Var = Bound.Connect(this, s, VariableName, LabelUsage, Update);
       if (m_Var == null) return;
+      Visible = true;
       Update(VariableAttribute.Handling);
     }
     private void Update(VariableAttribute a) {
       if (a == VariableAttribute.Value || !(UseHandling || UseValidity)) return;
       Bound.ApplyState(this, m_Var, UseValidity, UseHandling);
-      if (UseHandling) Visible = GuiSession.Accessible(m_Var);
     }
     protected override void OnClick(EventArgs e) {
       base.OnClick(e);

@@ -16,7 +16,8 @@ namespace Frame
         private readonly ToolStripMenuItem m_Functions = new ToolStripMenuItem();
         private readonly System.Collections.Generic.List<ToolStripItem> m_FunctionItems = new System.Collections.Generic.List<ToolStripItem>();
         private readonly ToolStripMenuItem m_FrameCommands = new ToolStripMenuItem("Frame");
-        private readonly ToolStripTextBox m_Input = new ToolStripTextBox { ToolTipText = "Input: tag or device type name", AutoSize = false, Width = 200 };
+        // a plain text box beside the menu: Mono's ToolStripTextBox in a menu bar takes no typing
+        private readonly TextBox m_Input = new TextBox { Dock = DockStyle.Right, Width = 200 };
         private readonly Panel m_View = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
         private readonly TextBox m_Output = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false };
         private readonly ToolStripStatusLabel m_Status = new ToolStripStatusLabel();
@@ -29,11 +30,17 @@ namespace Frame
             Size = new Size(1100, 800);
             StatusStrip status = new StatusStrip();
             status.Items.AddRange(new ToolStripItem[] { m_Progress, m_Status });
+            // the menu bar (at its preferred height, lower clips its captions) and the input beside it
+            m_Menu.Items.Add(m_FrameCommands);
+            m_Menu.Dock = DockStyle.Fill;
+            Panel top = new Panel { Dock = DockStyle.Top, Height = m_Menu.PreferredSize.Height };
+            top.Controls.Add(m_Menu);
+            top.Controls.Add(m_Input);
+            new ToolTip().SetToolTip(m_Input, "Input: tag or device type name");
             Controls.Add(m_View);
-            Controls.Add(m_Menu);
+            Controls.Add(top);
             Controls.Add(status);
             MainMenuStrip = m_Menu;
-            m_Menu.Items.AddRange(new ToolStripItem[] { m_FrameCommands, m_Input });
 
             BuildFunctions();
             AddCommand("Information", () => ShowText(Frame.Dtm.GetInformation().Xml));
@@ -111,9 +118,8 @@ namespace Frame
                 return;
             }
             Control gui = Frame.CreateGui(entry);
-            foreach (Control old in m_View.Controls)
-                old.Dispose();
-            m_View.Controls.Clear();
+            gui.Dock = DockStyle.Fill;
+            ClearView();
             m_View.Controls.Add(gui);
             m_Status.Text = Caption(entry);
         }
@@ -148,12 +154,18 @@ namespace Frame
         /// <summary>Shows an XML answer (or any text) in the window.</summary>
         private void ShowText(string text)
         {
+            ClearView();
+            m_Output.Text = (text ?? "").Replace("><", ">\r\n<");
+            m_View.Controls.Add(m_Output);
+        }
+
+        /// <summary>Empties the view: a GUI control is disposed, the output box is kept for the next answer.</summary>
+        private void ClearView()
+        {
             foreach (Control old in m_View.Controls)
                 if (old != m_Output)
                     old.Dispose();
             m_View.Controls.Clear();
-            m_Output.Text = (text ?? "").Replace("><", ">\r\n<");
-            m_View.Controls.Add(m_Output);
         }
 
         private void SaveDataSet()

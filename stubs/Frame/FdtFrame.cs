@@ -33,9 +33,6 @@ namespace Frame
         /// <summary>Told of each error message of the DTM.</summary>
         public event Action<string> ErrorMessage;
 
-        /// <summary>Told of the DTM's progress (title, percent, visible).</summary>
-        public event Action<string, short, bool> Progress;
-
         /// <summary>Told when the DTM's function menu changed (after a language switch).</summary>
         public event Action FunctionsChanged;
 
@@ -48,7 +45,6 @@ namespace Frame
             frame.Dtm.Environment("DTM1");
             frame.Dtm.Events.ErrorMessage += message => { frame.Messages.Add(message); frame.ErrorMessage?.Invoke(message); };
             frame.Dtm.Events.InvokedFunctionFinished += (invokeId, result) => frame.FinishedFunctions[invokeId] = result;
-            frame.Dtm.Events.Progress += (title, percent, visible) => frame.Progress?.Invoke(title, percent, visible);
             frame.Dtm.Events.FunctionChanged += () => frame.FunctionsChanged?.Invoke();
             frame.Dtm.Dialog.Answer = (text, defaultButton) => frame.AnswerMessageBox(text, defaultButton);
             if (deviceTypeName == null)

@@ -21,7 +21,6 @@ namespace Frame
         private readonly Panel m_View = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
         private readonly TextBox m_Output = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false };
         private readonly ToolStripStatusLabel m_Status = new ToolStripStatusLabel();
-        private readonly ToolStripProgressBar m_Progress = new ToolStripProgressBar { Visible = false };
 
         public FrameForm(FdtFrame frame, string[] args)
         {
@@ -29,7 +28,7 @@ namespace Frame
             Text = "FDT frame";
             Size = new Size(1100, 800);
             StatusStrip status = new StatusStrip();
-            status.Items.AddRange(new ToolStripItem[] { m_Progress, m_Status });
+            status.Items.Add(m_Status);
             // the menu bar (at its preferred height, lower clips its captions) and the input beside it
             m_Menu.Items.Add(m_FrameCommands);
             m_Menu.Dock = DockStyle.Fill;
@@ -58,14 +57,8 @@ namespace Frame
 
             Frame.FunctionsChanged += BuildFunctions;
             FormClosed += (s, e) => Frame.Dtm.Release();
-            // Messages and progress may come from the comm module's worker: show them on the UI thread.
+            // Messages may come from the comm module's worker: show them on the UI thread.
             Frame.ErrorMessage += message => BeginInvoke((Action)(() => MessageBox.Show(this, message, "DTM", MessageBoxButtons.OK, MessageBoxIcon.Error)));
-            Frame.Progress += (title, percent, visible) => BeginInvoke((Action)(() =>
-            {
-                m_Progress.Visible = visible;
-                m_Progress.Value = Math.Max(0, Math.Min(100, (int)percent));
-                m_Status.Text = title;
-            }));
             Frame.AnswerMessageBox = (text, defaultButton) =>
                 MessageBox.Show(this, text, "DTM", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                     defaultButton == MSGBOXBTN.MSGBOXBTN_NO ? MessageBoxDefaultButton.Button2 : MessageBoxDefaultButton.Button1) == DialogResult.Yes

@@ -119,7 +119,7 @@ namespace CYLEVIO.Tests
                 frame.Dtm.SetLanguage(languageId);
                 Assert.True(frame.Invoke(Function(frame, FUNCTION.HELP)));
                 Assert.Empty(frame.FinishedFunctions);
-                for (int i = 0; i < 100 && !File.Exists(marker); i++)
+                for (int i = 0; i < 100 && !(File.Exists(marker) && new FileInfo(marker).Length > 0); i++)   // the shell creates the file, then writes
                     Thread.Sleep(50);
                 return File.ReadAllText(marker);
             }

@@ -108,6 +108,12 @@ namespace CYLEVIO.Tests
             Assert.True(q1.Controls.GetChildIndex(panelAnalog) < q1.Controls.GetChildIndex(F<Panel>(q1, "panelDigital")));
             Assert.True(V("MenuQ1OutputIOAnalogParameters").Validity);
             Assert.False(V("MenuQ1OutputIOParameters").Validity);
+
+            var q2 = F<Control>(gui, "dispOutput2");            // tri-state locks pulse extension and polarity as well
+            F<C1.Win.C1FlexGrid.C1FlexGrid>(F<object>(gui, "treeControl"), "treeData").Select(6, 0);
+            F<RadioButton>(q2, "rdFunctionality3").Checked = true;
+            Assert.Equal(3, V("Q2Functionality").Int);
+            Assert.False(F<RadioButton>(q2, "rdPulseExtension1").Enabled || F<RadioButton>(q2, "rdPolarity1").Enabled);
         }
 
         [Theory]

@@ -104,10 +104,11 @@ namespace CYLEVIO.Tests
             string recorded = Path.Combine(m_Dir, "recorded.utrend");
             File.WriteAllLines(recorded, new[] {
                 "2019/06/12 10:00:00.125: DIST=1.25", "2019/06/12 10:00:00.125: Q1=1", "2019/06/12 10:00:00.125: Q2=0",
-                "2019/06/12 10:00:00.125: SIGNAL=3", "2019/06/12 10:00:01.250: DIST=0.5", "2019/06/12 10:00:01.250: Q1=0" });
+                "2019/06/12 10:00:00.125: SIGNAL=3", "2019/06/12 10:00:01.250: DIST=-0.5", "2019/06/12 10:00:01.250: Q1=0" });
             Click("btOpen", recorded);
             List<string> shown = Points();
             Assert.Contains("enA 10:00:00.125 1.25", shown);
+            Assert.Contains("enA 10:00:01.250 -0.5", shown);
             Assert.Equal(6, shown.Count);
 
             Click("btSave", Path.Combine(m_Dir, "saved"));   // the user types a name without extension

@@ -455,9 +455,9 @@ namespace CYLEVIO
           }
           if (descriptionroot!=null)
           {
-            // The cast in foreach throws on comment or text nodes under DEVICES, and that is not
-            // caught here.
-            foreach (XmlElement el in descriptionroot.ChildNodes)
+            // Only the DEVICE elements are taken, so comment or text nodes under DEVICES are passed
+            // over.
+            foreach (XmlElement el in descriptionroot.SelectNodes("DEVICE"))
             {
               if (el.Name=="DEVICE")
               {

@@ -243,10 +243,9 @@ namespace CYLEVIO
 
                                 if (scanitem == dataname)
                                 {
-                                    // Hashtable.Add throws on a duplicate key, so a file naming a
-                                    // parameter twice, or a table that already holds that name,
-                                    // makes this call fail.
-                                    defvaluelist.Add(scanitem, line2);
+                                    // A parameter named twice, or already in the table, takes the
+                                    // last value read.
+                                    defvaluelist[scanitem] = line2;
                                     break;
                                 } // if
                             } // for

@@ -103,9 +103,9 @@ namespace CYLEVIO
 							// value is read from offset 2.
 							if (bytes == null || bytes.Length < 6)
 							{
-								SetState(HELPERSTATE.FINISH);
 								// Datapufferlänge passt nicht
 								DTMCommon.CToolFunctions.ShowErrorMessage(m_Dtm, "MsgDetermineCommError", "Not enough data received");
+								SetState(HELPERSTATE.FINISH);
 								break;
 							}
 					

@@ -156,7 +156,7 @@ namespace CYLEVIO
         case SDKTYPELIBLib.enumSDKStdAttributeObserver.mSDK_Observer_Validity:
           // Requires a boxed bool; while invalid, OnPaint skips the fill and draws only the
           // caption and the outline.
-          m_Valid = (bool)newValue;
+          m_Valid = !m_UseValidity || (bool)newValue;
           bChanged = true;
           break;
       }
@@ -349,6 +349,7 @@ namespace CYLEVIO
       set
       {
         m_Caption = value;
+        Invalidate();
       }
     }
 
@@ -362,6 +363,7 @@ namespace CYLEVIO
       set
       {
         m_ShowCaption = value;
+        Invalidate();
       }
     }
 
@@ -388,6 +390,7 @@ namespace CYLEVIO
       set
       {
         m_Shape = value;
+        Invalidate();
       }
     }
 

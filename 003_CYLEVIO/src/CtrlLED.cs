@@ -333,7 +333,7 @@ namespace CYLEVIO
 					break;
 
 				case enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALIDITY:
-					m_Valid = (bool) newValue;
+					m_Valid = !m_UseValidity || (bool) newValue;
 					iRealValue = (m_FixColor != 0 && m_Value != 0) ? m_FixColor : m_Value;
 					bChanged = true;
 					break;

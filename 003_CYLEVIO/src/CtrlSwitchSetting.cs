@@ -254,13 +254,13 @@ namespace CYLEVIO
             // CtrlSwitchSetting
             // 
             this.BackColor = System.Drawing.SystemColors.Control;
+            this.Controls.Add(this.ledButtonState); 
+            this.Controls.Add(this.picDevice0);
             this.Controls.Add(this.picDevice5);
             this.Controls.Add(this.picDevice4);
             this.Controls.Add(this.picDevice3);
             this.Controls.Add(this.picDevice2);
             this.Controls.Add(this.picDevice1);
-            this.Controls.Add(this.picDevice0);
-            this.Controls.Add(this.ledButtonState); 
             this.Name = "CtrlSwitchSetting";
             this.Size = new System.Drawing.Size(229, 100);
             ((System.ComponentModel.ISupportInitialize)(this.picDevice0)).EndInit();

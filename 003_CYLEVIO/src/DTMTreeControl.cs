@@ -121,7 +121,7 @@ namespace CYLEVIO
 			iRow++;
 
 			treeData.Rows.Add();
-			treeData[iRow, CCOL_TITLE] = "#SensorMeasurement#";
+			treeData[iRow, CCOL_TITLE] = "#SensorTrend#";
 			treeData[iRow, CCOL_MENU] = VAR.MenuTrend.ToString();
 			treeData.Rows[iRow].IsNode = true;
 			treeData.Rows[iRow].Node.Level = 1;

@@ -237,8 +237,8 @@ namespace CYLEVIO
         {
             Graphics grfx = e.Graphics;
 
-            // This is the starting size. The loop adds a point before its first measure, so the
-            // smallest font drawn is 11.
+            // This is the starting size. The loop adds a point before its first measure and steps
+            // back one after its last, so the smallest font drawn is 10.
             int fontsize = 10;
             Font font = new Font("ARIAL", fontsize);
             SizeF size;
@@ -258,8 +258,7 @@ namespace CYLEVIO
                 }
 
                 // Grows the font one point at a time until the reference text no longer fits the
-                // panel in width or height. The loop always runs at least once, so the font used
-                // is one point past the last size that fit.
+                // panel in width or height, then steps back to the last size that fit.
                 do
                 {
                     font.Dispose();
@@ -267,6 +266,9 @@ namespace CYLEVIO
                     size = grfx.MeasureString(reference, font);
                 }
                 while (size.Width < this.Width && size.Height < this.Height);
+                font.Dispose();
+                font = new Font("ARIAL", --fontsize);
+                size = grfx.MeasureString(reference, font);
                 // The clip rectangle is centred horizontally using the full measured width but
                 // covers only 75 percent of it. For a text measured at 400 by 120, the rectangle
                 // is 300 by 90, placed at ((Width - 400) / 2, 30).
@@ -286,9 +288,11 @@ namespace CYLEVIO
             }
             else
             {
+                font.Dispose();
                 this.ClipRectangle = Rectangle.Empty;
                 base.OnPaint(e);
             }
+            format.Dispose();
 
             grfx = null;
         }

@@ -1433,9 +1433,10 @@ namespace CYLEVIO
         }
 
         /// <summary>
-        /// Keeps the pulse-extension and polarity buttons disabled while current loop is selected,
-        /// whatever the other handlers set. rdFunctionality3 re-enables them when tri-state is
-        /// cleared, and this handler corrects that straight away if current loop is still checked.
+        /// Keeps the pulse-extension and polarity buttons disabled while current loop or tri-state
+        /// is selected, whatever the other handlers set. rdFunctionality3 re-enables them when
+        /// tri-state is cleared, and this handler corrects that straight away if current loop is
+        /// still checked.
         /// The write only happens when the state differs, so setting Enabled again raises no
         /// further EnabledChanged and the handler cannot recurse.
         /// </summary>
@@ -1444,9 +1445,8 @@ namespace CYLEVIO
             BaseRadioButton rd = sender as BaseRadioButton;
             if (rd != null)
             {
-                // The target state comes from the current-loop button only: enabled exactly when
-                // current loop is not checked.
-                bool bet = (rdFunctionality4.Checked == false);
+                // Enabled exactly when neither current loop nor tri-state is checked.
+                bool bet = (rdFunctionality4.Checked == false && rdFunctionality3.Checked == false);
                 if (rd.Enabled != bet)
                 {
                     rd.Enabled = bet;

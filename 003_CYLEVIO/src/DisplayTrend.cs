@@ -375,7 +375,7 @@ namespace CYLEVIO
 		{
 			switch (enObserver)
 			{
-				case SDKTYPELIBLib.enumSDKStdAttributeObserver.osSdkValueByteAddr:
+				case SDKTYPELIBLib.enumSDKStdAttributeObserver.osSdkValue:
 				{
 					if (iVariable == m_TrendDISTId)
 					{
@@ -445,7 +445,7 @@ namespace CYLEVIO
 								m_TimeIntervall = 1800000;
 								break;
 							case 8:
-								m_TimeIntervall = 3200000;
+								m_TimeIntervall = 3600000;
 								break;
 							default:
 								m_TimeIntervall = 0;

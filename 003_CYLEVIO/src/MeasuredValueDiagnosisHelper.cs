@@ -78,6 +78,7 @@ namespace CYLEVIO
                 m_Timer.Stop();
                 m_Timer.Dispose();
                 m_State = HELPERSTATE.OFF;
+                m_Dtm.Delegates.DelegateStateChanged -= new DelegateStateChanged(OnStateChange);
 
                 retVal = true;
             }
@@ -358,7 +359,7 @@ namespace CYLEVIO
                                 m_Bo.FillBoValue(VAR.OutputStateProcessQ1, false, ((signalQualitySensor == 1)? 1 : 0));                       
 
                             m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputStateProcessQ1).Validity = m_BinaryFlag;
-                            m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputStateProcessQ2).Validity = m_BinaryFlag;
+                            m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.OutputStateProcessQ2).Validity = m_BinaryFlag && !m_Q2InactiveFlag;
                             m_Bo.GetObject(CWBaseDefinitions.DATASET.Online, (int)VAR.RangeExtension).Validity = m_BinaryFlag;
 
                             if (!m_Q2InactiveFlag)

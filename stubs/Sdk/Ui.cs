@@ -93,8 +93,8 @@ namespace CWGenericSDKModule {
 namespace SDKTYPELIBLib {
   public enum enumSDKAccessType { SDKACCESS_READ = 1, DONTCARE = 1, OnOffline = 1, PROCDA1 = 1, aReadOnly = 1, cSDK_READ_ACCESS = 1, enSDK_READ = 1, enumReadOnly = 1, satView = 1, satObserver = 1, asSDKAccessVariable = 1,
     SDKReadWrite = 2 }
-  // Value group and validity group; osSdkValueByteAddr is DisplayTrend's spelling of osSdkValue.
-  public enum enumSDKStdAttributeObserver { SDKSTDATTRIBUTE_VALUE = 1, ATTRIBUTEACTUALVALUE = 1, aoCurrentValue = 1, asSDKAttrOnUpdate = 1, enSDKVALUECHANGE = 1, enumValueChanged = 1, mSDK_Observer_Value = 1, osSdkValue = 1, osSdkValueByteAddr = 1,
+  // Value group and validity group.
+  public enum enumSDKStdAttributeObserver { SDKSTDATTRIBUTE_VALUE = 1, ATTRIBUTEACTUALVALUE = 1, aoCurrentValue = 1, asSDKAttrOnUpdate = 1, enSDKVALUECHANGE = 1, enumValueChanged = 1, mSDK_Observer_Value = 1, osSdkValue = 1,
     SDKSTDATTRIBUTE_VALIDITY = 2, ATTRIBUTEVALID = 2, enSDKVALIDITYCHANGE = 2, mSDK_Observer_Validity = 2 }
   public enum enumSDKConnectionState { csDisconnected = 0, csConnected = 1 }
   public enum enumSDKShowEnumItems { siKeyName = 1 }

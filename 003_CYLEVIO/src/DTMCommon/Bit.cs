@@ -108,8 +108,8 @@ namespace DTMCommon
 		/// <param name="bitvalue">value of the bit, which should be modified.</param>
 		public static void PutBit(ref byte data,byte bitpos, byte bitvalue)
 		{
-      // Only ORs the bit in, so a bitvalue of 0 leaves a bit that is already set unchanged.
-      data |= (byte)(bitvalue << (int)bitpos);
+      // The bit is cleared first, so a bitvalue of 0 clears a bit that is already set.
+      data = (byte)((data & ~(1 << (int)bitpos)) | (bitvalue << (int)bitpos));
 		}
 
 
@@ -133,9 +133,8 @@ namespace DTMCommon
       // Cuts the value to the width of the range so that it cannot spill into higher bits.
       bitvalue &= maskvalue;
 
-			// ORs the value in, so bits already set in the range stay set; clear the range first
-			// to write a smaller value.
-			data |= (byte)(bitvalue << (int)bitstartpos);
+			// The range is cleared first, so the old bits in it do not stay set.
+			data = (byte)((data & ~(maskvalue << (int)bitstartpos)) | (bitvalue << (int)bitstartpos));
 		}
 
 

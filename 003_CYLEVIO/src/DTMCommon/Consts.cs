@@ -351,8 +351,9 @@ namespace DTMCommon
 
       try
       {
-        // NextString removes the integer part and the dot from data, so data now holds only the
-        // fraction.
+        // The sign is taken before NextString removes the integer part and the dot from data,
+        // so data then holds only the fraction.
+        bool negative = data.Trim().StartsWith("-");
         intpart = ToInt(CToolFunctions.NextString(ref data,"."));
         if (data!="")
         {
@@ -369,8 +370,8 @@ namespace DTMCommon
           // A fraction that is not plain digits gives 0, so "1.ab" reads as 1.
           decpart = ToInt(data);
         }
-        // The fraction is added, not subtracted, for negatives: "-1.50" gives -1 + 0.5 = -0.5.
-        scaledata = (float)(intpart+((float)decpart/100));
+        // The fraction takes the sign of the text: "-1.50" gives -1.5 and "-0.5" gives -0.5.
+        scaledata = (float)(intpart+((float)(negative ? -decpart : decpart)/100));
       }
       catch
       {
@@ -395,12 +396,13 @@ namespace DTMCommon
       {
         // The cast truncates toward zero, so -1.35f gives an integer part of -1.
         intpart = (int)(data);
-        // Float error can cut a step away; 1.35f can come out as 34 hundredths after truncation.
-        decpart = (int)((data-intpart)*100);
-        scaledata = decpart.ToString().Trim();
+        // The difference is taken in decimal, so float error cannot cut a step away: 1.05f gives
+        // 5 hundredths, not 4.
+        decpart = (int)(((decimal)data-intpart)*100);
+        // Two digits without sign: 1.05f gives "05" and -1.35f gives "35".
+        scaledata = Math.Abs(decpart).ToString("00");
         if (scaledata.Length>1)
         {
-          // Takes the first two characters, so a negative fraction such as -35 yields "-3".
           scaledata = scaledata.Substring(0,2);
         }
         // A zero fraction gives only the integer text: 2.0f gives "2", with no ".0".
@@ -410,10 +412,10 @@ namespace DTMCommon
         }
         else
         {
-          // Values under ten hundredths keep one digit: 1.05f gives "1.5" rather than "1.05".
           scaledata= "."+scaledata;
         }
-        scaledata = intpart.ToString()+scaledata;
+        // A value between -1 and 0 has the integer part 0, so its sign is written here.
+        scaledata = ((data<0 && intpart==0) ? "-" : "")+intpart.ToString()+scaledata;
       }
       catch
       {
@@ -437,14 +439,14 @@ namespace DTMCommon
       try
       {
         intpart = (int)(data);
-        decpart = (int)((data-intpart)*100);
-        scaledata = decpart.ToString().Trim();
-        // Keeps only the first digit of the hundredths: 1.35f gives "1.3", while 1.05f gives
-        // "1.5".
+        decpart = (int)(((decimal)data-intpart)*100);
+        // Two digits without sign, of which the first is the tenths: 1.35f gives "1.3" and
+        // 1.05f gives "1.0".
+        scaledata = Math.Abs(decpart).ToString("00");
         scaledata = scaledata.Substring(0,1);
         // Unlike FloatToUltraString the dot is always written, so 2.0f gives "2.0".
         scaledata = "."+scaledata;
-        scaledata = intpart.ToString()+scaledata;
+        scaledata = ((data<0 && intpart==0) ? "-" : "")+intpart.ToString()+scaledata;
       }
       catch
       {
@@ -713,14 +715,14 @@ namespace DTMCommon
       myProcess.StartInfo.UseShellExecute = true;
       try
       {
-        // Any failure to launch is swallowed and shows only as false. The Process object is never
-        // disposed.
+        // Any failure to launch is swallowed and shows only as false.
         myProcess.Start();
         retvalue=true;
       }
       catch
       {
       }
+      myProcess.Dispose();
 
       return retvalue;
     }

@@ -35,7 +35,7 @@ namespace CYLEVIO.Tests
 
         public void Dispose()
         {
-            if (m_Frame.Dtm.OnlineState == CWBaseDefinitions.FDT_STATE.ONLINE) m_Frame.Disconnect();
+            if (m_Frame.Dtm.OnlineState == CWBaseDefinitions.FDT_STATE.STATE_ONLINE) m_Frame.Disconnect();
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
             m_Form.Dispose();
             Directory.Delete(m_Dir, true);

@@ -30,7 +30,7 @@ namespace CYLEVIO
 		bool m_Valid = true;
 		bool m_UseValidity = true;
 
-		enumSDKAccessType m_SDKAccessType = enumSDKAccessType.enSDK_READ;
+		enumSDKAccessType m_SDKAccessType = enumSDKAccessType.SDKACCESS_READ;
 		string m_Scope = "GLOBAL";
 
 		IXPComponentManager m_ComponentManager = null;
@@ -130,7 +130,7 @@ namespace CYLEVIO
 							m_SDKVariable,
 							(IXPObserverCallback)this,
 							m_SDKVariableId,
-							new enumSDKStdAttributeObserver[2] { enumSDKStdAttributeObserver.enSDKVALUECHANGE, enumSDKStdAttributeObserver.enSDKVALIDITYCHANGE }));
+							new enumSDKStdAttributeObserver[2] { enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE, enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALIDITY }));
 				}
 			}
 		}
@@ -158,7 +158,7 @@ namespace CYLEVIO
 
 			switch (enObserver)
 			{
-				case enumSDKStdAttributeObserver.enSDKVALUECHANGE:
+				case enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE:
 					v = CToolFunctions.ToInt(newValue);
 					if (m_Value != v)
 					{
@@ -170,7 +170,7 @@ namespace CYLEVIO
 						picBar.Top = Height - picBar.Height;
 					}
 					break;
-				case enumSDKStdAttributeObserver.enSDKVALIDITYCHANGE:
+				case enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALIDITY:
 					// Validity is stored but does not change the drawing.
 					m_Valid = (bool)newValue;
 					break;
@@ -199,12 +199,12 @@ namespace CYLEVIO
 		#endregion
 		#region - IBaseVariable -
 
-		[DefaultValue(enumWriteValueMode.OnChange)]
+		[DefaultValue(enumWriteValueMode.Default)]
 		public enumWriteValueMode WriteValueMode
 		{
 			// This gauge only displays values, so these interface properties return fixed values
 			// and their setters ignore the input.
-			get { return enumWriteValueMode.OnChange; }
+			get { return enumWriteValueMode.Default; }
 			set { }
 		}
 
@@ -232,10 +232,10 @@ namespace CYLEVIO
 			set { }
 		}
 
-		[DefaultValue(enumHandling.Full)]
+		[DefaultValue(enumHandling.Enabled)]
 		public enumHandling Handling
 		{
-			get { return enumHandling.Full; }
+			get { return enumHandling.Enabled; }
 			set { }
 		}
 
@@ -274,7 +274,7 @@ namespace CYLEVIO
 
 		public enumSDKLabelUsage LabelUsage
 		{
-			get { return enumSDKLabelUsage.VALUE; }
+			get { return enumSDKLabelUsage.NORMAL; }
 			set { }
 		}
 

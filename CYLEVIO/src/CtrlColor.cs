@@ -120,7 +120,7 @@ namespace CYLEVIO
           m_SDKVariableId = SELBERO.BaseUI.GenericControl.SDKComponentObserverDesc.GetNextId();
           // Value and validity are both observed here, so DoOnUpdate receives both kinds of update
           // for this one id.
-          componentmanager.AddComponent(m_SDKVariableId.ToString(), new CWGenericSDKModule.CWSingleObserver(m_SDKAccessType, m_SDKVariable, this, m_SDKVariableId, SDKTYPELIBLib.enumSDKStdAttributeObserver.mSDK_Observer_Value, SDKTYPELIBLib.enumSDKStdAttributeObserver.mSDK_Observer_Validity));
+          componentmanager.AddComponent(m_SDKVariableId.ToString(), new CWGenericSDKModule.CWSingleObserver(m_SDKAccessType, m_SDKVariable, this, m_SDKVariableId, SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE, SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALIDITY));
         }
       }
     }
@@ -142,7 +142,7 @@ namespace CYLEVIO
 
       switch(enObserver)
       {
-        case SDKTYPELIBLib.enumSDKStdAttributeObserver.mSDK_Observer_Value:
+        case SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE:
           // A value update repaints only when the number really changes, whereas a validity update
           // always repaints.
           if(m_Value != (int)newValue)
@@ -153,7 +153,7 @@ namespace CYLEVIO
             bChanged = true;
           }
           break;
-        case SDKTYPELIBLib.enumSDKStdAttributeObserver.mSDK_Observer_Validity:
+        case SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALIDITY:
           // Requires a boxed bool; while invalid, OnPaint skips the fill and draws only the
           // caption and the outline.
           m_Valid = !m_UseValidity || (bool)newValue;
@@ -184,12 +184,12 @@ namespace CYLEVIO
     }
 
     #region IBaseVariable Members
-    [DefaultValue(SELBERO.BaseUI.enumWriteValueMode.dwvmSFCDependent)]
+    [DefaultValue(SELBERO.BaseUI.enumWriteValueMode.Default)]
     public SELBERO.BaseUI.enumWriteValueMode WriteValueMode
     {
       get
       {
-        return SELBERO.BaseUI.enumWriteValueMode.dwvmSFCDependent;
+        return SELBERO.BaseUI.enumWriteValueMode.Default;
       }
       set
       {
@@ -230,12 +230,12 @@ namespace CYLEVIO
       }
     }
 
-    [DefaultValue(SELBERO.BaseUI.enumHandling.LockCondition)]
+    [DefaultValue(SELBERO.BaseUI.enumHandling.Enabled)]
     public SELBERO.BaseUI.enumHandling Handling
     {
       get
       {
-        return SELBERO.BaseUI.enumHandling.LockCondition;
+        return SELBERO.BaseUI.enumHandling.Enabled;
       }
       set
       {
@@ -286,7 +286,7 @@ namespace CYLEVIO
     {
       get
       {
-        return SELBERO.BaseUI.enumSDKLabelUsage.slblWorkingLabel;
+        return SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
       }
       set
       {

@@ -149,7 +149,7 @@ namespace CYLEVIO
                                        new CWGenericSDKModule.CWSingleObserver
                                        (m_SDKAccessType, m_SDKVariable0, 
                                         this, m_SDKVariableId0, 
-                                        SDKTYPELIBLib.enumSDKStdAttributeObserver.mSDK_Observer_Value));
+                                        SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE));
         }
       }
     }
@@ -171,7 +171,7 @@ namespace CYLEVIO
 
       switch(enObserver)
       {
-        case SDKTYPELIBLib.enumSDKStdAttributeObserver.mSDK_Observer_Value:
+        case SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE:
           if(iVariable == m_SDKVariableId0)
           {
             // The value is compared as its string form, so both int 2 and string "2" match; a null
@@ -220,12 +220,12 @@ namespace CYLEVIO
 
 
     #region IBaseVariable Members
-    [DefaultValue(SELBERO.BaseUI.enumWriteValueMode.dwvmSFCDependent)]
+    [DefaultValue(SELBERO.BaseUI.enumWriteValueMode.Default)]
     public SELBERO.BaseUI.enumWriteValueMode WriteValueMode
     {
       get
       {
-        return SELBERO.BaseUI.enumWriteValueMode.dwvmSFCDependent;
+        return SELBERO.BaseUI.enumWriteValueMode.Default;
       }
       set
       {
@@ -266,12 +266,12 @@ namespace CYLEVIO
       }
     }
 
-    [DefaultValue(SELBERO.BaseUI.enumHandling.LockCondition)]
+    [DefaultValue(SELBERO.BaseUI.enumHandling.Enabled)]
     public SELBERO.BaseUI.enumHandling Handling
     {
       get
       {
-        return SELBERO.BaseUI.enumHandling.LockCondition;
+        return SELBERO.BaseUI.enumHandling.Enabled;
       }
       set
       {
@@ -322,7 +322,7 @@ namespace CYLEVIO
     {
       get
       {
-        return SELBERO.BaseUI.enumSDKLabelUsage.slblWorkingLabel;
+        return SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
       }
       set
       {

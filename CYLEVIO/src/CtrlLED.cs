@@ -473,10 +473,10 @@ namespace CYLEVIO
 		/// The write-related members return fixed values and ignore assignments, because this
 		/// control only displays the variable.
 		/// </summary>
-		[System.ComponentModel.DefaultValue(SELBERO.BaseUI.enumWriteValueMode.Unknown)]
+		[System.ComponentModel.DefaultValue(SELBERO.BaseUI.enumWriteValueMode.Default)]
 		public SELBERO.BaseUI.enumWriteValueMode WriteValueMode {
 			get {
-				return SELBERO.BaseUI.enumWriteValueMode.Unknown;
+				return SELBERO.BaseUI.enumWriteValueMode.Default;
 			}
 			set {
 			}

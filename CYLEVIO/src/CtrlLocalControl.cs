@@ -177,10 +177,10 @@ namespace CYLEVIO
 
 		#region IBaseVariable Member
 
-		[System.ComponentModel.DefaultValue(SELBERO.BaseUI.enumWriteValueMode.Unknown)]
+		[System.ComponentModel.DefaultValue(SELBERO.BaseUI.enumWriteValueMode.Default)]
 		public SELBERO.BaseUI.enumWriteValueMode WriteValueMode {
 			get {
-				return SELBERO.BaseUI.enumWriteValueMode.Unknown;
+				return SELBERO.BaseUI.enumWriteValueMode.Default;
 			}
 			set {
 			}

@@ -83,13 +83,13 @@ namespace CYLEVIO
 			// 
 			// ledEmitter
 			// 
-			this.ledEmitter.AccessType = SDKTYPELIBLib.enumSDKAccessType.aReadOnly;
+			this.ledEmitter.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
 			this.ledEmitter.BackColor = System.Drawing.SystemColors.Control;
 			this.ledEmitter.DrawBorder = true;
 			this.ledEmitter.FixColor = 0;
 			this.ledEmitter.GradientFill = true;
 			this.ledEmitter.GrayTransparent = true;
-			this.ledEmitter.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.luDefault;
+			this.ledEmitter.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
 			this.ledEmitter.Location = new System.Drawing.Point(14, 32);
 			this.ledEmitter.Name = "ledEmitter";
 			this.ledEmitter.NotValidTransparent = false;
@@ -101,13 +101,13 @@ namespace CYLEVIO
 			// 
 			// ledMark
 			// 
-			this.ledMark.AccessType = SDKTYPELIBLib.enumSDKAccessType.aReadOnly;
+			this.ledMark.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
 			this.ledMark.BackColor = System.Drawing.SystemColors.Control;
 			this.ledMark.DrawBorder = true;
 			this.ledMark.FixColor = 0;
 			this.ledMark.GradientFill = true;
 			this.ledMark.GrayTransparent = false;
-			this.ledMark.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.luDefault;
+			this.ledMark.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
 			this.ledMark.Location = new System.Drawing.Point(11, 0);
 			this.ledMark.Name = "ledMark";
 			this.ledMark.NotValidTransparent = false;
@@ -119,13 +119,13 @@ namespace CYLEVIO
 			// 
 			// ledConnect
 			// 
-			this.ledConnect.AccessType = SDKTYPELIBLib.enumSDKAccessType.aReadOnly;
+			this.ledConnect.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
 			this.ledConnect.BackColor = System.Drawing.SystemColors.Control;
 			this.ledConnect.DrawBorder = true;
 			this.ledConnect.FixColor = 0;
 			this.ledConnect.GradientFill = true;
 			this.ledConnect.GrayTransparent = false;
-			this.ledConnect.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.luDefault;
+			this.ledConnect.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
 			this.ledConnect.Location = new System.Drawing.Point(24, 0);
 			this.ledConnect.Name = "ledConnect";
 			this.ledConnect.NotValidTransparent = false;

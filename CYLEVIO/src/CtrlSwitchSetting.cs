@@ -15,15 +15,15 @@ namespace CYLEVIO
 	[ComVisible(false)]
 	public class CtrlSwitchSetting : System.Windows.Forms.UserControl, SELBERO.BaseUI.IBaseVariableManager, CWGenericSDKModule.IXPObserverCallback, SELBERO.BaseUI.IBaseVariable
 	{
-		[DefaultValue(SELBERO.BaseUI.enumWriteValueMode.ASCII)]
-		public SELBERO.BaseUI.enumWriteValueMode  WriteValueMode { get { return SELBERO.BaseUI.enumWriteValueMode.ASCII; } set{} }
+		[DefaultValue(SELBERO.BaseUI.enumWriteValueMode.Default)]
+		public SELBERO.BaseUI.enumWriteValueMode  WriteValueMode { get { return SELBERO.BaseUI.enumWriteValueMode.Default; } set{} }
 		[DefaultValue(false)]
 		public bool ShowToBeWrittenState { get { return false; } set{} } 
 		event SELBERO.BaseUI.DelegateOnChanged SELBERO.BaseUI.IBaseVariable.OnChanged { add{}  remove{} }
 		[DefaultValue(true)]
 		public bool UseHandling { get { return true; } set{}	 }
-		[DefaultValue(SELBERO.BaseUI.enumHandling.Automatic)]
-		public SELBERO.BaseUI.enumHandling Handling { get { return SELBERO.BaseUI.enumHandling.Automatic; } set {} }
+		[DefaultValue(SELBERO.BaseUI.enumHandling.Enabled)]
+		public SELBERO.BaseUI.enumHandling Handling { get { return SELBERO.BaseUI.enumHandling.Enabled; } set {} }
 		public bool ValidateVariable()
 		{
 			return false;
@@ -63,7 +63,7 @@ namespace CYLEVIO
 
 		public SELBERO.BaseUI.enumSDKLabelUsage LabelUsage 
 		{
-			get {return SELBERO.BaseUI.enumSDKLabelUsage.VariableNotResolved;} 
+			get {return SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;} 
 			set {}
 		}
 
@@ -239,7 +239,7 @@ namespace CYLEVIO
             this.ledButtonState.FixColor = CYLEVIO.enumColor.LCS_FIXCOLOR_OFF;
             this.ledButtonState.GradientFill = true;
             this.ledButtonState.GrayTransparent = true;
-            this.ledButtonState.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.VariableNotResolved;
+            this.ledButtonState.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.ledButtonState.Location = new System.Drawing.Point(113, 19);
             this.ledButtonState.Name = "ledButtonState";
             this.ledButtonState.NotValidTransparent = false;
@@ -297,7 +297,7 @@ namespace CYLEVIO
 					m_SDKVariableId = SELBERO.BaseUI.GenericControl.SDKComponentObserverDesc.GetNextId();
 					// Only the actual-value and valid attributes are observed, matching the two
 					// cases DoOnUpdate handles.
-					m_ComponentManager.AddComponent(m_SDKVariableId.ToString(), new CWGenericSDKModule.CWSingleObserver(m_SDKAccessType, m_SDKVariable, this, m_SDKVariableId, new SDKTYPELIBLib.enumSDKStdAttributeObserver[] { SDKTYPELIBLib.enumSDKStdAttributeObserver.ATTRIBUTEACTUALVALUE, SDKTYPELIBLib.enumSDKStdAttributeObserver.ATTRIBUTEVALID }));
+					m_ComponentManager.AddComponent(m_SDKVariableId.ToString(), new CWGenericSDKModule.CWSingleObserver(m_SDKAccessType, m_SDKVariable, this, m_SDKVariableId, new SDKTYPELIBLib.enumSDKStdAttributeObserver[] { SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE, SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALIDITY }));
 				}
 
 			}
@@ -349,7 +349,7 @@ namespace CYLEVIO
 
 			switch(enObserver)
 			{
-				case SDKTYPELIBLib.enumSDKStdAttributeObserver.ATTRIBUTEACTUALVALUE:
+				case SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE:
 					// newValue must be a boxed int, or the cast throws. A repeated value causes no
 					// redraw.
 					if(m_Value != (int) newValue)
@@ -358,7 +358,7 @@ namespace CYLEVIO
 						update = true;
 					}
 					break;
-				case SDKTYPELIBLib.enumSDKStdAttributeObserver.ATTRIBUTEVALID:
+				case SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALIDITY:
 					// Every validity notification redraws, even if validity did not change.
 					m_Valid = (bool) newValue;
 					update = true;

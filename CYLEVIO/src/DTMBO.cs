@@ -166,10 +166,10 @@ namespace CYLEVIO
             Tracer.TraceIn();
             switch (newState)
             {
-                case FDT_STATE.ONLINE:
+                case FDT_STATE.STATE_ONLINE:
                     OnOnline();
                     break;
-                case FDT_STATE.OFFLINE:
+                case FDT_STATE.STATE_OFFLINE:
                     if (oldState != FDT_STATE.UPLOADED)
                     {
                         OnOffline();
@@ -1717,7 +1717,7 @@ namespace CYLEVIO
 
             // On a communication error, the whole block is cancelled after the message, so the
             // remaining transactions in it do not run.
-            if (TInfo.CommError != COMM_ERROR.NO_COMM_ERROR)
+            if (TInfo.CommError != COMMUNICATION_ERROR.NONE)
             {
                 switch (TInfo.TBlock.Type)
                 {

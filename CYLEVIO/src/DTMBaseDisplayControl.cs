@@ -32,10 +32,10 @@ namespace CYLEVIO {
       lblDevice.Font = new Font("Arial", 14.25F, FontStyle.Bold);
       lblDevice.SetBounds(12, 16, 600, 28);
       lblDevice.VariableName = VAR.DtmDeviceName.ToString();
-      lblDevice.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etInfo;
+      lblDevice.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.WithoutLabel;
       lblTag.SetBounds(12, 52, 600, 20);
       lblTag.VariableName = VAR.Tag.ToString();
-      lblTag.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etInfo;
+      lblTag.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.WithoutLabel;
       Controls.Add(lblDevice);
       Controls.Add(lblTag);
     }

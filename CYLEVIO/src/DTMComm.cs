@@ -187,7 +187,7 @@ namespace CYLEVIO
         {
             if (info != null)
             {
-                if (info.CommError != CommunicationError.ErrorNone)
+                if (info.CommError != COMMUNICATION_ERROR.NONE)
                 {
                     text = text + "\n\nError: " + info.CommError.ToString();
                 }
@@ -240,8 +240,8 @@ namespace CYLEVIO
                 /* don't dare to destroy the transactions here....*/
                 if (TUpload != null)
                 {
-                    result = this.TransactionRequest(new TransactionBlock(TUpload, (ITransactionCallback)callback, TRANSACTION_TYPE.TYPE_UPLOAD,
-                                    TRANSACTION_PRIORITY.PRIORITY_HIGHEST, TBLOCK_ATTRIBUTES.ATTR_NORMAL, System.Guid.NewGuid().ToString(), "Upload"));
+                    result = this.TransactionRequest(new TransactionBlock(TUpload, (ITransactionCallback)callback, TRANSACTION_TYPE.READ,
+                                    TRANSACTION_PRIORITY.PRIORITY_HIGHEST, TBLOCK_ATTRIBUTES.NONE, System.Guid.NewGuid().ToString(), "Upload"));
                 }
             }
             return result;
@@ -267,8 +267,8 @@ namespace CYLEVIO
                 if (TDownload != null)
                 {
                     /* don't dare to destroy the transactions here....*/
-                    result = this.TransactionRequest(new TransactionBlock(TDownload, (ITransactionCallback)callback, TRANSACTION_TYPE.TYPE_DOWNLOAD,
-                         TRANSACTION_PRIORITY.PRIORITY_HIGHEST, TBLOCK_ATTRIBUTES.ATTR_NORMAL, System.Guid.NewGuid().ToString(), "Download"));
+                    result = this.TransactionRequest(new TransactionBlock(TDownload, (ITransactionCallback)callback, TRANSACTION_TYPE.WRITE,
+                         TRANSACTION_PRIORITY.PRIORITY_HIGHEST, TBLOCK_ATTRIBUTES.NONE, System.Guid.NewGuid().ToString(), "Download"));
                 }
             }
             return result;

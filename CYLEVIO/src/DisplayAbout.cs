@@ -50,17 +50,17 @@ namespace CYLEVIO
             lblLinkPF.Text = "http://www.devicemaker.example";
 
             // Each caption label and its value label share one VariableName. Only the value label
-            // is set to etInfo, which sets the pair apart.
+            // is set to WithoutLabel, which sets the pair apart.
             lblMenuDtmInformation.VariableName = VAR.MenuDtmInformation.ToString();
             lblCDevice.VariableName = VAR.DeviceGroup.ToString();
             lblDevice.VariableName = VAR.DeviceGroup.ToString();
-            lblDevice.LabelType = EnumBaseLabelType.etInfo;
+            lblDevice.LabelType = EnumBaseLabelType.WithoutLabel;
             lblCDtmVersion.VariableName = VAR.DtmVersion.ToString();
             lblDtmVersion.VariableName = VAR.DtmVersion.ToString();
-            lblDtmVersion.LabelType = EnumBaseLabelType.etInfo;
+            lblDtmVersion.LabelType = EnumBaseLabelType.WithoutLabel;
             lblCBuildDate.VariableName = VAR.DtmBuildDate.ToString();
             lblBuildDate.VariableName = VAR.DtmBuildDate.ToString();
-            lblBuildDate.LabelType = EnumBaseLabelType.etInfo;
+            lblBuildDate.LabelType = EnumBaseLabelType.WithoutLabel;
 
             ShowLogo = false;
         }
@@ -103,9 +103,9 @@ namespace CYLEVIO
             // 
             // lblCopyright
             // 
-            this.lblCopyright.AccessType = SDKTYPELIBLib.enumSDKAccessType.satView;
-            this.lblCopyright.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etNormal;
-            this.lblCopyright.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.sluNormal;
+            this.lblCopyright.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
+            this.lblCopyright.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCopyright.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCopyright.Location = new System.Drawing.Point(156, 160);
             this.lblCopyright.Name = "lblCopyright";
             this.lblCopyright.Size = new System.Drawing.Size(268, 20);
@@ -116,13 +116,13 @@ namespace CYLEVIO
             this.lblCopyright.UseMnemonic = false;
             this.lblCopyright.UseValidity = true;
             this.lblCopyright.VariableName = "";
-            this.lblCopyright.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.wvmChange;
+            this.lblCopyright.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblService
             // 
-            this.lblService.AccessType = SDKTYPELIBLib.enumSDKAccessType.satView;
-            this.lblService.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etNormal;
-            this.lblService.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.sluNormal;
+            this.lblService.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
+            this.lblService.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblService.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblService.Location = new System.Drawing.Point(156, 184);
             this.lblService.Name = "lblService";
             this.lblService.Size = new System.Drawing.Size(268, 20);
@@ -132,14 +132,14 @@ namespace CYLEVIO
             this.lblService.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblService.UseValidity = true;
             this.lblService.VariableName = "";
-            this.lblService.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.wvmChange;
+            this.lblService.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblMenuDtmInformation
             // 
-            this.lblMenuDtmInformation.AccessType = SDKTYPELIBLib.enumSDKAccessType.satView;
+            this.lblMenuDtmInformation.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblMenuDtmInformation.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblMenuDtmInformation.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etNormal;
-            this.lblMenuDtmInformation.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.sluNormal;
+            this.lblMenuDtmInformation.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblMenuDtmInformation.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblMenuDtmInformation.Location = new System.Drawing.Point(8, 6);
             this.lblMenuDtmInformation.Name = "lblMenuDtmInformation";
             this.lblMenuDtmInformation.Size = new System.Drawing.Size(252, 28);
@@ -148,15 +148,15 @@ namespace CYLEVIO
             this.lblMenuDtmInformation.Text = "#DtmInformatio#";
             this.lblMenuDtmInformation.UseValidity = true;
             this.lblMenuDtmInformation.VariableName = "";
-            this.lblMenuDtmInformation.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.wvmChange;
+            this.lblMenuDtmInformation.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCDevice
             // 
-            this.lblCDevice.AccessType = SDKTYPELIBLib.enumSDKAccessType.satView;
+            this.lblCDevice.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCDevice.BackColor = System.Drawing.Color.Transparent;
             this.lblCDevice.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCDevice.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etNormal;
-            this.lblCDevice.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.sluNormal;
+            this.lblCDevice.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCDevice.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCDevice.Location = new System.Drawing.Point(28, 40);
             this.lblCDevice.Name = "lblCDevice";
             this.lblCDevice.Size = new System.Drawing.Size(120, 20);
@@ -166,16 +166,16 @@ namespace CYLEVIO
             this.lblCDevice.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCDevice.UseValidity = true;
             this.lblCDevice.VariableName = "";
-            this.lblCDevice.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.wvmChange;
+            this.lblCDevice.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblDevice
             // 
-            this.lblDevice.AccessType = SDKTYPELIBLib.enumSDKAccessType.satView;
+            this.lblDevice.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblDevice.BackColor = System.Drawing.Color.Transparent;
             this.lblDevice.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.lblDevice.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDevice.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etNormal;
-            this.lblDevice.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.sluNormal;
+            this.lblDevice.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblDevice.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblDevice.Location = new System.Drawing.Point(156, 40);
             this.lblDevice.Name = "lblDevice";
             this.lblDevice.Size = new System.Drawing.Size(192, 20);
@@ -184,15 +184,15 @@ namespace CYLEVIO
             this.lblDevice.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblDevice.UseValidity = true;
             this.lblDevice.VariableName = "";
-            this.lblDevice.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.wvmChange;
+            this.lblDevice.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCDtmVersion
             // 
-            this.lblCDtmVersion.AccessType = SDKTYPELIBLib.enumSDKAccessType.satView;
+            this.lblCDtmVersion.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCDtmVersion.BackColor = System.Drawing.Color.Transparent;
             this.lblCDtmVersion.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCDtmVersion.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etNormal;
-            this.lblCDtmVersion.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.sluNormal;
+            this.lblCDtmVersion.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCDtmVersion.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCDtmVersion.Location = new System.Drawing.Point(28, 68);
             this.lblCDtmVersion.Name = "lblCDtmVersion";
             this.lblCDtmVersion.Size = new System.Drawing.Size(120, 20);
@@ -202,16 +202,16 @@ namespace CYLEVIO
             this.lblCDtmVersion.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCDtmVersion.UseValidity = true;
             this.lblCDtmVersion.VariableName = "";
-            this.lblCDtmVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.wvmChange;
+            this.lblCDtmVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblDtmVersion
             // 
-            this.lblDtmVersion.AccessType = SDKTYPELIBLib.enumSDKAccessType.satView;
+            this.lblDtmVersion.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblDtmVersion.BackColor = System.Drawing.Color.Transparent;
             this.lblDtmVersion.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.lblDtmVersion.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDtmVersion.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etNormal;
-            this.lblDtmVersion.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.sluNormal;
+            this.lblDtmVersion.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblDtmVersion.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblDtmVersion.Location = new System.Drawing.Point(156, 68);
             this.lblDtmVersion.Name = "lblDtmVersion";
             this.lblDtmVersion.Size = new System.Drawing.Size(192, 20);
@@ -220,15 +220,15 @@ namespace CYLEVIO
             this.lblDtmVersion.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblDtmVersion.UseValidity = true;
             this.lblDtmVersion.VariableName = "";
-            this.lblDtmVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.wvmChange;
+            this.lblDtmVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCBuildDate
             // 
-            this.lblCBuildDate.AccessType = SDKTYPELIBLib.enumSDKAccessType.satView;
+            this.lblCBuildDate.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCBuildDate.BackColor = System.Drawing.Color.Transparent;
             this.lblCBuildDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCBuildDate.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etNormal;
-            this.lblCBuildDate.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.sluNormal;
+            this.lblCBuildDate.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCBuildDate.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCBuildDate.Location = new System.Drawing.Point(28, 96);
             this.lblCBuildDate.Name = "lblCBuildDate";
             this.lblCBuildDate.Size = new System.Drawing.Size(120, 20);
@@ -238,16 +238,16 @@ namespace CYLEVIO
             this.lblCBuildDate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCBuildDate.UseValidity = true;
             this.lblCBuildDate.VariableName = "";
-            this.lblCBuildDate.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.wvmChange;
+            this.lblCBuildDate.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblBuildDate
             // 
-            this.lblBuildDate.AccessType = SDKTYPELIBLib.enumSDKAccessType.satView;
+            this.lblBuildDate.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblBuildDate.BackColor = System.Drawing.Color.Transparent;
             this.lblBuildDate.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.lblBuildDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblBuildDate.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etNormal;
-            this.lblBuildDate.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.sluNormal;
+            this.lblBuildDate.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblBuildDate.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblBuildDate.Location = new System.Drawing.Point(156, 96);
             this.lblBuildDate.Name = "lblBuildDate";
             this.lblBuildDate.Size = new System.Drawing.Size(192, 20);
@@ -256,7 +256,7 @@ namespace CYLEVIO
             this.lblBuildDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblBuildDate.UseValidity = true;
             this.lblBuildDate.VariableName = "";
-            this.lblBuildDate.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.wvmChange;
+            this.lblBuildDate.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblLinkPF
             // 

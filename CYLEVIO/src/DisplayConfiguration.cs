@@ -72,10 +72,10 @@ namespace CYLEVIO
             // 
             // lblMenuDtmInformation
             //
-            this.lblMenuDtmInformation.AccessType = SDKTYPELIBLib.enumSDKAccessType.satView;
+            this.lblMenuDtmInformation.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblMenuDtmInformation.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblMenuDtmInformation.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.etNormal;
-            this.lblMenuDtmInformation.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.sluNormal;
+            this.lblMenuDtmInformation.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblMenuDtmInformation.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblMenuDtmInformation.Location = new System.Drawing.Point(8, 6);
             this.lblMenuDtmInformation.Name = "lblMenuDtmInformation";
             this.lblMenuDtmInformation.Size = new System.Drawing.Size(252, 28);

@@ -39,13 +39,13 @@ namespace CYLEVIO {
 
             rdDistanceFormat0.VariableName = VAR.DistanceFormat.ToString();
             rdDistanceFormat0.CheckValue = 0;
-            rdDistanceFormat0.LabelType = EnumBaseLabelType.SystemNochZweiDimensional;
+            rdDistanceFormat0.LabelType = EnumBaseLabelType.Inline;
             // These colours mark which bits each option occupies in the input data.
             rdDistanceFormat0.BackColor = Color.FromArgb(0, 255, 0);
 
             rdDistanceFormat1.VariableName = VAR.DistanceFormat.ToString();
             rdDistanceFormat1.CheckValue = 1;
-            rdDistanceFormat1.LabelType = EnumBaseLabelType.SystemNochZweiDimensional;
+            rdDistanceFormat1.LabelType = EnumBaseLabelType.Inline;
             rdDistanceFormat1.BackColor = Color.FromArgb(0, 255, 0);
 
             chkDistanceSignalLevel.VariableName = VAR.DistanceSignaLevel.ToString();
@@ -68,19 +68,19 @@ namespace CYLEVIO {
 
             rdProcessDataResolution0.VariableName = VAR.ProcessDataResolution.ToString();
             rdProcessDataResolution0.CheckValue = 0;
-            rdProcessDataResolution0.LabelType = EnumBaseLabelType.SystemNochZweiDimensional;
+            rdProcessDataResolution0.LabelType = EnumBaseLabelType.Inline;
 
             rdProcessDataResolution1.VariableName = VAR.ProcessDataResolution.ToString();
             rdProcessDataResolution1.CheckValue = 1;
-            rdProcessDataResolution1.LabelType = EnumBaseLabelType.SystemNochZweiDimensional;
+            rdProcessDataResolution1.LabelType = EnumBaseLabelType.Inline;
 
             rdProcessDataResolution2.VariableName = VAR.ProcessDataResolution.ToString();
             rdProcessDataResolution2.CheckValue = 2;
-            rdProcessDataResolution2.LabelType = EnumBaseLabelType.SystemNochZweiDimensional;
+            rdProcessDataResolution2.LabelType = EnumBaseLabelType.Inline;
 
             rdProcessDataResolution3.VariableName = VAR.ProcessDataResolution.ToString();
             rdProcessDataResolution3.CheckValue = 3;
-            rdProcessDataResolution3.LabelType = EnumBaseLabelType.SystemNochZweiDimensional;
+            rdProcessDataResolution3.LabelType = EnumBaseLabelType.Inline;
             #endregion
 
             #region Event no signal frame
@@ -88,15 +88,15 @@ namespace CYLEVIO {
 
             rdEventNoSignal0.VariableName = VAR.EventNoSignal.ToString();
             rdEventNoSignal0.CheckValue = 0;
-            rdEventNoSignal0.LabelType = EnumBaseLabelType.SystemNochZweiDimensional;
+            rdEventNoSignal0.LabelType = EnumBaseLabelType.Inline;
 
             rdEventNoSignal1.VariableName = VAR.EventNoSignal.ToString();
             rdEventNoSignal1.CheckValue = 1;
-            rdEventNoSignal1.LabelType = EnumBaseLabelType.SystemNochZweiDimensional;
+            rdEventNoSignal1.LabelType = EnumBaseLabelType.Inline;
 
             rdEventNoSignal2.VariableName = VAR.EventNoSignal.ToString();
             rdEventNoSignal2.CheckValue = 2;
-            rdEventNoSignal2.LabelType = EnumBaseLabelType.SystemNochZweiDimensional;
+            rdEventNoSignal2.LabelType = EnumBaseLabelType.Inline;
             #endregion
 
             #region Event critical temperature frame
@@ -104,15 +104,15 @@ namespace CYLEVIO {
 
             rdCriticalTemperature0.VariableName = VAR.EventCriticalTemperature.ToString();
             rdCriticalTemperature0.CheckValue = 0;
-            rdCriticalTemperature0.LabelType = EnumBaseLabelType.SystemNochZweiDimensional;
+            rdCriticalTemperature0.LabelType = EnumBaseLabelType.Inline;
 
             rdCriticalTemperature1.VariableName = VAR.EventCriticalTemperature.ToString();
             rdCriticalTemperature1.CheckValue = 1;
-            rdCriticalTemperature1.LabelType = EnumBaseLabelType.SystemNochZweiDimensional;
+            rdCriticalTemperature1.LabelType = EnumBaseLabelType.Inline;
 
             rdCriticalTemperature2.VariableName = VAR.EventCriticalTemperature.ToString();
             rdCriticalTemperature2.CheckValue = 2;
-            rdCriticalTemperature2.LabelType = EnumBaseLabelType.SystemNochZweiDimensional;
+            rdCriticalTemperature2.LabelType = EnumBaseLabelType.Inline;
             #endregion
 
             #region Normalization Distance frame
@@ -124,7 +124,7 @@ namespace CYLEVIO {
             txtNormalizationDistance.ValidationVariableName = VAR.VariableValidate.ToString();
 
             lblNormalizationDistanceUnit.VariableName = VAR.NormalizationDistance.ToString();
-            lblNormalizationDistanceUnit.LabelType = EnumBaseLabelType.SystemNochEinDimensional;
+            lblNormalizationDistanceUnit.LabelType = EnumBaseLabelType.Unit;
 
 
             #endregion 
@@ -194,7 +194,7 @@ namespace CYLEVIO {
             this.lblHeadline.TabIndex = 6;
             this.lblHeadline.Text = "#HEADLINE#";
             this.lblHeadline.UseMnemonic = false;
-            this.lblHeadline.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.HexValueAlways;
+            this.lblHeadline.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // frameDataOptions
             // 
@@ -207,21 +207,21 @@ namespace CYLEVIO {
             this.frameDataOptions.Controls.Add(this.rdDistanceFormat0);
             this.frameDataOptions.Controls.Add(this.ctrlDataFormat);
             this.frameDataOptions.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.frameDataOptions.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.SizeSystemTwoDimensional;
+            this.frameDataOptions.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
             this.frameDataOptions.Location = new System.Drawing.Point(12, 48);
             this.frameDataOptions.Name = "frameDataOptions";
             this.frameDataOptions.Size = new System.Drawing.Size(320, 216);
             this.frameDataOptions.TabIndex = 87;
             this.frameDataOptions.TabStop = false;
             this.frameDataOptions.Text = "#IO-Link input data options#";
-            this.frameDataOptions.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.HexValueAlways;
+            this.frameDataOptions.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblOutputRange
             // 
             this.lblOutputRange.BackColor = System.Drawing.Color.Transparent;
             this.lblOutputRange.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.lblOutputRange.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblOutputRange.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.SingleBorder;
+            this.lblOutputRange.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.WithoutLabel;
             this.lblOutputRange.Location = new System.Drawing.Point(161, 184);
             this.lblOutputRange.Name = "lblOutputRange";
             this.lblOutputRange.Size = new System.Drawing.Size(152, 20);
@@ -229,7 +229,7 @@ namespace CYLEVIO {
             this.lblOutputRange.Text = "#12bit 0-16000mm#";
             this.lblOutputRange.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblOutputRange.UseMnemonic = false;
-            this.lblOutputRange.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.HexValueAlways;
+            this.lblOutputRange.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCOutputRange
             // 
@@ -242,7 +242,7 @@ namespace CYLEVIO {
             this.lblCOutputRange.Text = "#Current output range#";
             this.lblCOutputRange.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblCOutputRange.UseMnemonic = false;
-            this.lblCOutputRange.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.HexValueAlways;
+            this.lblCOutputRange.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCDataFormat
             // 
@@ -255,13 +255,13 @@ namespace CYLEVIO {
             this.lblCDataFormat.Text = "#Data format#";
             this.lblCDataFormat.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblCDataFormat.UseMnemonic = false;
-            this.lblCDataFormat.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.HexValueAlways;
+            this.lblCDataFormat.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // ctrlDataFormat
             // 
-            this.ctrlDataFormat.AccessType = SDKTYPELIBLib.enumSDKAccessType.cSDK_READ_ACCESS;
+            this.ctrlDataFormat.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.ctrlDataFormat.AutoWrite = true;
-            this.ctrlDataFormat.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.cLABEL_NAME_IS_TEXT;
+            this.ctrlDataFormat.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.ctrlDataFormat.Location = new System.Drawing.Point(8, 148);
             this.ctrlDataFormat.Name = "ctrlDataFormat";
             this.ctrlDataFormat.Scope = "GLOBAL";
@@ -325,14 +325,14 @@ namespace CYLEVIO {
             this.frameNormalizationDistance.Controls.Add(this.lblNormalizationDistanceUnit);
             this.frameNormalizationDistance.Controls.Add(this.txtNormalizationDistance);
             this.frameNormalizationDistance.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.frameNormalizationDistance.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.SizeSystemTwoDimensional;
+            this.frameNormalizationDistance.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
             this.frameNormalizationDistance.Location = new System.Drawing.Point(340, 200);
             this.frameNormalizationDistance.Name = "frameNormalizationDistance";
             this.frameNormalizationDistance.Size = new System.Drawing.Size(164, 64);
             this.frameNormalizationDistance.TabIndex = 89;
             this.frameNormalizationDistance.TabStop = false;
             this.frameNormalizationDistance.Text = "#Normalization Distance#";
-            this.frameNormalizationDistance.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.HexValueAlways;
+            this.frameNormalizationDistance.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblNormalizationDistanceUnit
             // 
@@ -344,7 +344,7 @@ namespace CYLEVIO {
             this.lblNormalizationDistanceUnit.Text = "#mm#";
             this.lblNormalizationDistanceUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblNormalizationDistanceUnit.UseMnemonic = false;
-            this.lblNormalizationDistanceUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.HexValueAlways;
+            this.lblNormalizationDistanceUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtNormalizationDistance
             // 
@@ -366,14 +366,14 @@ namespace CYLEVIO {
             this.frameProcessDataResolution.Controls.Add(this.rdProcessDataResolution1);
             this.frameProcessDataResolution.Controls.Add(this.rdProcessDataResolution0);
             this.frameProcessDataResolution.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.frameProcessDataResolution.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.SizeSystemTwoDimensional;
+            this.frameProcessDataResolution.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
             this.frameProcessDataResolution.Location = new System.Drawing.Point(340, 48);
             this.frameProcessDataResolution.Name = "frameProcessDataResolution";
             this.frameProcessDataResolution.Size = new System.Drawing.Size(164, 124);
             this.frameProcessDataResolution.TabIndex = 90;
             this.frameProcessDataResolution.TabStop = false;
             this.frameProcessDataResolution.Text = "#Process Data Resolution#";
-            this.frameProcessDataResolution.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.HexValueAlways;
+            this.frameProcessDataResolution.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // rdProcessDataResolution3
             // 
@@ -425,14 +425,14 @@ namespace CYLEVIO {
             this.frameEventNoSignal.Controls.Add(this.rdEventNoSignal1);
             this.frameEventNoSignal.Controls.Add(this.rdEventNoSignal0);
             this.frameEventNoSignal.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.frameEventNoSignal.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.SizeSystemTwoDimensional;
+            this.frameEventNoSignal.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
             this.frameEventNoSignal.Location = new System.Drawing.Point(512, 48);
             this.frameEventNoSignal.Name = "frameEventNoSignal";
             this.frameEventNoSignal.Size = new System.Drawing.Size(208, 104);
             this.frameEventNoSignal.TabIndex = 91;
             this.frameEventNoSignal.TabStop = false;
             this.frameEventNoSignal.Text = "#Event No Signal#";
-            this.frameEventNoSignal.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.HexValueAlways;
+            this.frameEventNoSignal.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // rdEventNoSignal2
             // 
@@ -470,14 +470,14 @@ namespace CYLEVIO {
             this.frameCriticalTemperature.Controls.Add(this.rdCriticalTemperature1);
             this.frameCriticalTemperature.Controls.Add(this.rdCriticalTemperature0);
             this.frameCriticalTemperature.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.frameCriticalTemperature.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.SizeSystemTwoDimensional;
+            this.frameCriticalTemperature.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
             this.frameCriticalTemperature.Location = new System.Drawing.Point(512, 160);
             this.frameCriticalTemperature.Name = "frameCriticalTemperature";
             this.frameCriticalTemperature.Size = new System.Drawing.Size(208, 104);
             this.frameCriticalTemperature.TabIndex = 92;
             this.frameCriticalTemperature.TabStop = false;
             this.frameCriticalTemperature.Text = "#Event Critical Temperaturel#";
-            this.frameCriticalTemperature.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.HexValueAlways;
+            this.frameCriticalTemperature.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // rdCriticalTemperature2
             // 

@@ -121,7 +121,7 @@ namespace CYLEVIO
             this.lblHeadline.TabIndex = 6;
             this.lblHeadline.Text = "#HEADLINE#";
             this.lblHeadline.UseMnemonic = false;
-            this.lblHeadline.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Value;
+            this.lblHeadline.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // frameAveraging
             // 
@@ -130,14 +130,14 @@ namespace CYLEVIO
             this.frameAveraging.Controls.Add(this.rdAveraging1);
             this.frameAveraging.Controls.Add(this.rdAveraging0);
             this.frameAveraging.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.frameAveraging.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Standard;
+            this.frameAveraging.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
             this.frameAveraging.Location = new System.Drawing.Point(12, 48);
             this.frameAveraging.Name = "frameAveraging";
             this.frameAveraging.Size = new System.Drawing.Size(204, 124);
             this.frameAveraging.TabIndex = 87;
             this.frameAveraging.TabStop = false;
             this.frameAveraging.Text = "#Averaging#";
-            this.frameAveraging.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Value;
+            this.frameAveraging.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // rdAveraging3
             // 
@@ -184,14 +184,14 @@ namespace CYLEVIO
             this.frameOffset.Controls.Add(this.lblOffsetUnit);
             this.frameOffset.Controls.Add(this.txtOffset);
             this.frameOffset.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.frameOffset.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Standard;
+            this.frameOffset.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
             this.frameOffset.Location = new System.Drawing.Point(12, 184);
             this.frameOffset.Name = "frameOffset";
             this.frameOffset.Size = new System.Drawing.Size(204, 64);
             this.frameOffset.TabIndex = 89;
             this.frameOffset.TabStop = false;
             this.frameOffset.Text = "#Offset#";
-            this.frameOffset.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Value;
+            this.frameOffset.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblOffsetUnit
             // 
@@ -203,7 +203,7 @@ namespace CYLEVIO
             this.lblOffsetUnit.Text = "#mm#";
             this.lblOffsetUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblOffsetUnit.UseMnemonic = false;
-            this.lblOffsetUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Value;
+            this.lblOffsetUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtOffset
             // 

@@ -99,14 +99,14 @@ namespace CYLEVIO
             this.frameLocalOperation.Controls.Add(this.rdLocalOperation1);
             this.frameLocalOperation.Controls.Add(this.rdLocalOperation0);
             this.frameLocalOperation.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.frameLocalOperation.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Standard;
+            this.frameLocalOperation.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
             this.frameLocalOperation.Location = new System.Drawing.Point(12, 44);
             this.frameLocalOperation.Name = "frameLocalOperation";
             this.frameLocalOperation.Size = new System.Drawing.Size(164, 77);
             this.frameLocalOperation.TabIndex = 91;
             this.frameLocalOperation.TabStop = false;
             this.frameLocalOperation.Text = "#Local Operation#";
-            this.frameLocalOperation.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Value;
+            this.frameLocalOperation.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // rdLocalOperation1
             // 
@@ -141,21 +141,21 @@ namespace CYLEVIO
             this.lblHeadline.TabIndex = 7;
             this.lblHeadline.Text = "#HEADLINE#";
             this.lblHeadline.UseMnemonic = false;
-            this.lblHeadline.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Value;
+            this.lblHeadline.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // frameIOLED
             // 
             this.frameIOLED.Controls.Add(this.rdIOLED0);
             this.frameIOLED.Controls.Add(this.rdIOLED1);
             this.frameIOLED.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.frameIOLED.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Standard;
+            this.frameIOLED.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
             this.frameIOLED.Location = new System.Drawing.Point(12, 132);
             this.frameIOLED.Name = "frameIOLED";
             this.frameIOLED.Size = new System.Drawing.Size(164, 77);
             this.frameIOLED.TabIndex = 93;
             this.frameIOLED.TabStop = false;
             this.frameIOLED.Text = "#I/O LED#";
-            this.frameIOLED.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Value;
+            this.frameIOLED.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // rdIOLED0
             // 
@@ -179,9 +179,9 @@ namespace CYLEVIO
             // 
             // ctrlLocalControl
             // 
-            this.ctrlLocalControl.AccessType = SDKTYPELIBLib.enumSDKAccessType.OnOffline;
+            this.ctrlLocalControl.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.ctrlLocalControl.AutoWrite = true;
-            this.ctrlLocalControl.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.Group;
+            this.ctrlLocalControl.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.ctrlLocalControl.Location = new System.Drawing.Point(188, 60);
             this.ctrlLocalControl.Name = "ctrlLocalControl";
             this.ctrlLocalControl.Scope = "GLOBAL";

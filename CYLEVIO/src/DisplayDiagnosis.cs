@@ -85,13 +85,13 @@ namespace CYLEVIO
             this.lblOutputValueHex.VariableName             = VAR.OutputValueHex.ToString();
             // The three output value views are ReadOnly labels, while the signal level, local
             // control, switch setting and set-button values further down use Numerical.
-            this.lblOutputValueHex.LabelType                = EnumBaseLabelType.LabelType_ReadOnly;
+            this.lblOutputValueHex.LabelType                = EnumBaseLabelType.WithoutLabel;
             this.lblCOutputValueBin.VariableName            = VAR.OutputValueBin.ToString();
             this.lblOutputValueBin.VariableName             = VAR.OutputValueBin.ToString();
-            this.lblOutputValueBin.LabelType                = EnumBaseLabelType.LabelType_ReadOnly;
+            this.lblOutputValueBin.LabelType                = EnumBaseLabelType.WithoutLabel;
             this.lblCOutputValueDec.VariableName            = VAR.OutputValueDec.ToString();
             this.lblOutputValueDec.VariableName             = VAR.OutputValueDec.ToString();
-            this.lblOutputValueDec.LabelType                = EnumBaseLabelType.LabelType_ReadOnly;
+            this.lblOutputValueDec.LabelType                = EnumBaseLabelType.WithoutLabel;
             // The status caption has its own variable, separate from the Q1 and Q2 output states
             // it introduces.
             this.lblCState.VariableName                     = VAR.LabelOutputStatusDiag.ToString();
@@ -104,26 +104,26 @@ namespace CYLEVIO
 			this.lblMenuDiagnosticFunctions.VariableName	= VAR.MenuDiagnosticFunctions.ToString();
             this.lblCSignalLevel.VariableName               = VAR.SignalLevel.ToString();
             this.lblSignalLevel.VariableName                = VAR.SignalLevel.ToString();
-            this.lblSignalLevel.LabelType                   = EnumBaseLabelType.LabelType_Numerical;
+            this.lblSignalLevel.LabelType                   = EnumBaseLabelType.WithoutLabel;
             // The graphic signal level control and lblSignalLevel read one variable, so they show
             // the same value in two forms.
             this.ctrlSignalLevel.VariableName               = VAR.SignalLevel.ToString();
             this.lblCMenuLocalControlStatus.VariableName    = VAR.MenuLocalControlStatus.ToString();
             this.lblCMenuLocalControl.VariableName          = VAR.LocalControl.ToString();
             this.lblLocalControl.VariableName               = VAR.LocalControl.ToString();
-            this.lblLocalControl.LabelType                  = EnumBaseLabelType.LabelType_Numerical;
+            this.lblLocalControl.LabelType                  = EnumBaseLabelType.WithoutLabel;
             // The local control graphic, its caption and its value label all use LocalControl.
             // Changing the name in only one place splits them apart.
             this.ctrlLocalControl.VariableName              = VAR.LocalControl.ToString();
             this.lblCSwitchSetting.VariableName             = VAR.SwitchSetting.ToString();
             this.lblSwitchSetting.VariableName              = VAR.SwitchSetting.ToString();
-            this.lblSwitchSetting.LabelType                 = EnumBaseLabelType.LabelType_Numerical;
+            this.lblSwitchSetting.LabelType                 = EnumBaseLabelType.WithoutLabel;
             // The switch setting control is the third view of SwitchSetting, after its caption and
             // value label above.
             this.ctrlSwitchSetting.VariableName             = VAR.SwitchSetting.ToString();
             this.lblCSetButtonState.VariableName            = VAR.SetButtonState.ToString();
             this.lblSetButtonState.VariableName             = VAR.SetButtonState.ToString();
-            this.lblSetButtonState.LabelType                = EnumBaseLabelType.LabelType_Numerical;
+            this.lblSetButtonState.LabelType                = EnumBaseLabelType.WithoutLabel;
         }
 
 		/// <summary>
@@ -207,7 +207,7 @@ namespace CYLEVIO
             this.lblMenuProcessData.TabIndex = 75;
             this.lblMenuProcessData.Text = "#ProcessData#";
             this.lblMenuProcessData.UseMnemonic = false;
-            this.lblMenuProcessData.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblMenuProcessData.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCOutputValueDec
             // 
@@ -219,7 +219,7 @@ namespace CYLEVIO
             this.lblCOutputValueDec.Text = "#Distance Value#";
             this.lblCOutputValueDec.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCOutputValueDec.UseMnemonic = false;
-            this.lblCOutputValueDec.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCOutputValueDec.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblOutputValueDec
             // 
@@ -231,7 +231,7 @@ namespace CYLEVIO
             this.lblOutputValueDec.TabIndex = 77;
             this.lblOutputValueDec.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblOutputValueDec.UseMnemonic = false;
-            this.lblOutputValueDec.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblOutputValueDec.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblLastEventInstance
             // 
@@ -244,7 +244,7 @@ namespace CYLEVIO
             this.lblLastEventInstance.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblLastEventInstance.UseMnemonic = false;
             this.lblLastEventInstance.Visible = false;
-            this.lblLastEventInstance.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblLastEventInstance.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCLastEventCategory
             // 
@@ -257,7 +257,7 @@ namespace CYLEVIO
             this.lblCLastEventCategory.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCLastEventCategory.UseMnemonic = false;
             this.lblCLastEventCategory.Visible = false;
-            this.lblCLastEventCategory.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCLastEventCategory.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblLastEventCategory
             // 
@@ -270,7 +270,7 @@ namespace CYLEVIO
             this.lblLastEventCategory.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblLastEventCategory.UseMnemonic = false;
             this.lblLastEventCategory.Visible = false;
-            this.lblLastEventCategory.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblLastEventCategory.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCLastEventMode
             // 
@@ -283,7 +283,7 @@ namespace CYLEVIO
             this.lblCLastEventMode.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCLastEventMode.UseMnemonic = false;
             this.lblCLastEventMode.Visible = false;
-            this.lblCLastEventMode.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCLastEventMode.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblDeviceStatus
             // 
@@ -296,7 +296,7 @@ namespace CYLEVIO
             this.lblDeviceStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblDeviceStatus.UseMnemonic = false;
             this.lblDeviceStatus.Visible = false;
-            this.lblDeviceStatus.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblDeviceStatus.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCLastEventCode
             // 
@@ -309,7 +309,7 @@ namespace CYLEVIO
             this.lblCLastEventCode.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCLastEventCode.UseMnemonic = false;
             this.lblCLastEventCode.Visible = false;
-            this.lblCLastEventCode.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCLastEventCode.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblLastEventCode
             // 
@@ -322,7 +322,7 @@ namespace CYLEVIO
             this.lblLastEventCode.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblLastEventCode.UseMnemonic = false;
             this.lblLastEventCode.Visible = false;
-            this.lblLastEventCode.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblLastEventCode.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCMenuLastEventCode
             // 
@@ -335,7 +335,7 @@ namespace CYLEVIO
             this.lblCMenuLastEventCode.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCMenuLastEventCode.UseMnemonic = false;
             this.lblCMenuLastEventCode.Visible = false;
-            this.lblCMenuLastEventCode.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCMenuLastEventCode.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCDeviceStatus
             // 
@@ -348,7 +348,7 @@ namespace CYLEVIO
             this.lblCDeviceStatus.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCDeviceStatus.UseMnemonic = false;
             this.lblCDeviceStatus.Visible = false;
-            this.lblCDeviceStatus.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCDeviceStatus.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblMenuDiagnosticFunctions
             // 
@@ -359,7 +359,7 @@ namespace CYLEVIO
             this.lblMenuDiagnosticFunctions.TabIndex = 6;
             this.lblMenuDiagnosticFunctions.Text = "#DiagnosticFunctions#";
             this.lblMenuDiagnosticFunctions.UseMnemonic = false;
-            this.lblMenuDiagnosticFunctions.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblMenuDiagnosticFunctions.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblLastEventMode
             // 
@@ -372,7 +372,7 @@ namespace CYLEVIO
             this.lblLastEventMode.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblLastEventMode.UseMnemonic = false;
             this.lblLastEventMode.Visible = false;
-            this.lblLastEventMode.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblLastEventMode.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCLastEventInstance
             // 
@@ -385,7 +385,7 @@ namespace CYLEVIO
             this.lblCLastEventInstance.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCLastEventInstance.UseMnemonic = false;
             this.lblCLastEventInstance.Visible = false;
-            this.lblCLastEventInstance.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCLastEventInstance.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCSwitchSetting
             // 
@@ -397,7 +397,7 @@ namespace CYLEVIO
             this.lblCSwitchSetting.Text = "#SwitchSetting#";
             this.lblCSwitchSetting.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCSwitchSetting.UseMnemonic = false;
-            this.lblCSwitchSetting.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCSwitchSetting.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblSwitchSetting
             // 
@@ -409,7 +409,7 @@ namespace CYLEVIO
             this.lblSwitchSetting.TabIndex = 66;
             this.lblSwitchSetting.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSwitchSetting.UseMnemonic = false;
-            this.lblSwitchSetting.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblSwitchSetting.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCMenuLocalControl
             // 
@@ -421,7 +421,7 @@ namespace CYLEVIO
             this.lblCMenuLocalControl.Text = "#LocalControl#";
             this.lblCMenuLocalControl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCMenuLocalControl.UseMnemonic = false;
-            this.lblCMenuLocalControl.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCMenuLocalControl.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCMenuLocalControlStatus
             // 
@@ -433,33 +433,33 @@ namespace CYLEVIO
             this.lblCMenuLocalControlStatus.Text = "#LocalControlStatus#";
             this.lblCMenuLocalControlStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblCMenuLocalControlStatus.UseMnemonic = false;
-            this.lblCMenuLocalControlStatus.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCMenuLocalControlStatus.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // groupBox3
             // 
             this.groupBox3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBox3.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.groupBox3.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.LabelType_Cross;
+            this.groupBox3.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
             this.groupBox3.Location = new System.Drawing.Point(8, 156);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(684, 4);
             this.groupBox3.TabIndex = 86;
             this.groupBox3.TabStop = false;
-            this.groupBox3.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.groupBox3.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // groupBox1
             // 
             this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBox1.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.groupBox1.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.LabelType_Cross;
+            this.groupBox1.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
             this.groupBox1.Location = new System.Drawing.Point(8, 4);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(684, 4);
             this.groupBox1.TabIndex = 89;
             this.groupBox1.TabStop = false;
-            this.groupBox1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.groupBox1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCErrorCount
             // 
@@ -472,7 +472,7 @@ namespace CYLEVIO
             this.lblCErrorCount.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCErrorCount.UseMnemonic = false;
             this.lblCErrorCount.Visible = false;
-            this.lblCErrorCount.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCErrorCount.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblErrorCount
             // 
@@ -485,14 +485,14 @@ namespace CYLEVIO
             this.lblErrorCount.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblErrorCount.UseMnemonic = false;
             this.lblErrorCount.Visible = false;
-            this.lblErrorCount.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblErrorCount.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // ctrlSwitchSetting
             // 
-            this.ctrlSwitchSetting.AccessType = SDKTYPELIBLib.enumSDKAccessType.PROCDA1;
+            this.ctrlSwitchSetting.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.ctrlSwitchSetting.AutoWrite = true;
             this.ctrlSwitchSetting.BackColor = System.Drawing.Color.Transparent;
-            this.ctrlSwitchSetting.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.Usage_Visualization;
+            this.ctrlSwitchSetting.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.ctrlSwitchSetting.Location = new System.Drawing.Point(232, 44);
             this.ctrlSwitchSetting.Name = "ctrlSwitchSetting";
             this.ctrlSwitchSetting.ShowStatus = false;
@@ -511,7 +511,7 @@ namespace CYLEVIO
             this.lblCOutputValueHex.Text = "#HEX Value#";
             this.lblCOutputValueHex.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCOutputValueHex.UseMnemonic = false;
-            this.lblCOutputValueHex.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCOutputValueHex.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblOutputValueHex
             // 
@@ -523,7 +523,7 @@ namespace CYLEVIO
             this.lblOutputValueHex.TabIndex = 100;
             this.lblOutputValueHex.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblOutputValueHex.UseMnemonic = false;
-            this.lblOutputValueHex.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblOutputValueHex.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCOutputValueBin
             // 
@@ -535,7 +535,7 @@ namespace CYLEVIO
             this.lblCOutputValueBin.Text = "#Binary Value#";
             this.lblCOutputValueBin.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCOutputValueBin.UseMnemonic = false;
-            this.lblCOutputValueBin.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCOutputValueBin.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblOutputValueBin
             // 
@@ -547,7 +547,7 @@ namespace CYLEVIO
             this.lblOutputValueBin.TabIndex = 104;
             this.lblOutputValueBin.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblOutputValueBin.UseMnemonic = false;
-            this.lblOutputValueBin.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblOutputValueBin.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCState
             // 
@@ -559,18 +559,18 @@ namespace CYLEVIO
             this.lblCState.Text = "#Status#";
             this.lblCState.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCState.UseMnemonic = false;
-            this.lblCState.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCState.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // ledStateQ1
             // 
-            this.ledStateQ1.AccessType = SDKTYPELIBLib.enumSDKAccessType.PROCDA1;
+            this.ledStateQ1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.ledStateQ1.AutoWrite = true;
             this.ledStateQ1.BackColor = System.Drawing.Color.Transparent;
             this.ledStateQ1.DrawBorder = true;
             this.ledStateQ1.FixColor = 0;
             this.ledStateQ1.GradientFill = true;
             this.ledStateQ1.GrayTransparent = false;
-            this.ledStateQ1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.Usage_Visualization;
+            this.ledStateQ1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.ledStateQ1.Location = new System.Drawing.Point(496, 80);
             this.ledStateQ1.Name = "ledStateQ1";
             this.ledStateQ1.NotValidTransparent = true;
@@ -592,18 +592,18 @@ namespace CYLEVIO
             this.lblCStateQ1.Text = "#Q1#";
             this.lblCStateQ1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCStateQ1.UseMnemonic = false;
-            this.lblCStateQ1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCStateQ1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // ledStateQ2
             // 
-            this.ledStateQ2.AccessType = SDKTYPELIBLib.enumSDKAccessType.PROCDA1;
+            this.ledStateQ2.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.ledStateQ2.AutoWrite = true;
             this.ledStateQ2.BackColor = System.Drawing.Color.Transparent;
             this.ledStateQ2.DrawBorder = true;
             this.ledStateQ2.FixColor = 0;
             this.ledStateQ2.GradientFill = true;
             this.ledStateQ2.GrayTransparent = false;
-            this.ledStateQ2.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.Usage_Visualization;
+            this.ledStateQ2.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.ledStateQ2.Location = new System.Drawing.Point(564, 80);
             this.ledStateQ2.Name = "ledStateQ2";
             this.ledStateQ2.NotValidTransparent = true;
@@ -625,7 +625,7 @@ namespace CYLEVIO
             this.lblCStateQ2.Text = "#Q2#";
             this.lblCStateQ2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCStateQ2.UseMnemonic = false;
-            this.lblCStateQ2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCStateQ2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCSignalLevel
             // 
@@ -637,7 +637,7 @@ namespace CYLEVIO
             this.lblCSignalLevel.Text = "#Signal-Level#";
             this.lblCSignalLevel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSignalLevel.UseMnemonic = false;
-            this.lblCSignalLevel.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCSignalLevel.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblSignalLevel
             // 
@@ -649,13 +649,13 @@ namespace CYLEVIO
             this.lblSignalLevel.TabIndex = 110;
             this.lblSignalLevel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSignalLevel.UseMnemonic = false;
-            this.lblSignalLevel.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblSignalLevel.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // ctrlSignalLevel
             // 
-            this.ctrlSignalLevel.AccessType = SDKTYPELIBLib.enumSDKAccessType.PROCDA1;
+            this.ctrlSignalLevel.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.ctrlSignalLevel.AutoWrite = true;
-            this.ctrlSignalLevel.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.Usage_Visualization;
+            this.ctrlSignalLevel.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.ctrlSignalLevel.Location = new System.Drawing.Point(280, 200);
             this.ctrlSignalLevel.Name = "ctrlSignalLevel";
             this.ctrlSignalLevel.Scope = "GLOBAL";
@@ -676,7 +676,7 @@ namespace CYLEVIO
             this.lblCSetButtonState.Text = "#SetButtonState#";
             this.lblCSetButtonState.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCSetButtonState.UseMnemonic = false;
-            this.lblCSetButtonState.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCSetButtonState.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblSetButtonState
             // 
@@ -688,7 +688,7 @@ namespace CYLEVIO
             this.lblSetButtonState.TabIndex = 115;
             this.lblSetButtonState.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSetButtonState.UseMnemonic = false;
-            this.lblSetButtonState.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblSetButtonState.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblLocalControl
             // 
@@ -700,13 +700,13 @@ namespace CYLEVIO
             this.lblLocalControl.TabIndex = 117;
             this.lblLocalControl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblLocalControl.UseMnemonic = false;
-            this.lblLocalControl.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblLocalControl.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // ctrlLocalControl
             // 
-            this.ctrlLocalControl.AccessType = SDKTYPELIBLib.enumSDKAccessType.PROCDA1;
+            this.ctrlLocalControl.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.ctrlLocalControl.AutoWrite = true;
-            this.ctrlLocalControl.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.Usage_Visualization;
+            this.ctrlLocalControl.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.ctrlLocalControl.Location = new System.Drawing.Point(40, 72);
             this.ctrlLocalControl.Name = "ctrlLocalControl";
             this.ctrlLocalControl.Scope = "GLOBAL";
@@ -728,7 +728,7 @@ namespace CYLEVIO
             this.lblCDeviceTemperature.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCDeviceTemperature.UseMnemonic = false;
             this.lblCDeviceTemperature.Visible = false;
-            this.lblCDeviceTemperature.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblCDeviceTemperature.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblDeviceTemperature
             // 
@@ -741,7 +741,7 @@ namespace CYLEVIO
             this.lblDeviceTemperature.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblDeviceTemperature.UseMnemonic = false;
             this.lblDeviceTemperature.Visible = false;
-            this.lblDeviceTemperature.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Border_By_Rules;
+            this.lblDeviceTemperature.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // panelIOLink
             // 

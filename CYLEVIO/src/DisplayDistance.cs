@@ -100,14 +100,14 @@ namespace CYLEVIO
             this.lblHeadline.TabIndex = 84;
             this.lblHeadline.Text = "#DtmInformatio#";
             this.lblHeadline.UseMnemonic = false;
-            this.lblHeadline.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.enumWVM_Sync;
+            this.lblHeadline.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // ctrlSignalLevel
             // 
-            this.ctrlSignalLevel.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumReadOnly;
+            this.ctrlSignalLevel.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.ctrlSignalLevel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.ctrlSignalLevel.AutoWrite = true;
-            this.ctrlSignalLevel.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.enumLblUse_Label;
+            this.ctrlSignalLevel.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.ctrlSignalLevel.Location = new System.Drawing.Point(168, 346);
             this.ctrlSignalLevel.Name = "ctrlSignalLevel";
             this.ctrlSignalLevel.Scope = "GLOBAL";
@@ -130,11 +130,11 @@ namespace CYLEVIO
             this.lblCSignalLevel.Text = "#Signal-Level#";
             this.lblCSignalLevel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSignalLevel.UseMnemonic = false;
-            this.lblCSignalLevel.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.enumWVM_Sync;
+            this.lblCSignalLevel.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // ledStateQ2
             // 
-            this.ledStateQ2.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumReadOnly;
+            this.ledStateQ2.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.ledStateQ2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.ledStateQ2.AutoWrite = true;
             this.ledStateQ2.BackColor = System.Drawing.Color.Transparent;
@@ -142,7 +142,7 @@ namespace CYLEVIO
             this.ledStateQ2.FixColor = 0;
             this.ledStateQ2.GradientFill = true;
             this.ledStateQ2.GrayTransparent = false;
-            this.ledStateQ2.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.enumLblUse_Label;
+            this.ledStateQ2.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.ledStateQ2.Location = new System.Drawing.Point(328, 382);
             this.ledStateQ2.Name = "ledStateQ2";
             this.ledStateQ2.NotValidTransparent = true;
@@ -165,11 +165,11 @@ namespace CYLEVIO
             this.lblCStateQ2.Text = "#Q2#";
             this.lblCStateQ2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCStateQ2.UseMnemonic = false;
-            this.lblCStateQ2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.enumWVM_Sync;
+            this.lblCStateQ2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // ledStateQ1
             // 
-            this.ledStateQ1.AccessType = SDKTYPELIBLib.enumSDKAccessType.enumReadOnly;
+            this.ledStateQ1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.ledStateQ1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.ledStateQ1.AutoWrite = true;
             this.ledStateQ1.BackColor = System.Drawing.Color.Transparent;
@@ -177,7 +177,7 @@ namespace CYLEVIO
             this.ledStateQ1.FixColor = 0;
             this.ledStateQ1.GradientFill = true;
             this.ledStateQ1.GrayTransparent = false;
-            this.ledStateQ1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.enumLblUse_Label;
+            this.ledStateQ1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.ledStateQ1.Location = new System.Drawing.Point(228, 382);
             this.ledStateQ1.Name = "ledStateQ1";
             this.ledStateQ1.NotValidTransparent = true;
@@ -200,7 +200,7 @@ namespace CYLEVIO
             this.lblCStateQ1.Text = "#Q1#";
             this.lblCStateQ1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCStateQ1.UseMnemonic = false;
-            this.lblCStateQ1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.enumWVM_Sync;
+            this.lblCStateQ1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCState
             // 
@@ -213,7 +213,7 @@ namespace CYLEVIO
             this.lblCState.Text = "#Status#";
             this.lblCState.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCState.UseMnemonic = false;
-            this.lblCState.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.enumWVM_Sync;
+            this.lblCState.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // DisplayDistance
             // 
@@ -306,7 +306,7 @@ namespace CYLEVIO
             m_SDKVariableId = SDKComponentObserverDesc.GetNextId();
             // Registers a read-only observer for the output value that reports only value changes.
             // The id from GetNextId ties the callbacks to this registration.
-            m_ComponentManager.AddComponent(VAR.OutputValue.ToString(), new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.enumReadOnly, VAR.OutputValue.ToString(), this, m_SDKVariableId, new SDKTYPELIBLib.enumSDKStdAttributeObserver[] { enumSDKStdAttributeObserver.enumValueChanged }));
+            m_ComponentManager.AddComponent(VAR.OutputValue.ToString(), new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ, VAR.OutputValue.ToString(), this, m_SDKVariableId, new SDKTYPELIBLib.enumSDKStdAttributeObserver[] { enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE }));
 		}
 
         private delegate void DoOnUpdateDelegate(int iVariable, enumSDKStdAttributeObserver enObserver, object newValue);
@@ -321,7 +321,7 @@ namespace CYLEVIO
 
                 switch (enObserver)
                 {
-                    case enumSDKStdAttributeObserver.enumValueChanged:
+                    case enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE:
                         {
                             this.m_Value = newValue.ToString();
                             // Passing false invalidates only this control, not its child labels

@@ -169,10 +169,10 @@ namespace CYLEVIO {
             // 
             // lblMenuSensorInformation
             // 
-            this.lblMenuSensorInformation.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblMenuSensorInformation.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblMenuSensorInformation.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblMenuSensorInformation.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblMenuSensorInformation.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblMenuSensorInformation.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblMenuSensorInformation.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblMenuSensorInformation.Location = new System.Drawing.Point(8, 6);
             this.lblMenuSensorInformation.Name = "lblMenuSensorInformation";
             this.lblMenuSensorInformation.Size = new System.Drawing.Size(508, 28);
@@ -181,14 +181,14 @@ namespace CYLEVIO {
             this.lblMenuSensorInformation.Text = "#MenuSensorInformation#";
             this.lblMenuSensorInformation.UseValidity = true;
             this.lblMenuSensorInformation.VariableName = "";
-            this.lblMenuSensorInformation.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblMenuSensorInformation.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCVendor
             // 
-            this.lblCVendor.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCVendor.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCVendor.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCVendor.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCVendor.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCVendor.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCVendor.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCVendor.Location = new System.Drawing.Point(36, 44);
             this.lblCVendor.Name = "lblCVendor";
             this.lblCVendor.Size = new System.Drawing.Size(136, 20);
@@ -198,12 +198,12 @@ namespace CYLEVIO {
             this.lblCVendor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCVendor.UseValidity = true;
             this.lblCVendor.VariableName = "";
-            this.lblCVendor.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCVendor.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtVendor
             // 
-            this.txtVendor.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
-            this.txtVendor.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtVendor.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
+            this.txtVendor.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtVendor.Location = new System.Drawing.Point(180, 44);
             this.txtVendor.MaxLength = 32;
             this.txtVendor.Name = "txtVendor";
@@ -220,8 +220,8 @@ namespace CYLEVIO {
             // 
             // txtDeviceType
             // 
-            this.txtDeviceType.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
-            this.txtDeviceType.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtDeviceType.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
+            this.txtDeviceType.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtDeviceType.Location = new System.Drawing.Point(180, 68);
             this.txtDeviceType.MaxLength = 32;
             this.txtDeviceType.Name = "txtDeviceType";
@@ -238,10 +238,10 @@ namespace CYLEVIO {
             // 
             // lblCDeviceType
             // 
-            this.lblCDeviceType.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCDeviceType.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCDeviceType.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCDeviceType.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCDeviceType.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCDeviceType.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCDeviceType.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCDeviceType.Location = new System.Drawing.Point(36, 68);
             this.lblCDeviceType.Name = "lblCDeviceType";
             this.lblCDeviceType.Size = new System.Drawing.Size(136, 20);
@@ -251,12 +251,12 @@ namespace CYLEVIO {
             this.lblCDeviceType.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCDeviceType.UseValidity = true;
             this.lblCDeviceType.VariableName = "";
-            this.lblCDeviceType.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCDeviceType.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtDeviceFunctions
             // 
-            this.txtDeviceFunctions.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
-            this.txtDeviceFunctions.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtDeviceFunctions.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
+            this.txtDeviceFunctions.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtDeviceFunctions.Location = new System.Drawing.Point(180, 92);
             this.txtDeviceFunctions.MaxLength = 32;
             this.txtDeviceFunctions.Name = "txtDeviceFunctions";
@@ -273,10 +273,10 @@ namespace CYLEVIO {
             // 
             // lblCDeviceFunctions
             // 
-            this.lblCDeviceFunctions.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCDeviceFunctions.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCDeviceFunctions.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCDeviceFunctions.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCDeviceFunctions.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCDeviceFunctions.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCDeviceFunctions.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCDeviceFunctions.Location = new System.Drawing.Point(36, 92);
             this.lblCDeviceFunctions.Name = "lblCDeviceFunctions";
             this.lblCDeviceFunctions.Size = new System.Drawing.Size(136, 20);
@@ -286,12 +286,12 @@ namespace CYLEVIO {
             this.lblCDeviceFunctions.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCDeviceFunctions.UseValidity = true;
             this.lblCDeviceFunctions.VariableName = "";
-            this.lblCDeviceFunctions.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCDeviceFunctions.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtOrderNumber
             // 
-            this.txtOrderNumber.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
-            this.txtOrderNumber.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtOrderNumber.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
+            this.txtOrderNumber.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtOrderNumber.Location = new System.Drawing.Point(180, 116);
             this.txtOrderNumber.MaxLength = 32;
             this.txtOrderNumber.Name = "txtOrderNumber";
@@ -308,10 +308,10 @@ namespace CYLEVIO {
             // 
             // lblCOrderNumber
             // 
-            this.lblCOrderNumber.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCOrderNumber.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCOrderNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCOrderNumber.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCOrderNumber.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCOrderNumber.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCOrderNumber.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCOrderNumber.Location = new System.Drawing.Point(36, 116);
             this.lblCOrderNumber.Name = "lblCOrderNumber";
             this.lblCOrderNumber.Size = new System.Drawing.Size(136, 20);
@@ -321,12 +321,12 @@ namespace CYLEVIO {
             this.lblCOrderNumber.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCOrderNumber.UseValidity = true;
             this.lblCOrderNumber.VariableName = "";
-            this.lblCOrderNumber.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCOrderNumber.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtSerialNumber
             // 
-            this.txtSerialNumber.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
-            this.txtSerialNumber.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtSerialNumber.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
+            this.txtSerialNumber.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtSerialNumber.Location = new System.Drawing.Point(180, 140);
             this.txtSerialNumber.MaxLength = 32;
             this.txtSerialNumber.Name = "txtSerialNumber";
@@ -343,10 +343,10 @@ namespace CYLEVIO {
             // 
             // lblCSerialNumber
             // 
-            this.lblCSerialNumber.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCSerialNumber.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCSerialNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCSerialNumber.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCSerialNumber.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCSerialNumber.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCSerialNumber.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCSerialNumber.Location = new System.Drawing.Point(36, 140);
             this.lblCSerialNumber.Name = "lblCSerialNumber";
             this.lblCSerialNumber.Size = new System.Drawing.Size(136, 20);
@@ -356,16 +356,16 @@ namespace CYLEVIO {
             this.lblCSerialNumber.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSerialNumber.UseValidity = true;
             this.lblCSerialNumber.VariableName = "";
-            this.lblCSerialNumber.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCSerialNumber.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // groupSep1
             // 
-            this.groupSep1.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.groupSep1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.groupSep1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.groupSep1.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.groupSep1.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.groupSep1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.groupSep1.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.groupSep1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.groupSep1.Location = new System.Drawing.Point(8, 168);
             this.groupSep1.Name = "groupSep1";
             this.groupSep1.Size = new System.Drawing.Size(560, 4);
@@ -373,14 +373,14 @@ namespace CYLEVIO {
             this.groupSep1.TabStop = false;
             this.groupSep1.UseValidity = true;
             this.groupSep1.VariableName = "";
-            this.groupSep1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.groupSep1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblMenuIOLinkDeviceInfo
             // 
-            this.lblMenuIOLinkDeviceInfo.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblMenuIOLinkDeviceInfo.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblMenuIOLinkDeviceInfo.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblMenuIOLinkDeviceInfo.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblMenuIOLinkDeviceInfo.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblMenuIOLinkDeviceInfo.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblMenuIOLinkDeviceInfo.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblMenuIOLinkDeviceInfo.Location = new System.Drawing.Point(12, 24);
             this.lblMenuIOLinkDeviceInfo.Name = "lblMenuIOLinkDeviceInfo";
             this.lblMenuIOLinkDeviceInfo.Size = new System.Drawing.Size(508, 28);
@@ -389,13 +389,13 @@ namespace CYLEVIO {
             this.lblMenuIOLinkDeviceInfo.Text = "#MenuIOLinkDeviceInfo#";
             this.lblMenuIOLinkDeviceInfo.UseValidity = true;
             this.lblMenuIOLinkDeviceInfo.VariableName = "";
-            this.lblMenuIOLinkDeviceInfo.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblMenuIOLinkDeviceInfo.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtVendorID
             // 
-            this.txtVendorID.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.txtVendorID.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.txtVendorID.BackColor = System.Drawing.SystemColors.Window;
-            this.txtVendorID.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtVendorID.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtVendorID.Location = new System.Drawing.Point(180, 84);
             this.txtVendorID.MaxLength = 32;
             this.txtVendorID.Name = "txtVendorID";
@@ -410,10 +410,10 @@ namespace CYLEVIO {
             // 
             // lblCVendorID
             // 
-            this.lblCVendorID.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCVendorID.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCVendorID.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCVendorID.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCVendorID.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCVendorID.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCVendorID.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCVendorID.Location = new System.Drawing.Point(36, 84);
             this.lblCVendorID.Name = "lblCVendorID";
             this.lblCVendorID.Size = new System.Drawing.Size(136, 20);
@@ -423,13 +423,13 @@ namespace CYLEVIO {
             this.lblCVendorID.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCVendorID.UseValidity = true;
             this.lblCVendorID.VariableName = "";
-            this.lblCVendorID.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCVendorID.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtDeviceID
             // 
-            this.txtDeviceID.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.txtDeviceID.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.txtDeviceID.BackColor = System.Drawing.SystemColors.Window;
-            this.txtDeviceID.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtDeviceID.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtDeviceID.Location = new System.Drawing.Point(180, 108);
             this.txtDeviceID.MaxLength = 32;
             this.txtDeviceID.Name = "txtDeviceID";
@@ -444,10 +444,10 @@ namespace CYLEVIO {
             // 
             // lblCDeviceID
             // 
-            this.lblCDeviceID.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCDeviceID.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCDeviceID.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCDeviceID.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCDeviceID.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCDeviceID.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCDeviceID.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCDeviceID.Location = new System.Drawing.Point(36, 108);
             this.lblCDeviceID.Name = "lblCDeviceID";
             this.lblCDeviceID.Size = new System.Drawing.Size(136, 20);
@@ -457,13 +457,13 @@ namespace CYLEVIO {
             this.lblCDeviceID.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCDeviceID.UseValidity = true;
             this.lblCDeviceID.VariableName = "";
-            this.lblCDeviceID.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCDeviceID.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtFunctionID
             // 
-            this.txtFunctionID.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.txtFunctionID.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.txtFunctionID.BackColor = System.Drawing.SystemColors.Window;
-            this.txtFunctionID.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtFunctionID.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtFunctionID.Location = new System.Drawing.Point(180, 132);
             this.txtFunctionID.MaxLength = 32;
             this.txtFunctionID.Name = "txtFunctionID";
@@ -478,10 +478,10 @@ namespace CYLEVIO {
             // 
             // lblCFunctionID
             // 
-            this.lblCFunctionID.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCFunctionID.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCFunctionID.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCFunctionID.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCFunctionID.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCFunctionID.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCFunctionID.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCFunctionID.Location = new System.Drawing.Point(36, 132);
             this.lblCFunctionID.Name = "lblCFunctionID";
             this.lblCFunctionID.Size = new System.Drawing.Size(136, 20);
@@ -491,16 +491,16 @@ namespace CYLEVIO {
             this.lblCFunctionID.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCFunctionID.UseValidity = true;
             this.lblCFunctionID.VariableName = "";
-            this.lblCFunctionID.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCFunctionID.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // groupBox1
             // 
-            this.groupBox1.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.groupBox1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBox1.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.groupBox1.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.groupBox1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.groupBox1.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.groupBox1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.groupBox1.Location = new System.Drawing.Point(8, 4);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(560, 4);
@@ -508,14 +508,14 @@ namespace CYLEVIO {
             this.groupBox1.TabStop = false;
             this.groupBox1.UseValidity = true;
             this.groupBox1.VariableName = "";
-            this.groupBox1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.groupBox1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblMenuUserSpecificInfo
             // 
-            this.lblMenuUserSpecificInfo.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblMenuUserSpecificInfo.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblMenuUserSpecificInfo.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblMenuUserSpecificInfo.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblMenuUserSpecificInfo.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblMenuUserSpecificInfo.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblMenuUserSpecificInfo.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblMenuUserSpecificInfo.Location = new System.Drawing.Point(8, 180);
             this.lblMenuUserSpecificInfo.Name = "lblMenuUserSpecificInfo";
             this.lblMenuUserSpecificInfo.Size = new System.Drawing.Size(504, 28);
@@ -524,13 +524,13 @@ namespace CYLEVIO {
             this.lblMenuUserSpecificInfo.Text = "#MenuUserSpecificInfo#";
             this.lblMenuUserSpecificInfo.UseValidity = true;
             this.lblMenuUserSpecificInfo.VariableName = "";
-            this.lblMenuUserSpecificInfo.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblMenuUserSpecificInfo.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtTag
             // 
-            this.txtTag.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.txtTag.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.txtTag.BackColor = System.Drawing.SystemColors.Window;
-            this.txtTag.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtTag.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtTag.Location = new System.Drawing.Point(180, 216);
             this.txtTag.MaxLength = 32;
             this.txtTag.Name = "txtTag";
@@ -546,10 +546,10 @@ namespace CYLEVIO {
             // 
             // lblCTag
             // 
-            this.lblCTag.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCTag.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCTag.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCTag.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCTag.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCTag.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCTag.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCTag.Location = new System.Drawing.Point(36, 216);
             this.lblCTag.Name = "lblCTag";
             this.lblCTag.Size = new System.Drawing.Size(136, 20);
@@ -559,13 +559,13 @@ namespace CYLEVIO {
             this.lblCTag.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCTag.UseValidity = true;
             this.lblCTag.VariableName = "";
-            this.lblCTag.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCTag.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtUserCode1
             // 
-            this.txtUserCode1.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.txtUserCode1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.txtUserCode1.BackColor = System.Drawing.SystemColors.Window;
-            this.txtUserCode1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtUserCode1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtUserCode1.Location = new System.Drawing.Point(180, 240);
             this.txtUserCode1.MaxLength = 10;
             this.txtUserCode1.Name = "txtUserCode1";
@@ -581,10 +581,10 @@ namespace CYLEVIO {
             // 
             // lblCUserCode1
             // 
-            this.lblCUserCode1.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCUserCode1.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCUserCode1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCUserCode1.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCUserCode1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCUserCode1.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCUserCode1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCUserCode1.Location = new System.Drawing.Point(36, 240);
             this.lblCUserCode1.Name = "lblCUserCode1";
             this.lblCUserCode1.Size = new System.Drawing.Size(136, 20);
@@ -594,13 +594,13 @@ namespace CYLEVIO {
             this.lblCUserCode1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCUserCode1.UseValidity = true;
             this.lblCUserCode1.VariableName = "";
-            this.lblCUserCode1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCUserCode1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtUserCode2
             // 
-            this.txtUserCode2.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.txtUserCode2.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.txtUserCode2.BackColor = System.Drawing.SystemColors.Window;
-            this.txtUserCode2.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtUserCode2.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtUserCode2.Location = new System.Drawing.Point(180, 264);
             this.txtUserCode2.MaxLength = 5;
             this.txtUserCode2.Name = "txtUserCode2";
@@ -616,10 +616,10 @@ namespace CYLEVIO {
             // 
             // lblCUserCode2
             // 
-            this.lblCUserCode2.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCUserCode2.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCUserCode2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCUserCode2.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCUserCode2.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCUserCode2.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCUserCode2.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCUserCode2.Location = new System.Drawing.Point(36, 264);
             this.lblCUserCode2.Name = "lblCUserCode2";
             this.lblCUserCode2.Size = new System.Drawing.Size(136, 20);
@@ -629,15 +629,15 @@ namespace CYLEVIO {
             this.lblCUserCode2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCUserCode2.UseValidity = true;
             this.lblCUserCode2.VariableName = "";
-            this.lblCUserCode2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCUserCode2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCHexdecimal
             // 
-            this.lblCHexdecimal.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCHexdecimal.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCHexdecimal.BackColor = System.Drawing.Color.Transparent;
             this.lblCHexdecimal.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCHexdecimal.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCHexdecimal.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCHexdecimal.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCHexdecimal.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCHexdecimal.Location = new System.Drawing.Point(304, 56);
             this.lblCHexdecimal.Name = "lblCHexdecimal";
             this.lblCHexdecimal.Size = new System.Drawing.Size(120, 20);
@@ -647,15 +647,15 @@ namespace CYLEVIO {
             this.lblCHexdecimal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCHexdecimal.UseValidity = true;
             this.lblCHexdecimal.VariableName = "";
-            this.lblCHexdecimal.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCHexdecimal.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCDecimal
             // 
-            this.lblCDecimal.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.lblCDecimal.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.lblCDecimal.BackColor = System.Drawing.Color.Transparent;
             this.lblCDecimal.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.lblCDecimal.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.AL_Label;
-            this.lblCDecimal.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.lblCDecimal.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblCDecimal.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.lblCDecimal.Location = new System.Drawing.Point(176, 56);
             this.lblCDecimal.Name = "lblCDecimal";
             this.lblCDecimal.Size = new System.Drawing.Size(120, 20);
@@ -665,13 +665,13 @@ namespace CYLEVIO {
             this.lblCDecimal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCDecimal.UseValidity = true;
             this.lblCDecimal.VariableName = "";
-            this.lblCDecimal.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.EXPLIZIT;
+            this.lblCDecimal.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // txtFunctionIDHex
             // 
-            this.txtFunctionIDHex.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.txtFunctionIDHex.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.txtFunctionIDHex.BackColor = System.Drawing.SystemColors.Window;
-            this.txtFunctionIDHex.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtFunctionIDHex.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtFunctionIDHex.Location = new System.Drawing.Point(304, 132);
             this.txtFunctionIDHex.MaxLength = 32;
             this.txtFunctionIDHex.Name = "txtFunctionIDHex";
@@ -686,9 +686,9 @@ namespace CYLEVIO {
             // 
             // txtDeviceIDHex
             // 
-            this.txtDeviceIDHex.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.txtDeviceIDHex.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.txtDeviceIDHex.BackColor = System.Drawing.SystemColors.Window;
-            this.txtDeviceIDHex.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtDeviceIDHex.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtDeviceIDHex.Location = new System.Drawing.Point(304, 108);
             this.txtDeviceIDHex.MaxLength = 32;
             this.txtDeviceIDHex.Name = "txtDeviceIDHex";
@@ -703,9 +703,9 @@ namespace CYLEVIO {
             // 
             // txtVendorIDHex
             // 
-            this.txtVendorIDHex.AccessType = SDKTYPELIBLib.enumSDKAccessType.DONTCARE;
+            this.txtVendorIDHex.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
             this.txtVendorIDHex.BackColor = System.Drawing.SystemColors.Window;
-            this.txtVendorIDHex.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.ATTR;
+            this.txtVendorIDHex.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
             this.txtVendorIDHex.Location = new System.Drawing.Point(304, 84);
             this.txtVendorIDHex.MaxLength = 32;
             this.txtVendorIDHex.Name = "txtVendorIDHex";

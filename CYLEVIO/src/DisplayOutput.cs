@@ -183,7 +183,7 @@ namespace CYLEVIO
             this.groupBox2.Size = new System.Drawing.Size(743, 3);
             this.groupBox2.TabIndex = 101;
             this.groupBox2.TabStop = false;
-            this.groupBox2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.groupBox2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // framePolarity
             //
@@ -197,7 +197,7 @@ namespace CYLEVIO
             this.framePolarity.TabIndex = 95;
             this.framePolarity.TabStop = false;
             this.framePolarity.Text = "#Polarity#";
-            this.framePolarity.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.framePolarity.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // rdPolarity0
             //
@@ -233,7 +233,7 @@ namespace CYLEVIO
             this.lblHeadline1.TabIndex = 94;
             this.lblHeadline1.Text = "#HEADLINE#";
             this.lblHeadline1.UseMnemonic = false;
-            this.lblHeadline1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblHeadline1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // framePulseExtension
             //
@@ -248,7 +248,7 @@ namespace CYLEVIO
             this.framePulseExtension.TabIndex = 93;
             this.framePulseExtension.TabStop = false;
             this.framePulseExtension.Text = "#Pulse Extension#";
-            this.framePulseExtension.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.framePulseExtension.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // rdPulseExtension2
             //
@@ -298,7 +298,7 @@ namespace CYLEVIO
             this.frameFunctionality.TabIndex = 91;
             this.frameFunctionality.TabStop = false;
             this.frameFunctionality.Text = "#Functionality#";
-            this.frameFunctionality.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.frameFunctionality.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // rdFunctionality4
             //
@@ -364,7 +364,7 @@ namespace CYLEVIO
             this.lblHeadline.TabIndex = 7;
             this.lblHeadline.Text = "#HEADLINE#";
             this.lblHeadline.UseMnemonic = false;
-            this.lblHeadline.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblHeadline.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // panelDigital
             //
@@ -386,7 +386,7 @@ namespace CYLEVIO
             this.lblHeadline2.TabIndex = 96;
             this.lblHeadline2.Text = "#HEADLINE#";
             this.lblHeadline2.UseMnemonic = false;
-            this.lblHeadline2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblHeadline2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // frameMode
             //
@@ -417,7 +417,7 @@ namespace CYLEVIO
             this.frameMode.TabIndex = 97;
             this.frameMode.TabStop = false;
             this.frameMode.Text = "#Functionality#";
-            this.frameMode.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.frameMode.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // btSwitchPointF
             //
@@ -467,7 +467,7 @@ namespace CYLEVIO
             this.lblCHysteresis.Text = "#Hysteresis#";
             this.lblCHysteresis.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCHysteresis.UseMnemonic = false;
-            this.lblCHysteresis.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblCHysteresis.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // lblHysteresisUnit
             //
@@ -479,7 +479,7 @@ namespace CYLEVIO
             this.lblHysteresisUnit.Text = "#mm#";
             this.lblHysteresisUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblHysteresisUnit.UseMnemonic = false;
-            this.lblHysteresisUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblHysteresisUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // lblCSwitchPointF
             //
@@ -491,7 +491,7 @@ namespace CYLEVIO
             this.lblCSwitchPointF.Text = "#Switch point F#";
             this.lblCSwitchPointF.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSwitchPointF.UseMnemonic = false;
-            this.lblCSwitchPointF.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblCSwitchPointF.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // lblSwitchPointFUnit
             //
@@ -503,7 +503,7 @@ namespace CYLEVIO
             this.lblSwitchPointFUnit.Text = "#mm#";
             this.lblSwitchPointFUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblSwitchPointFUnit.UseMnemonic = false;
-            this.lblSwitchPointFUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblSwitchPointFUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // lblCSwitchPointN
             //
@@ -515,7 +515,7 @@ namespace CYLEVIO
             this.lblCSwitchPointN.Text = "#Switch point N#";
             this.lblCSwitchPointN.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSwitchPointN.UseMnemonic = false;
-            this.lblCSwitchPointN.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblCSwitchPointN.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // lblSwitchPointNUnit
             //
@@ -527,7 +527,7 @@ namespace CYLEVIO
             this.lblSwitchPointNUnit.Text = "#mm#";
             this.lblSwitchPointNUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblSwitchPointNUnit.UseMnemonic = false;
-            this.lblSwitchPointNUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblSwitchPointNUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // txtSwitchPointF
             //
@@ -657,7 +657,7 @@ namespace CYLEVIO
             this.lblHeadline3.TabIndex = 98;
             this.lblHeadline3.Text = "#HEADLINE#";
             this.lblHeadline3.UseMnemonic = false;
-            this.lblHeadline3.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblHeadline3.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // frameModeAnalog
             //
@@ -686,7 +686,7 @@ namespace CYLEVIO
             this.frameModeAnalog.TabIndex = 97;
             this.frameModeAnalog.TabStop = false;
             this.frameModeAnalog.Text = "#Functionality#";
-            this.frameModeAnalog.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.frameModeAnalog.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // chkAnalogMode
             //
@@ -730,7 +730,7 @@ namespace CYLEVIO
             // lblSwitchPointFAnalogUnit
             //
             this.lblSwitchPointFAnalogUnit.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSwitchPointFAnalogUnit.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.None;
+            this.lblSwitchPointFAnalogUnit.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Unit;
             this.lblSwitchPointFAnalogUnit.Location = new System.Drawing.Point(392, 152);
             this.lblSwitchPointFAnalogUnit.Name = "lblSwitchPointFAnalogUnit";
             this.lblSwitchPointFAnalogUnit.Size = new System.Drawing.Size(44, 20);
@@ -738,7 +738,7 @@ namespace CYLEVIO
             this.lblSwitchPointFAnalogUnit.Text = "#mm#";
             this.lblSwitchPointFAnalogUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblSwitchPointFAnalogUnit.UseMnemonic = false;
-            this.lblSwitchPointFAnalogUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblSwitchPointFAnalogUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // txtSwitchPointAnalogF
             //
@@ -755,7 +755,7 @@ namespace CYLEVIO
             // lblSwitchPointNAnalogUnit
             //
             this.lblSwitchPointNAnalogUnit.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSwitchPointNAnalogUnit.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.None;
+            this.lblSwitchPointNAnalogUnit.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Unit;
             this.lblSwitchPointNAnalogUnit.Location = new System.Drawing.Point(392, 112);
             this.lblSwitchPointNAnalogUnit.Name = "lblSwitchPointNAnalogUnit";
             this.lblSwitchPointNAnalogUnit.Size = new System.Drawing.Size(44, 20);
@@ -763,7 +763,7 @@ namespace CYLEVIO
             this.lblSwitchPointNAnalogUnit.Text = "#mm#";
             this.lblSwitchPointNAnalogUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblSwitchPointNAnalogUnit.UseMnemonic = false;
-            this.lblSwitchPointNAnalogUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblSwitchPointNAnalogUnit.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // rdModeAnalog2
             //
@@ -808,7 +808,7 @@ namespace CYLEVIO
             this.lblCSwitchPointAnalogN0.Text = "#Switch point N#";
             this.lblCSwitchPointAnalogN0.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSwitchPointAnalogN0.UseMnemonic = false;
-            this.lblCSwitchPointAnalogN0.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblCSwitchPointAnalogN0.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // lblCSwitchPointAnalogF2
             //
@@ -820,7 +820,7 @@ namespace CYLEVIO
             this.lblCSwitchPointAnalogF2.Text = "#Switch point F#";
             this.lblCSwitchPointAnalogF2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSwitchPointAnalogF2.UseMnemonic = false;
-            this.lblCSwitchPointAnalogF2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblCSwitchPointAnalogF2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // lblCSwitchPointAnalogN2
             //
@@ -832,7 +832,7 @@ namespace CYLEVIO
             this.lblCSwitchPointAnalogN2.Text = "#Switch point N#";
             this.lblCSwitchPointAnalogN2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSwitchPointAnalogN2.UseMnemonic = false;
-            this.lblCSwitchPointAnalogN2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblCSwitchPointAnalogN2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // lblCSwitchPointAnalogF0
             //
@@ -844,7 +844,7 @@ namespace CYLEVIO
             this.lblCSwitchPointAnalogF0.Text = "#Switch point F#";
             this.lblCSwitchPointAnalogF0.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSwitchPointAnalogF0.UseMnemonic = false;
-            this.lblCSwitchPointAnalogF0.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblCSwitchPointAnalogF0.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // lblCSwitchPointAnalogN1
             //
@@ -856,7 +856,7 @@ namespace CYLEVIO
             this.lblCSwitchPointAnalogN1.Text = "#Switch point N#";
             this.lblCSwitchPointAnalogN1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSwitchPointAnalogN1.UseMnemonic = false;
-            this.lblCSwitchPointAnalogN1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblCSwitchPointAnalogN1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // lblCSwitchPointAnalogF1
             //
@@ -868,7 +868,7 @@ namespace CYLEVIO
             this.lblCSwitchPointAnalogF1.Text = "#Switch point F#";
             this.lblCSwitchPointAnalogF1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCSwitchPointAnalogF1.UseMnemonic = false;
-            this.lblCSwitchPointAnalogF1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.InputOnly;
+            this.lblCSwitchPointAnalogF1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             //
             // txtSwitchPointAnalogN
             //
@@ -929,11 +929,11 @@ namespace CYLEVIO
             // register observers
             m_SDKVariableCurrentLoopId = SDKComponentObserverDesc.GetNextId();
             ComponentManager.AddComponent(m_SDKVariableCurrentLoopId.ToString(),
-                                                  new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.asSDKAccessVariable,
+                                                  new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ,
                                                                                           VAR.DeviceCurrentLoop.ToString(),
                                                                                           this,
                                                                                           m_SDKVariableCurrentLoopId,
-                                                                                          new SDKTYPELIBLib.enumSDKStdAttributeObserver[] { SDKTYPELIBLib.enumSDKStdAttributeObserver.asSDKAttrOnUpdate }));
+                                                                                          new SDKTYPELIBLib.enumSDKStdAttributeObserver[] { SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE }));
         }
 
         /// <summary>
@@ -945,7 +945,7 @@ namespace CYLEVIO
             switch (enObserver)
             {
                 // update value
-                case SDKTYPELIBLib.enumSDKStdAttributeObserver.asSDKAttrOnUpdate:
+                case SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE:
                     // update currentloop
                     if (iVariable == m_SDKVariableCurrentLoopId)
                     {
@@ -1141,50 +1141,50 @@ namespace CYLEVIO
 
             // assign check values
             rdFunctionality0.CheckValue                     = 0;
-            rdFunctionality0.LabelType                      = EnumBaseLabelType.Value;
+            rdFunctionality0.LabelType                      = EnumBaseLabelType.Inline;
             rdFunctionality0.UseValidity                    = false;
             rdFunctionality1.CheckValue                     = 1;
-            rdFunctionality1.LabelType                      = EnumBaseLabelType.Value;
+            rdFunctionality1.LabelType                      = EnumBaseLabelType.Inline;
             rdFunctionality1.UseValidity                    = false;
             rdFunctionality2.CheckValue                     = 2;
-            rdFunctionality2.LabelType                      = EnumBaseLabelType.Value;
+            rdFunctionality2.LabelType                      = EnumBaseLabelType.Inline;
             rdFunctionality2.UseValidity                    = false;
             rdFunctionality3.CheckValue                     = 3;
-            rdFunctionality3.LabelType                      = EnumBaseLabelType.Value;
+            rdFunctionality3.LabelType                      = EnumBaseLabelType.Inline;
             rdFunctionality3.UseValidity                    = false;
             rdFunctionality4.CheckValue                     = 4;
-            rdFunctionality4.LabelType                      = EnumBaseLabelType.Value;
+            rdFunctionality4.LabelType                      = EnumBaseLabelType.Inline;
             rdFunctionality4.UseValidity                    = false;
             
             rdPulseExtension0.CheckValue                    = 0;
-            rdPulseExtension0.LabelType                     = EnumBaseLabelType.Value;
+            rdPulseExtension0.LabelType                     = EnumBaseLabelType.Inline;
             rdPulseExtension1.CheckValue                    = 1;
-            rdPulseExtension1.LabelType                     = EnumBaseLabelType.Value;
+            rdPulseExtension1.LabelType                     = EnumBaseLabelType.Inline;
             rdPulseExtension2.CheckValue                    = 2;
-            rdPulseExtension2.LabelType                     = EnumBaseLabelType.Value;
+            rdPulseExtension2.LabelType                     = EnumBaseLabelType.Inline;
             
             rdPolarity0.CheckValue                          = 0;
-            rdPolarity0.LabelType                           = EnumBaseLabelType.Value;
+            rdPolarity0.LabelType                           = EnumBaseLabelType.Inline;
             rdPolarity1.CheckValue                          = 1;
-            rdPolarity1.LabelType                           = EnumBaseLabelType.Value;
+            rdPolarity1.LabelType                           = EnumBaseLabelType.Inline;
 
             // Mode device values do not follow button order. Threshold is 1, window 2, hysteresis
             // 3 and inactive 0, matching the CheckValue values set in the designer.
             rdMode0.CheckValue                              = 1;
-            rdMode0.LabelType                               = EnumBaseLabelType.Value;
+            rdMode0.LabelType                               = EnumBaseLabelType.Inline;
             rdMode1.CheckValue                              = 2;
-            rdMode1.LabelType                               = EnumBaseLabelType.Value;
+            rdMode1.LabelType                               = EnumBaseLabelType.Inline;
             rdMode2.CheckValue                              = 3;
-            rdMode2.LabelType                               = EnumBaseLabelType.Value;
+            rdMode2.LabelType                               = EnumBaseLabelType.Inline;
             rdMode3.CheckValue                              = 0;
-            rdMode3.LabelType                               = EnumBaseLabelType.Value;
+            rdMode3.LabelType                               = EnumBaseLabelType.Inline;
 
             rdModeAnalog0.CheckValue                        = 0;
-            rdModeAnalog0.LabelType                         = EnumBaseLabelType.Value;
+            rdModeAnalog0.LabelType                         = EnumBaseLabelType.Inline;
             rdModeAnalog1.CheckValue                        = 1;
-            rdModeAnalog1.LabelType                         = EnumBaseLabelType.Value;
+            rdModeAnalog1.LabelType                         = EnumBaseLabelType.Inline;
             rdModeAnalog2.CheckValue                        = 2;
-            rdModeAnalog2.LabelType                         = EnumBaseLabelType.Value;
+            rdModeAnalog2.LabelType                         = EnumBaseLabelType.Inline;
 
             // don't monitor enabled state
             lblCSwitchPointF.UseValidity                    = false;
@@ -1202,11 +1202,11 @@ namespace CYLEVIO
             txtHysteresis.ValidationVariableName            = VAR.VariableValidate.ToString();
             lblHysteresisUnit.UseValidity                   = false;
             
-            lblSwitchPointFUnit.LabelType                   = EnumBaseLabelType.None;
-            lblSwitchPointNUnit.LabelType                   = EnumBaseLabelType.None;
-            lblHysteresisUnit.LabelType                     = EnumBaseLabelType.None;
-            lblSwitchPointNAnalogUnit.LabelType             = EnumBaseLabelType.None;
-            lblSwitchPointFAnalogUnit.LabelType             = EnumBaseLabelType.None;
+            lblSwitchPointFUnit.LabelType                   = EnumBaseLabelType.Unit;
+            lblSwitchPointNUnit.LabelType                   = EnumBaseLabelType.Unit;
+            lblHysteresisUnit.LabelType                     = EnumBaseLabelType.Unit;
+            lblSwitchPointNAnalogUnit.LabelType             = EnumBaseLabelType.Unit;
+            lblSwitchPointFAnalogUnit.LabelType             = EnumBaseLabelType.Unit;
             txtSwitchPointAnalogF.ValidationVariableName    = VAR.VariableValidate.ToString();
             txtSwitchPointAnalogN.ValidationVariableName    = VAR.VariableValidate.ToString();
 

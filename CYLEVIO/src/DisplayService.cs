@@ -196,13 +196,13 @@ namespace CYLEVIO
             // 
             groupBox2.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             groupBox2.FlatStyle = FlatStyle.System;
-            groupBox2.LabelType = EnumBaseLabelType.Standard;
+            groupBox2.LabelType = EnumBaseLabelType.Default;
             groupBox2.Location = new Point(4, 224);
             groupBox2.Name = "groupBox2";
             groupBox2.Size = new Size(741, 4);
             groupBox2.TabIndex = 81;
             groupBox2.TabStop = false;
-            groupBox2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            groupBox2.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblMenuTestFunction
             // 
@@ -213,7 +213,7 @@ namespace CYLEVIO
             lblMenuTestFunction.TabIndex = 82;
             lblMenuTestFunction.Text = "#TestFunction#";
             lblMenuTestFunction.UseMnemonic = false;
-            lblMenuTestFunction.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblMenuTestFunction.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCFirmwareVersion
             // 
@@ -226,7 +226,7 @@ namespace CYLEVIO
             lblCFirmwareVersion.Text = "#Firmware#";
             lblCFirmwareVersion.TextAlign = ContentAlignment.MiddleRight;
             lblCFirmwareVersion.UseMnemonic = false;
-            lblCFirmwareVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblCFirmwareVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblFirmwareVersion
             // 
@@ -239,7 +239,7 @@ namespace CYLEVIO
             lblFirmwareVersion.TabIndex = 94;
             lblFirmwareVersion.TextAlign = ContentAlignment.MiddleCenter;
             lblFirmwareVersion.UseMnemonic = false;
-            lblFirmwareVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblFirmwareVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblMenuDeviceVersion
             // 
@@ -251,7 +251,7 @@ namespace CYLEVIO
             lblMenuDeviceVersion.TabIndex = 93;
             lblMenuDeviceVersion.Text = "#DeviceVersion#";
             lblMenuDeviceVersion.UseMnemonic = false;
-            lblMenuDeviceVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblMenuDeviceVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCHardwareVersion
             // 
@@ -264,7 +264,7 @@ namespace CYLEVIO
             lblCHardwareVersion.Text = "#Hardware#";
             lblCHardwareVersion.TextAlign = ContentAlignment.MiddleRight;
             lblCHardwareVersion.UseMnemonic = false;
-            lblCHardwareVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblCHardwareVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblHardwareVersion
             // 
@@ -277,19 +277,19 @@ namespace CYLEVIO
             lblHardwareVersion.TabIndex = 96;
             lblHardwareVersion.TextAlign = ContentAlignment.MiddleCenter;
             lblHardwareVersion.UseMnemonic = false;
-            lblHardwareVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblHardwareVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // groupBox1
             // 
             groupBox1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             groupBox1.FlatStyle = FlatStyle.System;
-            groupBox1.LabelType = EnumBaseLabelType.Standard;
+            groupBox1.LabelType = EnumBaseLabelType.Default;
             groupBox1.Location = new Point(8, 4);
             groupBox1.Name = "groupBox1";
             groupBox1.Size = new Size(739, 4);
             groupBox1.TabIndex = 98;
             groupBox1.TabStop = false;
-            groupBox1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            groupBox1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCIOLinkProtocolVersion
             // 
@@ -302,7 +302,7 @@ namespace CYLEVIO
             lblCIOLinkProtocolVersion.Text = "#ProtocolVersion#";
             lblCIOLinkProtocolVersion.TextAlign = ContentAlignment.MiddleRight;
             lblCIOLinkProtocolVersion.UseMnemonic = false;
-            lblCIOLinkProtocolVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblCIOLinkProtocolVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblIOLinkProtocolVersion
             // 
@@ -315,7 +315,7 @@ namespace CYLEVIO
             lblIOLinkProtocolVersion.TabIndex = 100;
             lblIOLinkProtocolVersion.TextAlign = ContentAlignment.MiddleCenter;
             lblIOLinkProtocolVersion.UseMnemonic = false;
-            lblIOLinkProtocolVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblIOLinkProtocolVersion.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblMenuIOLinkParameter
             // 
@@ -327,7 +327,7 @@ namespace CYLEVIO
             lblMenuIOLinkParameter.TabIndex = 99;
             lblMenuIOLinkParameter.Text = "#MenuIOLinkParameter#";
             lblMenuIOLinkParameter.UseMnemonic = false;
-            lblMenuIOLinkParameter.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblMenuIOLinkParameter.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCIOLinkCycleTime
             // 
@@ -340,7 +340,7 @@ namespace CYLEVIO
             lblCIOLinkCycleTime.Text = "#CycleTime#";
             lblCIOLinkCycleTime.TextAlign = ContentAlignment.MiddleRight;
             lblCIOLinkCycleTime.UseMnemonic = false;
-            lblCIOLinkCycleTime.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblCIOLinkCycleTime.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblIOLinkCycleTime
             // 
@@ -353,7 +353,7 @@ namespace CYLEVIO
             lblIOLinkCycleTime.TabIndex = 102;
             lblIOLinkCycleTime.TextAlign = ContentAlignment.MiddleCenter;
             lblIOLinkCycleTime.UseMnemonic = false;
-            lblIOLinkCycleTime.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblIOLinkCycleTime.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCIOLinkDataInput
             // 
@@ -366,7 +366,7 @@ namespace CYLEVIO
             lblCIOLinkDataInput.Text = "#DataInput#";
             lblCIOLinkDataInput.TextAlign = ContentAlignment.MiddleRight;
             lblCIOLinkDataInput.UseMnemonic = false;
-            lblCIOLinkDataInput.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblCIOLinkDataInput.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblIOLinkDataInput
             // 
@@ -379,7 +379,7 @@ namespace CYLEVIO
             lblIOLinkDataInput.TabIndex = 104;
             lblIOLinkDataInput.TextAlign = ContentAlignment.MiddleCenter;
             lblIOLinkDataInput.UseMnemonic = false;
-            lblIOLinkDataInput.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblIOLinkDataInput.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCIOLinkDataOutput
             // 
@@ -392,7 +392,7 @@ namespace CYLEVIO
             lblCIOLinkDataOutput.Text = "#DataOutput#";
             lblCIOLinkDataOutput.TextAlign = ContentAlignment.MiddleRight;
             lblCIOLinkDataOutput.UseMnemonic = false;
-            lblCIOLinkDataOutput.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblCIOLinkDataOutput.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblIOLinkDataOutput
             // 
@@ -405,7 +405,7 @@ namespace CYLEVIO
             lblIOLinkDataOutput.TabIndex = 106;
             lblIOLinkDataOutput.TextAlign = ContentAlignment.MiddleCenter;
             lblIOLinkDataOutput.UseMnemonic = false;
-            lblIOLinkDataOutput.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblIOLinkDataOutput.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblCIOLinkSIOSupport
             // 
@@ -418,7 +418,7 @@ namespace CYLEVIO
             lblCIOLinkSIOSupport.Text = "#SIOSupport#";
             lblCIOLinkSIOSupport.TextAlign = ContentAlignment.MiddleRight;
             lblCIOLinkSIOSupport.UseMnemonic = false;
-            lblCIOLinkSIOSupport.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblCIOLinkSIOSupport.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // lblIOLinkSIOSupport
             // 
@@ -431,7 +431,7 @@ namespace CYLEVIO
             lblIOLinkSIOSupport.TabIndex = 108;
             lblIOLinkSIOSupport.TextAlign = ContentAlignment.MiddleCenter;
             lblIOLinkSIOSupport.UseMnemonic = false;
-            lblIOLinkSIOSupport.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            lblIOLinkSIOSupport.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // ctrlSensorFront
             // 
@@ -445,14 +445,14 @@ namespace CYLEVIO
             frameLocatorIndication.Controls.Add(rdLocatorIndication1);
             frameLocatorIndication.Controls.Add(rdLocatorIndication0);
             frameLocatorIndication.FlatStyle = FlatStyle.System;
-            frameLocatorIndication.LabelType = EnumBaseLabelType.Standard;
+            frameLocatorIndication.LabelType = EnumBaseLabelType.Default;
             frameLocatorIndication.Location = new Point(232, 40);
             frameLocatorIndication.Name = "frameLocatorIndication";
             frameLocatorIndication.Size = new Size(164, 77);
             frameLocatorIndication.TabIndex = 111;
             frameLocatorIndication.TabStop = false;
             frameLocatorIndication.Text = "#Locator Indication#";
-            frameLocatorIndication.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            frameLocatorIndication.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // rdLocatorIndication1
             // 
@@ -463,7 +463,7 @@ namespace CYLEVIO
             rdLocatorIndication1.TabIndex = 2;
             rdLocatorIndication1.Text = "#disabled#";
             rdLocatorIndication1.UseVisualStyleBackColor = false;
-            rdLocatorIndication1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            rdLocatorIndication1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // rdLocatorIndication0
             // 
@@ -474,21 +474,21 @@ namespace CYLEVIO
             rdLocatorIndication0.TabIndex = 0;
             rdLocatorIndication0.Text = "#enabled#";
             rdLocatorIndication0.UseVisualStyleBackColor = false;
-            rdLocatorIndication0.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            rdLocatorIndication0.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // frameSensorOperation
             // 
             frameSensorOperation.Controls.Add(rdSensorOperation1);
             frameSensorOperation.Controls.Add(rdSensorOperation0);
             frameSensorOperation.FlatStyle = FlatStyle.System;
-            frameSensorOperation.LabelType = EnumBaseLabelType.Standard;
+            frameSensorOperation.LabelType = EnumBaseLabelType.Default;
             frameSensorOperation.Location = new Point(232, 124);
             frameSensorOperation.Name = "frameSensorOperation";
             frameSensorOperation.Size = new Size(164, 77);
             frameSensorOperation.TabIndex = 113;
             frameSensorOperation.TabStop = false;
             frameSensorOperation.Text = "#Sender Operation#";
-            frameSensorOperation.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            frameSensorOperation.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // rdSensorOperation1
             // 
@@ -499,7 +499,7 @@ namespace CYLEVIO
             rdSensorOperation1.TabIndex = 2;
             rdSensorOperation1.Text = "#enabled#";
             rdSensorOperation1.UseVisualStyleBackColor = false;
-            rdSensorOperation1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            rdSensorOperation1.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // rdSensorOperation0
             // 
@@ -510,21 +510,21 @@ namespace CYLEVIO
             rdSensorOperation0.TabIndex = 0;
             rdSensorOperation0.Text = "#disabled#";
             rdSensorOperation0.UseVisualStyleBackColor = false;
-            rdSensorOperation0.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            rdSensorOperation0.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // frameInitialization
             // 
             frameInitialization.Controls.Add(btFactorySetting);
             frameInitialization.Controls.Add(btApplicationReset);
             frameInitialization.FlatStyle = FlatStyle.System;
-            frameInitialization.LabelType = EnumBaseLabelType.Standard;
+            frameInitialization.LabelType = EnumBaseLabelType.Default;
             frameInitialization.Location = new Point(16, 40);
             frameInitialization.Name = "frameInitialization";
             frameInitialization.Size = new Size(208, 160);
             frameInitialization.TabIndex = 114;
             frameInitialization.TabStop = false;
             frameInitialization.Text = "#Initialization#";
-            frameInitialization.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.NONE;
+            frameInitialization.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
             // 
             // btFactorySetting
             // 

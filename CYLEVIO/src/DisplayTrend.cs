@@ -54,19 +54,19 @@ namespace CYLEVIO
 
 			BackColor = Consts.CCOLOR_DEFBACKCOLOR;
 			chkTrendOUT.VariableName = VAR.TrendDIST.ToString();
-			chkTrendOUT.WriteValueMode = enumWriteValueMode.svmDialog;
+			chkTrendOUT.WriteValueMode = enumWriteValueMode.Default;
 			chkTrendQ1.VariableName = VAR.TrendQ1.ToString();
-			chkTrendQ1.WriteValueMode = enumWriteValueMode.svmDialog;
+			chkTrendQ1.WriteValueMode = enumWriteValueMode.Default;
 			chkTrendQ2.VariableName = VAR.TrendQ2.ToString();
-			chkTrendQ2.WriteValueMode = enumWriteValueMode.svmDialog;
+			chkTrendQ2.WriteValueMode = enumWriteValueMode.Default;
 			chkTrendSIGNAL.VariableName = VAR.TrendSIGNAL.ToString();
-			chkTrendSIGNAL.WriteValueMode = enumWriteValueMode.svmDialog;
+			chkTrendSIGNAL.WriteValueMode = enumWriteValueMode.Default;
 			chkFollowMode.VariableName = VAR.TrendFollowMode.ToString();
-			chkFollowMode.WriteValueMode = enumWriteValueMode.svmDialog;
+			chkFollowMode.WriteValueMode = enumWriteValueMode.Default;
 			lblCMeasureCyle.VariableName = VAR.TrendCycleTime.ToString();
 			cmbMeasureCyle.VariableName = VAR.TrendCycleTime.ToString();
 			cmbMeasureCyle.ShowEnumItems = enumSDKShowEnumItems.siKeyName;
-			cmbMeasureCyle.WriteValueMode = enumWriteValueMode.svmDialog;
+			cmbMeasureCyle.WriteValueMode = enumWriteValueMode.Default;
 
 			InitChart();
 		}
@@ -135,7 +135,7 @@ namespace CYLEVIO
 			this.chkTrendSIGNAL.CheckedBackColor = System.Drawing.Color.Empty;
 			this.chkTrendSIGNAL.Image = ((System.Drawing.Image)(resources.GetObject("chkTrendSIGNAL.Image")));
 			this.chkTrendSIGNAL.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.chkTrendSIGNAL.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.luObserverClass;
+			this.chkTrendSIGNAL.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
 			this.chkTrendSIGNAL.Location = new System.Drawing.Point(155, 0);
 			this.chkTrendSIGNAL.Name = "chkTrendSIGNAL";
 			this.chkTrendSIGNAL.Size = new System.Drawing.Size(70, 20);
@@ -151,7 +151,7 @@ namespace CYLEVIO
 			this.chkTrendQ2.CheckedBackColor = System.Drawing.Color.Empty;
 			this.chkTrendQ2.Image = ((System.Drawing.Image)(resources.GetObject("chkTrendQ2.Image")));
 			this.chkTrendQ2.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.chkTrendQ2.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.luObserverClass;
+			this.chkTrendQ2.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
 			this.chkTrendQ2.Location = new System.Drawing.Point(105, 0);
 			this.chkTrendQ2.Name = "chkTrendQ2";
 			this.chkTrendQ2.Size = new System.Drawing.Size(50, 20);
@@ -167,7 +167,7 @@ namespace CYLEVIO
 			this.chkTrendQ1.CheckedBackColor = System.Drawing.Color.Empty;
 			this.chkTrendQ1.Image = ((System.Drawing.Image)(resources.GetObject("chkTrendQ1.Image")));
 			this.chkTrendQ1.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.chkTrendQ1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.luObserverClass;
+			this.chkTrendQ1.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
 			this.chkTrendQ1.Location = new System.Drawing.Point(55, 0);
 			this.chkTrendQ1.Name = "chkTrendQ1";
 			this.chkTrendQ1.Size = new System.Drawing.Size(50, 20);
@@ -195,7 +195,7 @@ namespace CYLEVIO
 			this.btSave.HelpContextId = null;
 			this.btSave.ImageIndex = 1;
 			this.btSave.ImageList = this.imgButtonsOpenSave;
-			this.btSave.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.luObserverClass;
+			this.btSave.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
 			this.btSave.Location = new System.Drawing.Point(20, 0);
 			this.btSave.Name = "btSave";
 			this.btSave.ReadOnlyColor = System.Drawing.Color.Empty;
@@ -221,7 +221,7 @@ namespace CYLEVIO
 			this.chkFollowMode.CheckedBackColor = System.Drawing.Color.Empty;
 			this.chkFollowMode.ImageIndex = 2;
 			this.chkFollowMode.ImageList = this.imgButtonsOpenSave;
-			this.chkFollowMode.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.luObserverClass;
+			this.chkFollowMode.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
 			this.chkFollowMode.Location = new System.Drawing.Point(0, 0);
 			this.chkFollowMode.Name = "chkFollowMode";
 			this.chkFollowMode.Size = new System.Drawing.Size(20, 20);
@@ -238,7 +238,7 @@ namespace CYLEVIO
 			this.btOpen.ImageAlign = System.Drawing.ContentAlignment.BottomRight;
 			this.btOpen.ImageIndex = 0;
 			this.btOpen.ImageList = this.imgButtonsOpenSave;
-			this.btOpen.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.luObserverClass;
+			this.btOpen.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
 			this.btOpen.Location = new System.Drawing.Point(20, 0);
 			this.btOpen.Name = "btOpen";
 			this.btOpen.ReadOnlyColor = System.Drawing.Color.Empty;
@@ -257,7 +257,7 @@ namespace CYLEVIO
 			this.chkTrendOUT.CheckedBackColor = System.Drawing.Color.Empty;
 			this.chkTrendOUT.Image = ((System.Drawing.Image)(resources.GetObject("chkTrendOUT.Image")));
 			this.chkTrendOUT.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.chkTrendOUT.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.luObserverClass;
+			this.chkTrendOUT.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
 			this.chkTrendOUT.Location = new System.Drawing.Point(0, 0);
 			this.chkTrendOUT.Name = "chkTrendOUT";
 			this.chkTrendOUT.Size = new System.Drawing.Size(55, 20);
@@ -277,7 +277,7 @@ namespace CYLEVIO
 			this.lblCMeasureCyle.Text = "#MeasureCycle#";
 			this.lblCMeasureCyle.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.lblCMeasureCyle.UseMnemonic = false;
-			this.lblCMeasureCyle.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.svmDialog;
+			this.lblCMeasureCyle.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
 			// 
 			// cmbMeasureCyle
 			// 
@@ -340,32 +340,32 @@ namespace CYLEVIO
 
 			m_TrendDISTId = SDKComponentObserverDesc.GetNextId();
 			componentmanager.AddComponent(m_TrendDISTId.ToString(),
-				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.satObserver, VAR.TrendDIST.ToString(),
-				this, m_TrendDISTId, SDKTYPELIBLib.enumSDKStdAttributeObserver.osSdkValue));
+				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ, VAR.TrendDIST.ToString(),
+				this, m_TrendDISTId, SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE));
 			m_TrendQ1Id = SDKComponentObserverDesc.GetNextId();
 			componentmanager.AddComponent(m_TrendQ1Id.ToString(),
-				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.satObserver, VAR.TrendQ1.ToString(),
-				this, m_TrendQ1Id, SDKTYPELIBLib.enumSDKStdAttributeObserver.osSdkValue));
+				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ, VAR.TrendQ1.ToString(),
+				this, m_TrendQ1Id, SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE));
 			m_TrendQ2Id = SDKComponentObserverDesc.GetNextId();
 			componentmanager.AddComponent(m_TrendQ2Id.ToString(),
-				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.satObserver, VAR.TrendQ2.ToString(),
-				this, m_TrendQ2Id, SDKTYPELIBLib.enumSDKStdAttributeObserver.osSdkValue));
+				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ, VAR.TrendQ2.ToString(),
+				this, m_TrendQ2Id, SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE));
 			m_TrendSIGNALId = SDKComponentObserverDesc.GetNextId();
 			componentmanager.AddComponent(m_TrendSIGNALId.ToString(),
-				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.satObserver, VAR.TrendSIGNAL.ToString(),
-				this, m_TrendSIGNALId, SDKTYPELIBLib.enumSDKStdAttributeObserver.osSdkValue));
+				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ, VAR.TrendSIGNAL.ToString(),
+				this, m_TrendSIGNALId, SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE));
 			m_TrendDataId = SDKComponentObserverDesc.GetNextId();
 			componentmanager.AddComponent(m_TrendDataId.ToString(),
-				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.satObserver, VAR.TrendData.ToString(),
-				this, m_TrendDataId, SDKTYPELIBLib.enumSDKStdAttributeObserver.osSdkValue));
+				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ, VAR.TrendData.ToString(),
+				this, m_TrendDataId, SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE));
 			m_TrendTimeId = SDKComponentObserverDesc.GetNextId();
 			componentmanager.AddComponent(m_TrendTimeId.ToString(),
-				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.satObserver, VAR.TrendCycleTime.ToString(),
-				this, m_TrendTimeId, SDKTYPELIBLib.enumSDKStdAttributeObserver.osSdkValue));
+				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ, VAR.TrendCycleTime.ToString(),
+				this, m_TrendTimeId, SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE));
 			m_MeasurementDistanceId = SDKComponentObserverDesc.GetNextId();
 			componentmanager.AddComponent(m_MeasurementDistanceId.ToString(),
-				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.satObserver, VAR.DeviceMeasurementDistance.ToString(),
-				this, m_MeasurementDistanceId, SDKTYPELIBLib.enumSDKStdAttributeObserver.osSdkValue));
+				new CWGenericSDKModule.CWSingleObserver(SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ, VAR.DeviceMeasurementDistance.ToString(),
+				this, m_MeasurementDistanceId, SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE));
 		}
 		#endregion
 
@@ -375,7 +375,7 @@ namespace CYLEVIO
 		{
 			switch (enObserver)
 			{
-				case SDKTYPELIBLib.enumSDKStdAttributeObserver.osSdkValue:
+				case SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE:
 				{
 					if (iVariable == m_TrendDISTId)
 					{

@@ -126,8 +126,8 @@ namespace CYLEVIO
 			Tracer.TraceIn();
 
 			ParameterInfo.Initialize(DtmDeviceName, "Dordevel+Quadalio", DTMACCESS.FULLVERSION, DTMCommon.Consts.CDEV_VERSION, DTMCommon.Consts.CDEV_DATE);
-			ParameterInfo.AddLanguage(LANGUAGE_ID.ENGLISH);
-			ParameterInfo.AddLanguage(LANGUAGE_ID.GERMAN);
+			ParameterInfo.AddLanguage(LANGUAGE_ID.LANGUAGE_EN);
+			ParameterInfo.AddLanguage(LANGUAGE_ID.LANGUAGE_DE);
 			ParameterInfo.AddBusCategory("2C4CD8B8-D509-4ECB-94A7-019F12569C8B", "IO-LINK", COMMTYPE.IO_LINK);
 			// The tag shown by the frame is taken from the Tag variable. SetParameters writes
 			// the incoming fdt:tag into that same variable.

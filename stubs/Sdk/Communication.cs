@@ -203,8 +203,8 @@ namespace CWGenericBase
                     return;
                 }
                 RunBlock(new TransactionBlock(queue, new FinishCallback(this, callback, invokeId, parameterPath, upload),
-                    upload ? TRANSACTION_TYPE.TYPE_UPLOAD : TRANSACTION_TYPE.TYPE_DOWNLOAD, TRANSACTION_PRIORITY.PRIORITY_HIGHEST,
-                    TBLOCK_ATTRIBUTES.ATTR_NORMAL, invokeId, upload ? "Upload" : "Download"));
+                    upload ? TRANSACTION_TYPE.READ : TRANSACTION_TYPE.WRITE, TRANSACTION_PRIORITY.PRIORITY_HIGHEST,
+                    TBLOCK_ATTRIBUTES.NONE, invokeId, upload ? "Upload" : "Download"));
             }, TRANSACTION_PRIORITY.PRIORITY_HIGHEST), false);
             return true;
         }

@@ -12,14 +12,11 @@ namespace CWBaseDefinitions
         DS_LOCAL,
         Online,
     }
-    // Values matter: ONLINE == STATE_ONLINE and OFFLINE == STATE_OFFLINE (one event feeds both).
     public enum FDT_STATE
     {
         STATE_INITIAL,
         STATE_OFFLINE,
         STATE_ONLINE,
-        OFFLINE = STATE_OFFLINE,
-        ONLINE = STATE_ONLINE,
         UPLOADED,
         RECEIVED,
     }
@@ -84,13 +81,10 @@ namespace CWBaseDefinitions
         ALWAYS,
         NEVER,
     }
-    // Values matter: WRITE == TYPE_DOWNLOAD and READ == TYPE_UPLOAD, or DownloadDone never runs.
     public enum TRANSACTION_TYPE
     {
         READ,
         WRITE,
-        TYPE_UPLOAD = READ,
-        TYPE_DOWNLOAD = WRITE,
     }
     public enum TBLOCK_STATE
     {
@@ -98,19 +92,9 @@ namespace CWBaseDefinitions
         FAILED,
         ABORTED,
     }
-    // NONE and ATTR_NORMAL are the same default value.
     public enum TBLOCK_ATTRIBUTES
     {
         NONE,
-        ATTR_NORMAL = NONE,
-    }
-    public static class COMM_ERROR
-    {
-        public const COMMUNICATION_ERROR NO_COMM_ERROR = COMMUNICATION_ERROR.NONE;
-    }
-    public static class CommunicationError
-    {
-        public const COMMUNICATION_ERROR ErrorNone = COMMUNICATION_ERROR.NONE;
     }
     public enum MSGBOXTYPE
     {
@@ -135,19 +119,14 @@ namespace CWBaseDefinitions
         DTMACCESS_STANDARD,
         FULLVERSION,
     }
-    // DTMConsts names the IO-Link bus category COMM_SERIAL, ModDtmMain names it IO_LINK.
     public enum COMMTYPE
     {
-        COMM_SERIAL,
         IO_LINK,
     }
-    // LANGUAGE_EN = ENGLISH, LANGUAGE_DE = GERMAN.
     public enum LANGUAGE_ID
     {
         LANGUAGE_EN,
         LANGUAGE_DE,
-        ENGLISH = LANGUAGE_EN,
-        GERMAN = LANGUAGE_DE,
     }
     public enum APPLIDS
     {

@@ -1,7 +1,6 @@
 // Stand-in for the DTM SDK's UI layer: SELBERO.BaseUI interfaces and enums, the observer module
 // (CWGenericSDKModule), the SDK type library enums (SDKTYPELIBLib), the C1 grid the navigation tree uses and
 // the custom SDK manager. The bound controls are in UiControls.cs, the container in UiContainer.cs.
-// Enum spellings: each file of the DTM spells an SDK member its own way; spellings of one member share one value.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -9,14 +8,11 @@ using System.Windows.Forms;
 using CWGenericBase;
 
 namespace SELBERO.BaseUI {
-  // The designer spellings (wvmChange, Value, HexValueAlways, ...) and the fixed getter values all mean
-  // "as the container says"; the container modes are Immediately, AcceptAll and STAY.
-  public enum enumWriteValueMode { Default = 0, ASCII = 0, Border_By_Rules = 0, EXPLIZIT = 0, HexValueAlways = 0, IZackbyAZ = 0, InputOnly = 0, NONE = 0, OnChange = 0, Unknown = 0, Value = 0, dwvmSFCDependent = 0, enumWVM_Sync = 0, svmDialog = 0, wvmChange = 0,
-    Immediately = 1, AcceptAll = 2, STAY = 3 }
-  // Every spelling but ToolTipText means the normal label (caption text).
-  public enum enumSDKLabelUsage { NORMAL = 0, ATTR = 0, Group = 0, Usage_Visualization = 0, VALUE = 0, VariableNotResolved = 0, cLABEL_NAME_IS_TEXT = 0, enumLblUse_Label = 0, luDefault = 0, luObserverClass = 0, slblWorkingLabel = 0, sluNormal = 0,
-    ToolTipText = 1 }
-  public enum enumHandling { Automatic = 0, Enabled = 0, Full = 0, LockCondition = 0, enNormal = 0, hlWrite = 1 }
+  // Default: as the container says; the container modes are Immediately, AcceptAll and STAY.
+  public enum enumWriteValueMode { Default = 0, Immediately = 1, AcceptAll = 2, STAY = 3 }
+  // NORMAL: the label is the caption text.
+  public enum enumSDKLabelUsage { NORMAL = 0, ToolTipText = 1 }
+  public enum enumHandling { Enabled = 0, hlWrite = 1 }
   public interface IBaseVariableManager {
     void OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState iStatus);
     void InitializeControl(CWGenericSDKModule.IXPComponentManager componentmanager, IBaseDisplayManager displaymanager);
@@ -91,11 +87,9 @@ namespace CWGenericSDKModule {
 }
 
 namespace SDKTYPELIBLib {
-  public enum enumSDKAccessType { SDKACCESS_READ = 1, DONTCARE = 1, OnOffline = 1, PROCDA1 = 1, aReadOnly = 1, cSDK_READ_ACCESS = 1, enSDK_READ = 1, enumReadOnly = 1, satView = 1, satObserver = 1, asSDKAccessVariable = 1,
-    SDKReadWrite = 2 }
+  public enum enumSDKAccessType { SDKACCESS_READ = 1, SDKReadWrite = 2 }
   // Value group and validity group.
-  public enum enumSDKStdAttributeObserver { SDKSTDATTRIBUTE_VALUE = 1, ATTRIBUTEACTUALVALUE = 1, aoCurrentValue = 1, asSDKAttrOnUpdate = 1, enSDKVALUECHANGE = 1, enumValueChanged = 1, mSDK_Observer_Value = 1, osSdkValue = 1,
-    SDKSTDATTRIBUTE_VALIDITY = 2, ATTRIBUTEVALID = 2, enSDKVALIDITYCHANGE = 2, mSDK_Observer_Validity = 2 }
+  public enum enumSDKStdAttributeObserver { SDKSTDATTRIBUTE_VALUE = 1, SDKSTDATTRIBUTE_VALIDITY = 2 }
   public enum enumSDKConnectionState { csDisconnected = 0, csConnected = 1 }
   public enum enumSDKShowEnumItems { siKeyName = 1 }
 }

@@ -46,10 +46,10 @@ namespace SELBERO.BaseUI.Container {
     private void OnStateChanged(FDT_STATE oldState, FDT_STATE newState) {
       if (Container.IsDisposed) return;
       if (Container.InvokeRequired && Container.IsHandleCreated) { Container.BeginInvoke(new DelegateStateChanged(OnStateChanged), oldState, newState); return; }
-      if (newState != FDT_STATE.ONLINE && newState != FDT_STATE.OFFLINE) return;
-      SDKTYPELIBLib.enumSDKConnectionState state = newState == FDT_STATE.ONLINE ? SDKTYPELIBLib.enumSDKConnectionState.csConnected : SDKTYPELIBLib.enumSDKConnectionState.csDisconnected;
+      if (newState != FDT_STATE.STATE_ONLINE && newState != FDT_STATE.STATE_OFFLINE) return;
+      SDKTYPELIBLib.enumSDKConnectionState state = newState == FDT_STATE.STATE_ONLINE ? SDKTYPELIBLib.enumSDKConnectionState.csConnected : SDKTYPELIBLib.enumSDKConnectionState.csDisconnected;
       foreach (IBaseVariableManager m in Managers.ToArray()) m.OnConnectionStatusChange(state);
-      OnlineChanged?.Invoke(newState == FDT_STATE.ONLINE);
+      OnlineChanged?.Invoke(newState == FDT_STATE.STATE_ONLINE);
     }
     /// <summary>Raised with true when the DTM goes online, false when it goes offline.</summary>
     internal event Action<bool> OnlineChanged;

@@ -14,13 +14,13 @@ using SELBERO.BaseUI.Container;
 namespace SELBERO.BaseUI.GenericControl {
   using SELBERO.BaseUI;
 
-  // LabelType: what a bound control shows. Spellings of one meaning share one value.
+  // LabelType: what a bound control shows.
   public enum EnumBaseLabelType {
-    Default = 0, etNormal = 0, AL_Label = 0, Standard = 0, SizeSystemTwoDimensional = 0, LabelType_Cross = 0,  // the variable's label
-    etInfo = 1, WithoutLabel = 1, LabelType_ReadOnly = 1, LabelType_Numerical = 1, SingleBorder = 1,        // its value
-    Unit = 2, SystemNochEinDimensional = 2, None = 2,                                                          // its unit
-    Inline = 3, Value = 3, SystemNochZweiDimensional = 3,                                                      // the text of the entry CheckValue
-    Custom = 4 }                                                                                               // the designer text
+    Default = 0,       // the variable's label
+    WithoutLabel = 1,  // its value
+    Unit = 2,          // its unit
+    Inline = 3,        // the text of the entry CheckValue
+    Custom = 4 }       // the designer text
 
   internal interface IBoundControl { string VariableName { get; } void Attach(GuiSession session); }
 
@@ -64,7 +64,7 @@ namespace SELBERO.BaseUI.GenericControl {
       Update(VariableAttribute.Validity); Update(VariableAttribute.Value);
     }
     private void Update(VariableAttribute a) {
-      if (a == VariableAttribute.Value && LabelType == EnumBaseLabelType.etInfo) Text = m_Var.String;
+      if (a == VariableAttribute.Value && LabelType == EnumBaseLabelType.WithoutLabel) Text = m_Var.String;
       else if (a != VariableAttribute.Value && UseValidity) Bound.ApplyState(this, m_Var, true, false);
     }
   }
@@ -219,7 +219,7 @@ namespace SELBERO.BaseUI.GenericControl {
       if (string.IsNullOrEmpty(VariableName)) {
         // hlWrite without a variable: usable while the DTM is online.
         if (UseHandling && Handling == enumHandling.hlWrite && s.Dtm != null) {
-          Enabled = s.Dtm.OnlineState == FDT_STATE.ONLINE;
+          Enabled = s.Dtm.OnlineState == FDT_STATE.STATE_ONLINE;
           s.OnlineChanged += online => Enabled = online;
         }
         return;

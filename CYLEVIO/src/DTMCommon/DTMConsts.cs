@@ -440,7 +440,7 @@ namespace DTMCommon
 
       // This category identifier must stay exactly as it is, because the bus category is matched
       // by it.
-      dtmInfo.AddBusCategory("2C4CD8B8-D509-4ECB-94A7-019F12569C8B", "IO-LINK", COMMTYPE.COMM_SERIAL);
+      dtmInfo.AddBusCategory("2C4CD8B8-D509-4ECB-94A7-019F12569C8B", "IO-LINK", COMMTYPE.IO_LINK);
       dtmInfo.AddLanguage(LANGUAGE_ID.LANGUAGE_EN);
       dtmInfo.AddLanguage(LANGUAGE_ID.LANGUAGE_DE);
       // The backslash is always added, so datapath should not end with one, or the path doubles

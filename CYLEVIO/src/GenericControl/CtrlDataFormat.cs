@@ -162,7 +162,7 @@ namespace CYLEVIO.GenericControl
         {
           m_SDKVariableId = SELBERO.BaseUI.GenericControl.SDKComponentObserverDesc.GetNextId();
           // Only the value attribute is observed, so this control has no validity handling.
-          componentmanager.AddComponent(m_SDKVariableId.ToString(), new CWGenericSDKModule.CWSingleObserver(m_SDKAccessType, m_SDKVariable, this, m_SDKVariableId, SDKTYPELIBLib.enumSDKStdAttributeObserver.mSDK_Observer_Value));
+          componentmanager.AddComponent(m_SDKVariableId.ToString(), new CWGenericSDKModule.CWSingleObserver(m_SDKAccessType, m_SDKVariable, this, m_SDKVariableId, SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE));
         }
       }
     }
@@ -176,7 +176,7 @@ namespace CYLEVIO.GenericControl
     {
       switch(enObserver)
       {
-        case SDKTYPELIBLib.enumSDKStdAttributeObserver.mSDK_Observer_Value:
+        case SDKTYPELIBLib.enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE:
           // Updates carrying an id other than the one registered in InitializeControl are ignored.
           if(iVariable == m_SDKVariableId)
           {
@@ -202,12 +202,12 @@ namespace CYLEVIO.GenericControl
     }
 
     #region IBaseVariable Members
-    [DefaultValue(SELBERO.BaseUI.enumWriteValueMode.dwvmSFCDependent)]
+    [DefaultValue(SELBERO.BaseUI.enumWriteValueMode.Default)]
     public SELBERO.BaseUI.enumWriteValueMode WriteValueMode
     {
       get
       {
-        return SELBERO.BaseUI.enumWriteValueMode.dwvmSFCDependent;
+        return SELBERO.BaseUI.enumWriteValueMode.Default;
       }
       set
       {
@@ -248,12 +248,12 @@ namespace CYLEVIO.GenericControl
       }
     }
 
-    [DefaultValue(SELBERO.BaseUI.enumHandling.LockCondition)]
+    [DefaultValue(SELBERO.BaseUI.enumHandling.Enabled)]
     public SELBERO.BaseUI.enumHandling Handling
     {
       get
       {
-        return SELBERO.BaseUI.enumHandling.LockCondition;
+        return SELBERO.BaseUI.enumHandling.Enabled;
       }
       set
       {
@@ -304,7 +304,7 @@ namespace CYLEVIO.GenericControl
     {
       get
       {
-        return SELBERO.BaseUI.enumSDKLabelUsage.slblWorkingLabel;
+        return SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
       }
       set
       {

@@ -27,7 +27,7 @@ namespace CYLEVIO.GenericControl
 		/// <summary>
 		/// Signal strength is only observed, so read-only access is the default.
 		/// </summary>
-		private enumSDKAccessType m_SDKAccessType = enumSDKAccessType.aReadOnly;
+		private enumSDKAccessType m_SDKAccessType = enumSDKAccessType.SDKACCESS_READ;
 		private string m_Scope = "GLOBAL";
 		private bool m_UseValidity = true;
 		//--- run-time handling
@@ -181,7 +181,7 @@ namespace CYLEVIO.GenericControl
                     componentmanager.AddComponent(
                         m_SDKVariableId.ToString(),
                         new CWSingleObserver(m_SDKAccessType, m_SDKVariable, this, m_SDKVariableId,
-                                            enumSDKStdAttributeObserver.aoCurrentValue));
+                                            enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE));
                 }
             }
         }
@@ -195,7 +195,7 @@ namespace CYLEVIO.GenericControl
         {
             switch (enObserver)
             {
-                case enumSDKStdAttributeObserver.aoCurrentValue:
+                case enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE:
                     // Updates for other ids or other attributes are ignored.
                     if (iVariable == m_SDKVariableId)
                     {
@@ -234,12 +234,12 @@ namespace CYLEVIO.GenericControl
 
         #region Not usefull for Display/VDM Elements
         // Not needed
-        [DefaultValue(enumWriteValueMode.IZackbyAZ)]
+        [DefaultValue(enumWriteValueMode.Default)]
         public enumWriteValueMode WriteValueMode
         {
             // The getters return fixed values and the setters discard input, so designer settings
             // for these have no effect.
-            get { return enumWriteValueMode.IZackbyAZ; }
+            get { return enumWriteValueMode.Default; }
             set { } // not used
         }
 
@@ -276,12 +276,12 @@ namespace CYLEVIO.GenericControl
             } // ingnored
         }
 
-        [DefaultValue(enumHandling.enNormal)]
+        [DefaultValue(enumHandling.Enabled)]
         public enumHandling Handling
         {
             get
             {
-                return enumHandling.enNormal;
+                return enumHandling.Enabled;
             }
             set
             {
@@ -333,7 +333,7 @@ namespace CYLEVIO.GenericControl
 
         public enumSDKLabelUsage LabelUsage
         {
-            get { return enumSDKLabelUsage.luDefault; }
+            get { return enumSDKLabelUsage.NORMAL; }
             set { } // not used
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Xml;
-// ------------------------------------------------------------------ CWIoLinkCommunication (missing part of 001_CWIoLinkCommunication)
 namespace CWIoLinkCommunication
 {
     using CWGenericBase;
@@ -68,7 +67,7 @@ namespace CWIoLinkCommunication
         {
             return MakeWriteTransaction(commRef, index, subIndex, Encoding.ASCII.GetBytes(data ?? ""));
         }
-        public static IOLinkWriteTransactionInfo MakeWriteTransaction(string commRef, ushort index, byte subIndex, byte[] data, object unknownNullArg)
+        public static IOLinkWriteTransactionInfo MakeWriteTransaction(string commRef, ushort index, byte subIndex, byte[] data, object unused)
         {
             return MakeWriteTransaction(commRef, index, subIndex, data);
         }
@@ -101,7 +100,7 @@ namespace CWIoLinkCommunication
     {
         public string CommRef { get; set; }
     }
-    // the other half of the partial class IOLinkXMLConverter
+    // IOLinkXMLConverter, continued: reading the responses
     public partial class IOLinkXMLConverter
     {
         /// <summary>
@@ -190,7 +189,7 @@ namespace CWIoLinkCommunication
     {
         CWBaseDTM m_Dtm;
         byte[] m_Identity;
-        ushort[] m_ReadIndeces;
+        ushort[] m_ReadIndices;
         ITransactionCallback m_Callback;
         bool m_IdentityValid;
         bool m_Failed;
@@ -199,7 +198,7 @@ namespace CWIoLinkCommunication
         {
             m_Dtm = dtm;
             m_Identity = new byte[] { vendorId1, vendorId2, deviceId1, deviceId2, deviceId3 };
-            m_ReadIndeces = additionalReadIndices ?? new ushort[0];
+            m_ReadIndices = additionalReadIndices ?? new ushort[0];
             m_Callback = callback;
         }
         public event DelegateValidateFinished ValidateFinished;
@@ -210,9 +209,9 @@ namespace CWIoLinkCommunication
             m_IdentityValid = false;
             m_Failed = false;
             queue.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(commRef, 0x0000, 0));
-            for (int i = 0; i < m_ReadIndeces.Length; i++)
+            for (int i = 0; i < m_ReadIndices.Length; i++)
             {
-                queue.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(commRef, m_ReadIndeces[i], 0));
+                queue.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(commRef, m_ReadIndices[i], 0));
             }
             return queue;
         }

@@ -128,7 +128,7 @@ namespace CYLEVIO
 						new CWSingleObserver(
 							m_SDKAccessType,
 							m_SDKVariable,
-							(IXPObserverCallback)this,
+							this,
 							m_SDKVariableId,
 							new enumSDKStdAttributeObserver[2] { enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALUE, enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALIDITY }));
 				}

@@ -15,7 +15,7 @@ namespace CYLEVIO
 		private System.Windows.Forms.PictureBox picData11;
 		private System.Windows.Forms.PictureBox picData10;
 		private System.Windows.Forms.PictureBox picData12;
-		private int m_SubstuteValueMode = 0;
+		private int m_SubstituteValueMode = 0;
 
 		#region Constructor
 		public CtrlModeAnalog()
@@ -137,7 +137,7 @@ namespace CYLEVIO
 			switch (m_AnalogMode)
 			{
 				case 1:
-					if (m_SubstuteValueMode == 0)
+					if (m_SubstituteValueMode == 0)
 					{
 						picData1.BringToFront ();
 					}
@@ -147,7 +147,7 @@ namespace CYLEVIO
 					}
 					break;
 				case 2:
-					if (m_SubstuteValueMode == 0)
+					if (m_SubstituteValueMode == 0)
 					{
 						picData2.BringToFront ();
 					}
@@ -157,7 +157,7 @@ namespace CYLEVIO
 					}
 					break;
 				default:
-					if (m_SubstuteValueMode == 0)
+					if (m_SubstituteValueMode == 0)
 					{
 						picData0.BringToFront ();
 					}
@@ -184,10 +184,10 @@ namespace CYLEVIO
 		}
 
 		public int SubstuteValueMode {
-			get { return m_SubstuteValueMode;}
+			get { return m_SubstituteValueMode;}
 			set 
 			{ 
-				m_SubstuteValueMode = value;
+				m_SubstituteValueMode = value;
 				UpdatePicture ();
 			}
 		}

@@ -1446,10 +1446,10 @@ namespace CYLEVIO
             if (rd != null)
             {
                 // Enabled exactly when neither current loop nor tri-state is checked.
-                bool bet = (rdFunctionality4.Checked == false && rdFunctionality3.Checked == false);
-                if (rd.Enabled != bet)
+                bool enable = (rdFunctionality4.Checked == false && rdFunctionality3.Checked == false);
+                if (rd.Enabled != enable)
                 {
-                    rd.Enabled = bet;
+                    rd.Enabled = enable;
                 }
             }
         }

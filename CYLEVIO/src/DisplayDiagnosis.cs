@@ -71,11 +71,11 @@ namespace CYLEVIO
 			// Required for Windows.Forms Class Composition Designer support
 			//
 			InitializeComponent();
-			// 標準のバックカラー
+			// default back colour
 			this.BackColor									= DTMCommon.Consts.CCOLOR_DEFBACKCOLOR;
 			// Standard-Unterschriftfeld
 			ShowLogo										= false;
-    		// メニュータイトル
+    		// menu title
             this.lblMenuProcessData.VariableName			= VAR.MenuProcessData.ToString();
             // Bindings are set here, after InitializeComponent, because the designer code sets
             // VariableName to an empty string on the SDK controls; any binding placed before that
@@ -83,8 +83,6 @@ namespace CYLEVIO
             // share one variable name, so the caption and the value come from the same variable.
             this.lblCOutputValueHex.VariableName            = VAR.OutputValueHex.ToString();
             this.lblOutputValueHex.VariableName             = VAR.OutputValueHex.ToString();
-            // The three output value views are ReadOnly labels, while the signal level, local
-            // control, switch setting and set-button values further down use Numerical.
             this.lblOutputValueHex.LabelType                = EnumBaseLabelType.WithoutLabel;
             this.lblCOutputValueBin.VariableName            = VAR.OutputValueBin.ToString();
             this.lblOutputValueBin.VariableName             = VAR.OutputValueBin.ToString();

@@ -129,7 +129,7 @@ namespace CYLEVIO
 
 		/// <summary>
 		/// All six pictures overlap at (0,0) with the same size, so the one brought to front is the
-		/// one shown. Any non-zero SubstuteValueMode selects the 1x pictures. Any AnalogMode other
+		/// one shown. Any non-zero SubstituteValueMode selects the 1x pictures. Any AnalogMode other
 		/// than 1 or 2 is treated as 0, so 5 with substitute mode 3 shows picData10.
 		/// </summary>
 		private void UpdatePicture()
@@ -183,7 +183,7 @@ namespace CYLEVIO
 			}
 		}
 
-		public int SubstuteValueMode {
+		public int SubstituteValueMode {
 			get { return m_SubstituteValueMode;}
 			set 
 			{ 

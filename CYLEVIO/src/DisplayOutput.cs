@@ -889,7 +889,7 @@ namespace CYLEVIO
             this.ctrlModeAnalog.Location = new System.Drawing.Point(216, 16);
             this.ctrlModeAnalog.Name = "ctrlModeAnalog";
             this.ctrlModeAnalog.Size = new System.Drawing.Size(300, 90);
-            this.ctrlModeAnalog.SubstuteValueMode = 0;
+            this.ctrlModeAnalog.SubstituteValueMode = 0;
             this.ctrlModeAnalog.TabIndex = 7;
             //
             // DisplayOutput
@@ -1429,7 +1429,7 @@ namespace CYLEVIO
         /// </summary>
         private void chkAnalogMode_CheckedChanged(object sender, System.EventArgs e)
         {
-            ctrlModeAnalog.SubstuteValueMode = chkAnalogMode.Checked ? 1 : 0;
+            ctrlModeAnalog.SubstituteValueMode = chkAnalogMode.Checked ? 1 : 0;
         }
 
         /// <summary>

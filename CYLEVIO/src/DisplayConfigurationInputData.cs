@@ -543,7 +543,7 @@ namespace CYLEVIO {
         private void UpdateDataFormat(object sender, EventArgs e) {
             int signalData = 0;
             string sOutputRange = "";
-            string sDataUint = "";
+            string sRangeEnd = "";
             bool bIsDistanceFormat = false;
 
             // signalData is a 2-bit code: IO adds 1 and signal level adds 2, so both checked gives
@@ -578,18 +578,18 @@ namespace CYLEVIO {
                     case 3:
                         // 4096 steps (12 bits) times mm per bit, e.g. 5 mm per bit gives "20480
                         // mm".
-                        sDataUint = (distanceResolution*4096).ToString() + " mm";
+                        sRangeEnd = (distanceResolution*4096).ToString() + " mm";
                         break;
                     case 1:
                     case 2:
                         // 16384 steps (14 bits) times mm per bit, e.g. 2 mm per bit gives "32768
                         // mm".
-                        sDataUint = (distanceResolution*16384).ToString() + " mm";
+                        sRangeEnd = (distanceResolution*16384).ToString() + " mm";
                         break;
                     default:
                         // 65536 steps (16 bits) times mm per bit, e.g. 10 mm per bit gives "655360
                         // mm".
-                        sDataUint = (distanceResolution*65536).ToString() + " mm";
+                        sRangeEnd = (distanceResolution*65536).ToString() + " mm";
                         break;
                 }
 
@@ -601,7 +601,7 @@ namespace CYLEVIO {
                 bIsDistanceFormat = false;
                 // Shown as typed; the text box accepts only digits, up to 6 of them. An empty box
                 // yields just " mm".
-                sDataUint = txtNormalizationDistance.Text + " mm";
+                sRangeEnd = txtNormalizationDistance.Text + " mm";
 
                 #endregion
             }
@@ -630,7 +630,7 @@ namespace CYLEVIO {
                     sOutputRange = "16bit 0 - ";
                     break;
             }
-            lblOutputRange.Text = sOutputRange + sDataUint;
+            lblOutputRange.Text = sOutputRange + sRangeEnd;
 
             // The same 0..3 code goes to ctrlDataFormat, so the data-format control always matches
             // the checkboxes.

@@ -24,7 +24,7 @@ namespace CYLEVIO
     private ColorShape m_Shape = CtrlColor.ColorShape.Ellipse;
 
     private string m_SDKVariable = "";
-    private SDKTYPELIBLib.enumSDKAccessType m_SDKAccessType = ((SDKTYPELIBLib.enumSDKAccessType)(1));
+    private SDKTYPELIBLib.enumSDKAccessType m_SDKAccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
 
     private string m_Scope = "GLOBAL";
     private string m_Caption = "";

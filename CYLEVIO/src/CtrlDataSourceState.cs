@@ -26,7 +26,7 @@ namespace CYLEVIO
 
     private string m_SDKVariable0 = "";
     private string m_Value0 = "";
-    private SDKTYPELIBLib.enumSDKAccessType m_SDKAccessType = ((SDKTYPELIBLib.enumSDKAccessType)(1));
+    private SDKTYPELIBLib.enumSDKAccessType m_SDKAccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
 
     private string m_Scope = "GLOBAL";
 

@@ -30,7 +30,7 @@ namespace CYLEVIO.GenericControl
     private System.Resources.ResourceManager m_Resources = null;
 
     private string m_SDKVariable = "";
-    private SDKTYPELIBLib.enumSDKAccessType m_SDKAccessType = ((SDKTYPELIBLib.enumSDKAccessType)(1));
+    private SDKTYPELIBLib.enumSDKAccessType m_SDKAccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
 
     private string m_Scope = "GLOBAL";
 

@@ -320,7 +320,7 @@ namespace CYLEVIO
 						// FixColor overrides the colour and flash bits only while the value is
 						// non-zero. A zero value keeps its own bits. Changing FixColor has no
 						// effect until the next update.
-						if (m_FixColor != 0 && m_Value != 0)
+						if (m_FixColor != enumColor.LCS_FIXCOLOR_OFF && m_Value != 0)
 						{
 							iRealValue = m_FixColor;
 						}
@@ -334,7 +334,7 @@ namespace CYLEVIO
 
 				case enumSDKStdAttributeObserver.SDKSTDATTRIBUTE_VALIDITY:
 					m_Valid = !m_UseValidity || (bool) newValue;
-					iRealValue = (m_FixColor != 0 && m_Value != 0) ? m_FixColor : m_Value;
+					iRealValue = (m_FixColor != enumColor.LCS_FIXCOLOR_OFF && m_Value != 0) ? m_FixColor : m_Value;
 					bChanged = true;
 					break;
 			}

@@ -15,7 +15,7 @@ namespace CYLEVIO
     [ComVisible(false)]
     public class DisplayConfiguration : DTMBaseDisplayControl
     {
-        private BaseLabel lblMenuDtmInformation;
+        private BaseLabel lblMenuConfiguration;
         /// <summary>
         /// Erforderliche Designervariable.
         /// </summary>
@@ -36,7 +36,7 @@ namespace CYLEVIO
 
             // This replaces the designer's empty VariableName, so the heading is bound to the
             // configuration menu variable.
-            lblMenuDtmInformation.VariableName = VAR.MenuConfiguration.ToString();
+            lblMenuConfiguration.VariableName = VAR.MenuConfiguration.ToString();
 
             // The logo is turned off after the base constructor runs, so this page's setting takes
             // effect.
@@ -67,27 +67,27 @@ namespace CYLEVIO
         /// </summary>
         private void InitializeComponent()
         {
-            this.lblMenuDtmInformation = new SELBERO.BaseUI.GenericControl.BaseLabel();
+            this.lblMenuConfiguration = new SELBERO.BaseUI.GenericControl.BaseLabel();
             this.SuspendLayout();
             // 
-            // lblMenuDtmInformation
+            // lblMenuConfiguration
             //
-            this.lblMenuDtmInformation.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
-            this.lblMenuDtmInformation.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblMenuDtmInformation.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
-            this.lblMenuDtmInformation.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
-            this.lblMenuDtmInformation.Location = new System.Drawing.Point(8, 6);
-            this.lblMenuDtmInformation.Name = "lblMenuDtmInformation";
-            this.lblMenuDtmInformation.Size = new System.Drawing.Size(252, 28);
-            this.lblMenuDtmInformation.TabIndex = 83;
-            this.lblMenuDtmInformation.Text = "#DtmInformatio#";
-            this.lblMenuDtmInformation.UseValidity = true;
-            this.lblMenuDtmInformation.VariableName = "";
+            this.lblMenuConfiguration.AccessType = SDKTYPELIBLib.enumSDKAccessType.SDKACCESS_READ;
+            this.lblMenuConfiguration.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMenuConfiguration.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Default;
+            this.lblMenuConfiguration.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
+            this.lblMenuConfiguration.Location = new System.Drawing.Point(8, 6);
+            this.lblMenuConfiguration.Name = "lblMenuConfiguration";
+            this.lblMenuConfiguration.Size = new System.Drawing.Size(252, 28);
+            this.lblMenuConfiguration.TabIndex = 83;
+            this.lblMenuConfiguration.Text = "#DtmInformatio#";
+            this.lblMenuConfiguration.UseValidity = true;
+            this.lblMenuConfiguration.VariableName = "";
 
             // 
             // DisplayConfiguration
             // 
-            this.Controls.Add(this.lblMenuDtmInformation);
+            this.Controls.Add(this.lblMenuConfiguration);
             this.Name = "DisplayConfiguration";
             this.Size = new System.Drawing.Size(514, 314);
 

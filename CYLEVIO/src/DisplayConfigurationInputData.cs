@@ -595,7 +595,7 @@ namespace CYLEVIO {
 
                 #endregion
             }
-            else { // RdNormalizeddistance
+            else { // rdDistanceFormat1
                 #region Normalization distance
 
                 bIsDistanceFormat = false;

@@ -627,9 +627,9 @@ namespace CYLEVIO
 			{
 			double retval = 0;
 			DateTime dtdt = System.DateTime.Now;
-			string sdate;
-			string sday;
 			string syear;
+			string smonth;
+			string sday;
 			string shour;
 			string smin;
 			string ssec;
@@ -642,9 +642,9 @@ namespace CYLEVIO
 
 			// Line format: "yyyy/MM/dd HH:mm:ss.fff: NAME=value". Each NextString call consumes
 			// the text up to its separator, so the order of the calls must follow the field order.
-			sdate = CToolFunctions.NextString(ref data, "/");
-			sday = CToolFunctions.NextString(ref data, "/");
-			syear = CToolFunctions.NextString(ref data, " ");
+			syear = CToolFunctions.NextString(ref data, "/");
+			smonth = CToolFunctions.NextString(ref data, "/");
+			sday = CToolFunctions.NextString(ref data, " ");
 			shour = CToolFunctions.NextString(ref data, ":");
 			smin = CToolFunctions.NextString(ref data, ":");
 			ssec = CToolFunctions.NextString(ref data, ".");
@@ -660,7 +660,7 @@ namespace CYLEVIO
 					// The first field is passed as year, the second as month and the third as day,
 					// so a line is read in year/month/day order, matching the order the save
 					// routine writes.
-					dtdt = new System.DateTime(System.Convert.ToInt32(sdate), System.Convert.ToInt32(sday), System.Convert.ToInt32(syear),
+					dtdt = new System.DateTime(System.Convert.ToInt32(syear), System.Convert.ToInt32(smonth), System.Convert.ToInt32(sday),
 						System.Convert.ToInt32(shour), System.Convert.ToInt32(smin), System.Convert.ToInt32(ssec), System.Convert.ToInt32(smsec));
 					}
 				catch

@@ -814,10 +814,10 @@ namespace CYLEVIO
 						int[] idxpos = new int[CANZCURVES];
 						int[] maxidx = new int[CANZCURVES];
 						double time = 0;
-						double userdefinedtime = 0;
+						double curvetime = 0;
 						double dval = 0;
 						int nOverwriteLast = 0;
-						int timeerr = -1;
+						int earliest = -1;
 						System.DateTime dtdt = System.DateTime.Now;
 						bool bdone = false;
 						enumCurveNumbers[] curves = new enumCurveNumbers[CANZCURVES];
@@ -917,37 +917,37 @@ namespace CYLEVIO
 								}
 
 							time = 0;
-							timeerr = -1;
+							earliest = -1;
 							for (inext = 0; inext < CANZCURVES; inext++)
 								{// Were there entries left in any curve?
 								if (idxpos[inext] < maxidx[inext])
 									{// Order data by a given time step
 									// The chart indexes its data from 1, hence the +1 on the
 									// zero-based position.
-									trendData.GetXData(curves[inext], idxpos[inext] + 1, ref userdefinedtime, 1);
+									trendData.GetXData(curves[inext], idxpos[inext] + 1, ref curvetime, 1);
 
 									// A time of 0 marks that no candidate is chosen yet in this
 									// pass.
-									if ((time == 0) || (userdefinedtime < time))
+									if ((time == 0) || (curvetime < time))
 										{
-										timeerr = inext;
-										time = userdefinedtime;
+										earliest = inext;
+										time = curvetime;
 										}
 									}
 								}
 
 							// Error condition!
-							if (timeerr < 0)
+							if (earliest < 0)
 								{
 								break;
 								}
 
 							// Next data row
-							trendData.GetYData(curves[timeerr], idxpos[timeerr] + 1, ref dval, ref nOverwriteLast, false, 1);
-							idxpos[timeerr]++;
+							trendData.GetYData(curves[earliest], idxpos[earliest] + 1, ref dval, ref nOverwriteLast, false, 1);
+							idxpos[earliest]++;
 
 							// Add entries to stream
-							switch (curves[timeerr])
+							switch (curves[earliest])
 								{
 								case enumCurveNumbers.enA:
 									{
@@ -1018,13 +1018,13 @@ namespace CYLEVIO
 				if (fileStream.CanRead)
 					{
 					System.IO.StreamReader reader = new System.IO.StreamReader(fileStream);
-					string scmd = "";
+					string sline = "";
 
 					m_DataFromFile = true;
 					ClearTrend();
-					while ((scmd = reader.ReadLine()) != null)
+					while ((sline = reader.ReadLine()) != null)
 						{// Read each line by line
-						time = AddDataToTrend(scmd, true);
+						time = AddDataToTrend(sline, true);
 						if (time != 0)
 							{
 							// The first accepted time becomes the start of the range and the last

@@ -599,7 +599,7 @@ namespace CYLEVIO
 			bool bFirst = true;			
 			for (int inext = 0; inext < CANZCURVES; inext++)
 				{
-				if (trendData.get_CurveVisible((enumCurveNumbers)inext) && (int)trendData.get_CurveRelatedScale((enumCurveNumbers)inext) == (int)axis)
+				if (trendData.get_CurveVisible((enumCurveNumbers)inext) && trendData.get_CurveRelatedScale((enumCurveNumbers)inext) == axis)
 					{
 					if (bFirst)
 						{
@@ -678,7 +678,7 @@ namespace CYLEVIO
 			if (!fromfile && (m_LastUpdate != dtdt))
 				{
 				// Check whether update time interval has already been exceeded
-				if (((TimeSpan)(dtdt - m_LastUpdate)).TotalMilliseconds < m_TimeIntervall)
+				if ((dtdt - m_LastUpdate).TotalMilliseconds < m_TimeIntervall)
 					{// Overwrite
 					sCurve = "";
 					}
@@ -739,7 +739,7 @@ namespace CYLEVIO
 				double time = trendData.MakeTimeValue((short)dtdt.Year, (short)dtdt.Month, (short)dtdt.Day,
 					(short)dtdt.Hour, (short)dtdt.Minute, (short)dtdt.Second, (short)dtdt.Millisecond);
 
-				dval = (double)fval;
+				dval = fval;
 				// Only live distance values are divided by 1000; saved files already hold the
 				// scaled value, so loading must not scale them again.
 				if (!fromfile && (enCurveKey == enumCurveNumbers.enA))

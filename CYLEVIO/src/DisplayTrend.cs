@@ -599,7 +599,7 @@ namespace CYLEVIO
 			bool bFirst = true;			
 			for (int inext = 0; inext < CANZCURVES; inext++)
 				{
-				if (trendData.get_CurveVisible((enumCurveNumbers)inext) && (int)trendData.get_CurveRelatedScale((enumCurveNumbers)inext) == (int)axis)
+				if (trendData.get_CurveVisible((enumCurveNumbers)inext) && trendData.get_CurveRelatedScale((enumCurveNumbers)inext) == axis)
 					{
 					if (bFirst)
 						{
@@ -627,9 +627,9 @@ namespace CYLEVIO
 			{
 			double retval = 0;
 			DateTime dtdt = System.DateTime.Now;
-			string sdate;
-			string sday;
 			string syear;
+			string smonth;
+			string sday;
 			string shour;
 			string smin;
 			string ssec;
@@ -642,9 +642,9 @@ namespace CYLEVIO
 
 			// Line format: "yyyy/MM/dd HH:mm:ss.fff: NAME=value". Each NextString call consumes
 			// the text up to its separator, so the order of the calls must follow the field order.
-			sdate = CToolFunctions.NextString(ref data, "/");
-			sday = CToolFunctions.NextString(ref data, "/");
-			syear = CToolFunctions.NextString(ref data, " ");
+			syear = CToolFunctions.NextString(ref data, "/");
+			smonth = CToolFunctions.NextString(ref data, "/");
+			sday = CToolFunctions.NextString(ref data, " ");
 			shour = CToolFunctions.NextString(ref data, ":");
 			smin = CToolFunctions.NextString(ref data, ":");
 			ssec = CToolFunctions.NextString(ref data, ".");
@@ -660,7 +660,7 @@ namespace CYLEVIO
 					// The first field is passed as year, the second as month and the third as day,
 					// so a line is read in year/month/day order, matching the order the save
 					// routine writes.
-					dtdt = new System.DateTime(System.Convert.ToInt32(sdate), System.Convert.ToInt32(sday), System.Convert.ToInt32(syear),
+					dtdt = new System.DateTime(System.Convert.ToInt32(syear), System.Convert.ToInt32(smonth), System.Convert.ToInt32(sday),
 						System.Convert.ToInt32(shour), System.Convert.ToInt32(smin), System.Convert.ToInt32(ssec), System.Convert.ToInt32(smsec));
 					}
 				catch
@@ -678,7 +678,7 @@ namespace CYLEVIO
 			if (!fromfile && (m_LastUpdate != dtdt))
 				{
 				// Check whether update time interval has already been exceeded
-				if (((TimeSpan)(dtdt - m_LastUpdate)).TotalMilliseconds < m_TimeIntervall)
+				if ((dtdt - m_LastUpdate).TotalMilliseconds < m_TimeIntervall)
 					{// Overwrite
 					sCurve = "";
 					}
@@ -739,7 +739,7 @@ namespace CYLEVIO
 				double time = trendData.MakeTimeValue((short)dtdt.Year, (short)dtdt.Month, (short)dtdt.Day,
 					(short)dtdt.Hour, (short)dtdt.Minute, (short)dtdt.Second, (short)dtdt.Millisecond);
 
-				dval = (double)fval;
+				dval = fval;
 				// Only live distance values are divided by 1000; saved files already hold the
 				// scaled value, so loading must not scale them again.
 				if (!fromfile && (enCurveKey == enumCurveNumbers.enA))
@@ -814,10 +814,10 @@ namespace CYLEVIO
 						int[] idxpos = new int[CANZCURVES];
 						int[] maxidx = new int[CANZCURVES];
 						double time = 0;
-						double userdefinedtime = 0;
+						double curvetime = 0;
 						double dval = 0;
 						int nOverwriteLast = 0;
-						int timeerr = -1;
+						int earliest = -1;
 						System.DateTime dtdt = System.DateTime.Now;
 						bool bdone = false;
 						enumCurveNumbers[] curves = new enumCurveNumbers[CANZCURVES];
@@ -917,37 +917,37 @@ namespace CYLEVIO
 								}
 
 							time = 0;
-							timeerr = -1;
+							earliest = -1;
 							for (inext = 0; inext < CANZCURVES; inext++)
 								{// Were there entries left in any curve?
 								if (idxpos[inext] < maxidx[inext])
 									{// Order data by a given time step
 									// The chart indexes its data from 1, hence the +1 on the
 									// zero-based position.
-									trendData.GetXData(curves[inext], idxpos[inext] + 1, ref userdefinedtime, 1);
+									trendData.GetXData(curves[inext], idxpos[inext] + 1, ref curvetime, 1);
 
 									// A time of 0 marks that no candidate is chosen yet in this
 									// pass.
-									if ((time == 0) || (userdefinedtime < time))
+									if ((time == 0) || (curvetime < time))
 										{
-										timeerr = inext;
-										time = userdefinedtime;
+										earliest = inext;
+										time = curvetime;
 										}
 									}
 								}
 
 							// Error condition!
-							if (timeerr < 0)
+							if (earliest < 0)
 								{
 								break;
 								}
 
 							// Next data row
-							trendData.GetYData(curves[timeerr], idxpos[timeerr] + 1, ref dval, ref nOverwriteLast, false, 1);
-							idxpos[timeerr]++;
+							trendData.GetYData(curves[earliest], idxpos[earliest] + 1, ref dval, ref nOverwriteLast, false, 1);
+							idxpos[earliest]++;
 
 							// Add entries to stream
-							switch (curves[timeerr])
+							switch (curves[earliest])
 								{
 								case enumCurveNumbers.enA:
 									{
@@ -1018,13 +1018,13 @@ namespace CYLEVIO
 				if (fileStream.CanRead)
 					{
 					System.IO.StreamReader reader = new System.IO.StreamReader(fileStream);
-					string scmd = "";
+					string sline = "";
 
 					m_DataFromFile = true;
 					ClearTrend();
-					while ((scmd = reader.ReadLine()) != null)
+					while ((sline = reader.ReadLine()) != null)
 						{// Read each line by line
-						time = AddDataToTrend(scmd, true);
+						time = AddDataToTrend(sline, true);
 						if (time != 0)
 							{
 							// The first accepted time becomes the start of the range and the last

@@ -151,7 +151,7 @@ namespace CYLEVIO.Tests
             Assert.Equal(2, chart.GetDataXCount(enumCurveNumbers.enD));
             Assert.Equal("Distance [m] (DIST)", chart.get_YScText(enumDataScaleNumbers.enB));
 
-            All(m_Gui).OfType<CheckBox>().Single(c => c.Name == "chkTrendOUT").Checked = false;   // the user unticks DIST
+            All(m_Gui).OfType<CheckBox>().Single(c => c.Name == "chkTrendDIST").Checked = false;   // the user unticks DIST
             Assert.False(chart.get_CurveVisible(enumCurveNumbers.enA));
             Assert.True(chart.get_CurveVisible(enumCurveNumbers.enD));
             Assert.Equal("Distance [m]", chart.get_YScText(enumDataScaleNumbers.enB));

@@ -38,13 +38,13 @@ namespace CYLEVIO
 		private SELBERO.BaseUI.GenericControl.BaseButton btSave;
 		private SELBERO.BaseUI.GenericControl.BaseButton btOpen;
 		private System.Windows.Forms.ImageList imgButtonsOpenSave;
-		private SELBERO.BaseUI.GenericControl.BaseComboBox cmbMeasureCyle;
-		private SELBERO.BaseUI.GenericControl.BaseLabel lblCMeasureCyle;
+		private SELBERO.BaseUI.GenericControl.BaseComboBox cmbMeasureCycle;
+		private SELBERO.BaseUI.GenericControl.BaseLabel lblCMeasureCycle;
 		private SELBERO.BaseUI.GenericControl.BaseCheckBox chkTrendQ1;
 		private SELBERO.BaseUI.GenericControl.BaseCheckBox chkTrendQ2;
 		private SELBERO.BaseUI.GenericControl.BaseCheckBox chkTrendSIGNAL;
 		private SELBERO.BaseUI.GenericControl.BaseCheckBox chkFollowMode;
-		private SELBERO.BaseUI.GenericControl.BaseCheckBox chkTrendOUT;
+		private SELBERO.BaseUI.GenericControl.BaseCheckBox chkTrendDIST;
 
 		#region Construction
 		public DisplayTrend()
@@ -53,8 +53,8 @@ namespace CYLEVIO
 			InitializeComponent();
 
 			BackColor = Consts.CCOLOR_DEFBACKCOLOR;
-			chkTrendOUT.VariableName = VAR.TrendDIST.ToString();
-			chkTrendOUT.WriteValueMode = enumWriteValueMode.Default;
+			chkTrendDIST.VariableName = VAR.TrendDIST.ToString();
+			chkTrendDIST.WriteValueMode = enumWriteValueMode.Default;
 			chkTrendQ1.VariableName = VAR.TrendQ1.ToString();
 			chkTrendQ1.WriteValueMode = enumWriteValueMode.Default;
 			chkTrendQ2.VariableName = VAR.TrendQ2.ToString();
@@ -63,10 +63,10 @@ namespace CYLEVIO
 			chkTrendSIGNAL.WriteValueMode = enumWriteValueMode.Default;
 			chkFollowMode.VariableName = VAR.TrendFollowMode.ToString();
 			chkFollowMode.WriteValueMode = enumWriteValueMode.Default;
-			lblCMeasureCyle.VariableName = VAR.TrendCycleTime.ToString();
-			cmbMeasureCyle.VariableName = VAR.TrendCycleTime.ToString();
-			cmbMeasureCyle.ShowEnumItems = enumSDKShowEnumItems.siKeyName;
-			cmbMeasureCyle.WriteValueMode = enumWriteValueMode.Default;
+			lblCMeasureCycle.VariableName = VAR.TrendCycleTime.ToString();
+			cmbMeasureCycle.VariableName = VAR.TrendCycleTime.ToString();
+			cmbMeasureCycle.ShowEnumItems = enumSDKShowEnumItems.siKeyName;
+			cmbMeasureCycle.WriteValueMode = enumWriteValueMode.Default;
 
 			InitChart();
 		}
@@ -95,9 +95,9 @@ namespace CYLEVIO
 			this.imgButtonsOpenSave = new System.Windows.Forms.ImageList(this.components);
 			this.chkFollowMode = new SELBERO.BaseUI.GenericControl.BaseCheckBox();
 			this.btOpen = new SELBERO.BaseUI.GenericControl.BaseButton();
-			this.chkTrendOUT = new SELBERO.BaseUI.GenericControl.BaseCheckBox();
-			this.lblCMeasureCyle = new SELBERO.BaseUI.GenericControl.BaseLabel();
-			this.cmbMeasureCyle = new SELBERO.BaseUI.GenericControl.BaseComboBox();
+			this.chkTrendDIST = new SELBERO.BaseUI.GenericControl.BaseCheckBox();
+			this.lblCMeasureCycle = new SELBERO.BaseUI.GenericControl.BaseLabel();
+			this.cmbMeasureCycle = new SELBERO.BaseUI.GenericControl.BaseComboBox();
 			((System.ComponentModel.ISupportInitialize)(this.trendData)).BeginInit();
 			this.pnlButtons.SuspendLayout();
 			this.pnlTopLeft.SuspendLayout();
@@ -119,9 +119,9 @@ namespace CYLEVIO
 			this.pnlButtons.Controls.Add(this.chkTrendQ2);
 			this.pnlButtons.Controls.Add(this.chkTrendQ1);
 			this.pnlButtons.Controls.Add(this.pnlTopLeft);
-			this.pnlButtons.Controls.Add(this.chkTrendOUT);
-			this.pnlButtons.Controls.Add(this.lblCMeasureCyle);
-			this.pnlButtons.Controls.Add(this.cmbMeasureCyle);
+			this.pnlButtons.Controls.Add(this.chkTrendDIST);
+			this.pnlButtons.Controls.Add(this.lblCMeasureCycle);
+			this.pnlButtons.Controls.Add(this.cmbMeasureCycle);
 			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Top;
 			this.pnlButtons.Location = new System.Drawing.Point(0, 0);
 			this.pnlButtons.Name = "pnlButtons";
@@ -250,46 +250,46 @@ namespace CYLEVIO
 			this.btOpen.Visible = false;
 			this.btOpen.Click += new System.EventHandler(this.btOpen_Click);
 			// 
-			// chkTrendOUT
+			// chkTrendDIST
 			// 
-			this.chkTrendOUT.Appearance = System.Windows.Forms.Appearance.Button;
-			this.chkTrendOUT.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(203)), ((System.Byte)(205)), ((System.Byte)(227)));
-			this.chkTrendOUT.CheckedBackColor = System.Drawing.Color.Empty;
-			this.chkTrendOUT.Image = ((System.Drawing.Image)(resources.GetObject("chkTrendOUT.Image")));
-			this.chkTrendOUT.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.chkTrendOUT.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
-			this.chkTrendOUT.Location = new System.Drawing.Point(0, 0);
-			this.chkTrendOUT.Name = "chkTrendOUT";
-			this.chkTrendOUT.Size = new System.Drawing.Size(55, 20);
-			this.chkTrendOUT.TabIndex = 0;
-			this.chkTrendOUT.Text = "DIST";
-			this.chkTrendOUT.UncheckedBackColor = System.Drawing.Color.Empty;
-			this.chkTrendOUT.UseVisualStyleBackColor = false;
+			this.chkTrendDIST.Appearance = System.Windows.Forms.Appearance.Button;
+			this.chkTrendDIST.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(203)), ((System.Byte)(205)), ((System.Byte)(227)));
+			this.chkTrendDIST.CheckedBackColor = System.Drawing.Color.Empty;
+			this.chkTrendDIST.Image = ((System.Drawing.Image)(resources.GetObject("chkTrendDIST.Image")));
+			this.chkTrendDIST.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.chkTrendDIST.LabelUsage = SELBERO.BaseUI.enumSDKLabelUsage.NORMAL;
+			this.chkTrendDIST.Location = new System.Drawing.Point(0, 0);
+			this.chkTrendDIST.Name = "chkTrendDIST";
+			this.chkTrendDIST.Size = new System.Drawing.Size(55, 20);
+			this.chkTrendDIST.TabIndex = 0;
+			this.chkTrendDIST.Text = "DIST";
+			this.chkTrendDIST.UncheckedBackColor = System.Drawing.Color.Empty;
+			this.chkTrendDIST.UseVisualStyleBackColor = false;
 			// 
-			// lblCMeasureCyle
+			// lblCMeasureCycle
 			// 
-			this.lblCMeasureCyle.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right) | System.Windows.Forms.AnchorStyles.Right)));
-			this.lblCMeasureCyle.BackColor = System.Drawing.Color.Transparent;
-			this.lblCMeasureCyle.Location = new System.Drawing.Point(412, 0);
-			this.lblCMeasureCyle.Name = "lblCMeasureCyle";
-			this.lblCMeasureCyle.Size = new System.Drawing.Size(96, 20);
-			this.lblCMeasureCyle.TabIndex = 148;
-			this.lblCMeasureCyle.Text = "#MeasureCycle#";
-			this.lblCMeasureCyle.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.lblCMeasureCyle.UseMnemonic = false;
-			this.lblCMeasureCyle.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
+			this.lblCMeasureCycle.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right) | System.Windows.Forms.AnchorStyles.Right)));
+			this.lblCMeasureCycle.BackColor = System.Drawing.Color.Transparent;
+			this.lblCMeasureCycle.Location = new System.Drawing.Point(412, 0);
+			this.lblCMeasureCycle.Name = "lblCMeasureCycle";
+			this.lblCMeasureCycle.Size = new System.Drawing.Size(96, 20);
+			this.lblCMeasureCycle.TabIndex = 148;
+			this.lblCMeasureCycle.Text = "#MeasureCycle#";
+			this.lblCMeasureCycle.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.lblCMeasureCycle.UseMnemonic = false;
+			this.lblCMeasureCycle.WriteValueMode = SELBERO.BaseUI.enumWriteValueMode.Default;
 			// 
-			// cmbMeasureCyle
+			// cmbMeasureCycle
 			// 
-			this.cmbMeasureCyle.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right) | System.Windows.Forms.AnchorStyles.Right)));
-			this.cmbMeasureCyle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbMeasureCyle.ItemHeight = 13;
-			this.cmbMeasureCyle.Location = new System.Drawing.Point(512, 0);
-			this.cmbMeasureCyle.Name = "cmbMeasureCyle";
-			this.cmbMeasureCyle.ReadOnlyBackColor = System.Drawing.Color.Empty;
-			this.cmbMeasureCyle.Size = new System.Drawing.Size(100, 21);
-			this.cmbMeasureCyle.TabIndex = 149;
-			this.cmbMeasureCyle.TabStop = false;
+			this.cmbMeasureCycle.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right) | System.Windows.Forms.AnchorStyles.Right)));
+			this.cmbMeasureCycle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmbMeasureCycle.ItemHeight = 13;
+			this.cmbMeasureCycle.Location = new System.Drawing.Point(512, 0);
+			this.cmbMeasureCycle.Name = "cmbMeasureCycle";
+			this.cmbMeasureCycle.ReadOnlyBackColor = System.Drawing.Color.Empty;
+			this.cmbMeasureCycle.Size = new System.Drawing.Size(100, 21);
+			this.cmbMeasureCycle.TabIndex = 149;
+			this.cmbMeasureCycle.TabStop = false;
 			// 
 			// DisplayTrend
 			// 

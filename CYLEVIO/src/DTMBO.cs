@@ -665,158 +665,158 @@ namespace CYLEVIO
 
             // The print tree labels are variable names taken from VAR via ToString. Renaming an
             // enum member changes which variable is printed.
-            SELBERO.DTM.Printing.PrintRootMenu printRoot = new SELBERO.DTM.Printing.PrintRootMenu(this.Tracer, ((VAR)VAR.MenuParameter).ToString());
+            SELBERO.DTM.Printing.PrintRootMenu printRoot = new SELBERO.DTM.Printing.PrintRootMenu(this.Tracer, VAR.MenuParameter.ToString());
             SELBERO.DTM.Printing.PrintMenu printNode = null;
             SELBERO.DTM.Printing.PrintMenu printSubNode = null;
 
             this.AddPrintMenu(printRoot);
 
             // Identification
-            printNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuIdentification).ToString());
+            printNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuIdentification.ToString());
             printRoot.AddSubNode(printNode);
 
             // Identification > Summary
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuSensorInfo).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.DeviceManufacturer).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.DeviceType).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.DeviceFunction).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.DeviceOrder).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.DeviceSerial).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuSensorInfo.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.DeviceManufacturer.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.DeviceType.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.DeviceFunction.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.DeviceOrder.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.DeviceSerial.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // Identification > User specific Info
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuUserSpecificInfo).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Tag).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.UserCode1).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.UserCode2).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuUserSpecificInfo.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Tag.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.UserCode1.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.UserCode2.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // Identification > IO-Link Device Info
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuIOLinkDeviceInfo).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.VendorId).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.DeviceId).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.FunctionId).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuIOLinkDeviceInfo.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.VendorId.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.DeviceId.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.FunctionId.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // Configuration
-            printNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuConfiguration).ToString());
+            printNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuConfiguration.ToString());
             printRoot.AddSubNode(printNode);
 
             // Configuration > Measurement
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuConfigurationMeasurement).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.MeasurementAveraging).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.MeasurementOffset).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuConfigurationMeasurement.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.MeasurementAveraging.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.MeasurementOffset.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // Configuration > Sensor Configuration
             SELBERO.DTM.Printing.PrintMenu printLabelNode = null;
-            printLabelNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuConfigurationIOLInputDataHeadline).ToString());
+            printLabelNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuConfigurationIOLInputDataHeadline.ToString());
             
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.InputDataOptionsHeadline).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.DistanceFormat).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.DistanceSignaLevel).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.DistanceIO).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.InputDataOptionsHeadline.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.DistanceFormat.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.DistanceSignaLevel.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.DistanceIO.ToString()));
             printLabelNode.AddSubNode(printSubNode);
-            printLabelNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.ProcessDataResolution).ToString()));
-            printLabelNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.NormalizationDistance).ToString()));
-            printLabelNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.EventNoSignal).ToString()));
-            printLabelNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.EventCriticalTemperature).ToString()));
+            printLabelNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.ProcessDataResolution.ToString()));
+            printLabelNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.NormalizationDistance.ToString()));
+            printLabelNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.EventNoSignal.ToString()));
+            printLabelNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.EventCriticalTemperature.ToString()));
             printNode.AddSubNode(printLabelNode);
 
             // Configuration > User Interface
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuConfigurationUserInterfaceHeadline).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.LocalOperation).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.IOLed).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuConfigurationUserInterfaceHeadline.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.LocalOperation.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.IOLed.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // OutputQ1
-            printNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuOutputQ1).ToString());
+            printNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuOutputQ1.ToString());
             printRoot.AddSubNode(printNode);
 
             // OutputQ1 > IO Configuration
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.LabelOutputIOConfiguration).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q1Functionality).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q1PulseExtension).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q1Polarity).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.LabelOutputIOConfiguration.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q1Functionality.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q1PulseExtension.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q1Polarity.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // OutputQ1 > IO Parameters
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuQ1OutputIOParameters).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q1Mode).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q1SwitchPointN).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q1SwitchPointF).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q1Hysteresis).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuQ1OutputIOParameters.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q1Mode.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q1SwitchPointN.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q1SwitchPointF.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q1Hysteresis.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // OutputQ1 > Analog Parameters
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuQ1OutputIOAnalogParameters).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q1ModeAnalog).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q1ModeAnalogSubstitution).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuQ1OutputIOAnalogParameters.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q1ModeAnalog.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q1ModeAnalogSubstitution.ToString()));
             // The analog switch point entries also pass the matching switching point name, so both
             // variables are tied to one printed line.
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q1SwitchPointAnalogN).ToString(), ((VAR)VAR.Q1SwitchPointN).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q1SwitchPointAnalogF).ToString(), ((VAR)VAR.Q1SwitchPointF).ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q1SwitchPointAnalogN.ToString(), VAR.Q1SwitchPointN.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q1SwitchPointAnalogF.ToString(), VAR.Q1SwitchPointF.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // OutputQ2
-            printNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuOutputQ2).ToString());
+            printNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuOutputQ2.ToString());
             printRoot.AddSubNode(printNode);
 
             // OutputQ2 > IO Configuration
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.LabelOutputIOConfiguration).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q2Functionality).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q2PulseExtension).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q2Polarity).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.LabelOutputIOConfiguration.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q2Functionality.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q2PulseExtension.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q2Polarity.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // OutputQ2 > IO Parameters
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuQ2OutputIOParameters).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q2Mode).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q2SwitchPointN).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q2SwitchPointF).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q2Hysteresis).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuQ2OutputIOParameters.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q2Mode.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q2SwitchPointN.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q2SwitchPointF.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q2Hysteresis.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // OutputQ2 > Analog Paramters
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuQ2OutputIOAnalogParameters).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q2ModeAnalog).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q2ModeAnalogSubstitution).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q2SwitchPointAnalogN).ToString(), ((VAR)VAR.Q2SwitchPointN).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.Q2SwitchPointAnalogF).ToString(), ((VAR)VAR.Q2SwitchPointF).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuQ2OutputIOAnalogParameters.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q2ModeAnalog.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q2ModeAnalogSubstitution.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q2SwitchPointAnalogN.ToString(), VAR.Q2SwitchPointN.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.Q2SwitchPointAnalogF.ToString(), VAR.Q2SwitchPointF.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // Diagnosis
-            printNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuDiagnosis).ToString());
+            printNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuDiagnosis.ToString());
             printRoot.AddSubNode(printNode);
 
             // Diagnosis > LC
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuLocalControlStatus).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.LocalControl).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.SetButtonState).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.SwitchSetting).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuLocalControlStatus.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.LocalControl.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.SetButtonState.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.SwitchSetting.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // Diagnosis > Diagnostic Functions
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuDiagnosticFunctions).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.SignalLevel).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuDiagnosticFunctions.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.SignalLevel.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // Diagnosis > Process Data
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuProcessData).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.OutputValueHex).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.OutputValueBin).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.OutputValueDec).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuProcessData.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.OutputValueHex.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.OutputValueBin.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.OutputValueDec.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // About
-            printNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuAbout).ToString());
+            printNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuAbout.ToString());
             printRoot.AddSubNode(printNode);
 
             // About > DTM Information
-            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, ((VAR)VAR.MenuDtmInformation).ToString());
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.DeviceGroup).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.DtmVersion).ToString()));
-            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, ((VAR)VAR.DtmBuildDate).ToString()));
+            printSubNode = new SELBERO.DTM.Printing.PrintMenu(this.Tracer, VAR.MenuDtmInformation.ToString());
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.DeviceGroup.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.DtmVersion.ToString()));
+            printSubNode.AddSubNode(new SELBERO.DTM.Printing.PrintVariable(this.Tracer, VAR.DtmBuildDate.ToString()));
             printNode.AddSubNode(printSubNode);
 
             // Online fields are reset and handling is set before the default values are loaded, so
@@ -836,10 +836,10 @@ namespace CYLEVIO
 
                 for (int j = 0; j < this.ParameterList.Count; j++)
                 {
-                    obj = (CWGenericDataType)this.GetObject(DATASET.PARAMETER, this.GetIdByName(DATASET.PARAMETER, this.ParameterList[j]));
+                    obj = this.GetObject(DATASET.PARAMETER, this.GetIdByName(DATASET.PARAMETER, this.ParameterList[j]));
                     // The defaults are applied as InitValue, not Value, so they set the reference
                     // values without marking parameters as edited.
-                    obj.InitValue = this.m_DefValueList[(object)this.ParameterList[j]];
+                    obj.InitValue = this.m_DefValueList[this.ParameterList[j]];
                 }
             }
 
@@ -864,7 +864,7 @@ namespace CYLEVIO
             // through to its default branch instead of failing.
             if (readinfo.DataResponse != null)
             {
-                readvalue = (byte[])readinfo.DataResponse;
+                readvalue = readinfo.DataResponse;
             }
             else
             {
@@ -1194,12 +1194,12 @@ namespace CYLEVIO
                 {
                     case (ushort)VDM28_IOLINK.ADR_DEVICE_CONFIGURATION:
                         data = (byte[])retVal;
-                        obj = (CWGenericDataType)this.GetObject(DATASET.PARAMETER, (int)VAR.DeviceCurrentLoop);
+                        obj = this.GetObject(DATASET.PARAMETER, (int)VAR.DeviceCurrentLoop);
                         // Bit 0 of the second configuration byte maps to the current loop setting
                         // and bit 1 maps to event support. Setting these values can trigger their
                         // change handlers, which then switch the dependent variables' handling.
                         obj.Value = Bit.GetBit(data[1], 0);
-                        obj = (CWGenericDataType)this.GetObject(DATASET.PARAMETER, (int)VAR.DeviceEventSupport);
+                        obj = this.GetObject(DATASET.PARAMETER, (int)VAR.DeviceEventSupport);
                         obj.Value = Bit.GetBit(data[1], 1);
                         break;
                     case (ushort)VDM28_IOLINK.ADR_DEVICE_LED_OPERATION:
@@ -1444,10 +1444,10 @@ namespace CYLEVIO
                     {
                         break;
                     }
-                    ((DTMComm)this.CommModule).TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(this.CommModule.CommunicationReference, (ushort)VDM28_IOLINK.ADR_SYSTEM_COMMAND, 0, new byte[] { 130 }, null), this);
+                    this.CommModule.TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(this.CommModule.CommunicationReference, (ushort)VDM28_IOLINK.ADR_SYSTEM_COMMAND, 0, new byte[] { 130 }, null), this);
                     break;
                 case VAR.ApplicationReset:
-                    ((DTMComm)this.CommModule).TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(this.CommModule.CommunicationReference, (ushort)VDM28_IOLINK.ADR_SYSTEM_COMMAND, 0, new byte[] { 129 }, null), this);
+                    this.CommModule.TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(this.CommModule.CommunicationReference, (ushort)VDM28_IOLINK.ADR_SYSTEM_COMMAND, 0, new byte[] { 129 }, null), this);
                     break;
                 case VAR.DtmDefaultSetting:
                     strText = ((ModDtmMain)this.DTMModule).GetLangStringMsg("MsgResetDtmToDefaults", "");
@@ -1460,18 +1460,18 @@ namespace CYLEVIO
                     }
                     for (int i = 0; i < this.ParameterList.Count; i++)
                     {
-                        obj = (CWGenericDataType)this.GetObject(DATASET.PARAMETER, this.GetIdByName(DATASET.PARAMETER, this.ParameterList[i]));
-                        obj.Value = this.m_DefValueList[(object)this.ParameterList[i]];
+                        obj = this.GetObject(DATASET.PARAMETER, this.GetIdByName(DATASET.PARAMETER, this.ParameterList[i]));
+                        obj.Value = this.m_DefValueList[this.ParameterList[i]];
                         obj.Status = OBJECT_STATUS.SELECTED;
                     }
                     break;
                 case VAR.LocatorIndication:
                     Value8 = Convert.ToByte(Value);
-                    ((DTMComm)this.CommModule).TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(this.CommModule.CommunicationReference, (ushort)VDM28_IOLINK.ADR_DEVICE_LED_OPERATION, 0, new byte[] { Value8 }, null), this);
+                    this.CommModule.TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(this.CommModule.CommunicationReference, (ushort)VDM28_IOLINK.ADR_DEVICE_LED_OPERATION, 0, new byte[] { Value8 }, null), this);
                     break;
                 case VAR.SensorOperation:
                     Value8 = Convert.ToByte(Value);
-                    ((DTMComm)this.CommModule).TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(this.CommModule.CommunicationReference, (ushort)VDM28_IOLINK.ADR_SENSOR_OPERATION, 0, new byte[] { Value8 }, null), this);
+                    this.CommModule.TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(this.CommModule.CommunicationReference, (ushort)VDM28_IOLINK.ADR_SENSOR_OPERATION, 0, new byte[] { Value8 }, null), this);
                     break;
                 case VAR.Q1SwitchPointAnalogNDetermine:
                 case VAR.Q1SwitchPointAnalogFDetermine:

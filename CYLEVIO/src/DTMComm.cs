@@ -43,7 +43,7 @@ namespace CYLEVIO
            int i;
 
            data = new byte[8];
-           int outputmode = BOModule.GetObject(DATASET.DS_LOCAL,97).Int;
+           int outputmode = BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q2ModeAnalog).Int;
            // When the range minimum is requested and output mode 97 is 2, the validator's range
            // minimum for 98 is sent instead of the stored value. OnEventSupportChange rebuilds the
            // block with minvaluesupport false, which restores the stored value.
@@ -51,18 +51,18 @@ namespace CYLEVIO
            {
                // The cast to uint truncates toward zero, so any fraction below 0.1 is lost. For
                // example, 4.06 becomes 40.
-               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue(98) * 10);
+               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q2SwitchPointAnalogN) * 10);
            }
            else
            {
-               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,98).Float * 10);
+               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q2SwitchPointAnalogN).Float * 10);
            }
            uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
            for(i=0; i < 4; i++)
            {
                data[i] = uintbuffer[i];
            }
-           myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,102).Float * 10);
+           myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q2SwitchPointAnalogF).Float * 10);
            uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
            for(i=0; i < 4; i++)
            {
@@ -85,23 +85,23 @@ namespace CYLEVIO
            int i;
            data = new byte[16];
 
-           mode =  BOModule.GetObject(DATASET.DS_LOCAL,75).Int;
+           mode =  BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1Mode).Int;
            // In modes 0 and 1, slot 0 is replaced by the validator's range minimum for 76, but
            // only when minvaluesupport is true.
            if(minvaluesupport && ((mode == 0) || (mode == 1)))
            {
-               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue(76) * 10);
+               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q1SwitchPointN) * 10);
            }
            else
            {
-               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,76).Float * 10);
+               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1SwitchPointN).Float * 10);
            }
            uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
            for(i=0; i < 4; i++)
            {
                data[i] = uintbuffer[i];
            }
-           myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,77).Float * 10);
+           myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1SwitchPointF).Float * 10);
            uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
            for(i=0; i < 4; i++)
            {
@@ -109,13 +109,13 @@ namespace CYLEVIO
            }
            
            // In mode 3, the object 80 slot is replaced by its range minimum instead.
-           if (minvaluesupport && (BOModule.GetObject(DATASET.DS_LOCAL,75).Int == 3))
+           if (minvaluesupport && (BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1Mode).Int == 3))
            {
-               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue(80)  * 10);
+               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q1Hysteresis)  * 10);
            }
            else
            {
-               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,80).Float * 10);
+               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1Hysteresis).Float * 10);
            }
            uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
            // The same four bytes go to offsets 4 and 12, so both slots always stay equal.
@@ -140,34 +140,34 @@ namespace CYLEVIO
            int i;
            data = new byte[16];
 
-           mode = BOModule.GetObject(DATASET.DS_LOCAL, 91).Int;
+           mode = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Mode).Int;
            if (minvaluesupport && ((mode == 0) || (mode == 1)))
            {
-               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue(92) * 10);
+               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q2SwitchPointN) * 10);
            }
            else
            {
-               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL, 92).Float * 10);
+               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2SwitchPointN).Float * 10);
            }
            uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
            for (i = 0; i < 4; i++)
            {
                data[i] = uintbuffer[i];
            }
-           myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL, 93).Float * 10);
+           myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2SwitchPointF).Float * 10);
            uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
            for (i = 0; i < 4; i++)
            {
                data[i + 8] = uintbuffer[i];
            }
 
-           if (minvaluesupport && (BOModule.GetObject(DATASET.DS_LOCAL, 91).Int == 3))
+           if (minvaluesupport && (BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Mode).Int == 3))
            {
-               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue(96) * 10);
+               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q2Hysteresis) * 10);
            }
            else
            {
-               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL, 96).Float * 10);
+               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Hysteresis).Float * 10);
            }
            uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
            for (i = 0; i < 4; i++)
@@ -316,25 +316,25 @@ namespace CYLEVIO
             if (success)
             {
                 CWGenericDataType modulsupportinfo = null;
-                modulsupportinfo =  this.BOModule.GetObject(DATASET.DS_LOCAL,2);
+                modulsupportinfo =  this.BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.DeviceCurrentLoop);
                 if ((modulsupportinfo.Byte == 0) &&
-                    (this.BOModule.GetObject(DATASET.DS_LOCAL,88).Int == 4))
+                    (this.BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q2Functionality).Int == 4))
                 {
                     CToolFunctions.ShowErrorMessage(this.DTMModule,"MsgCurrentLoopNotSupported", "");
 
                 }
-                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, 0x0000, 0x00), (DTMBO)this.BOModule);
-                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, 0x0010, 0x00), (DTMBO)this.BOModule);
-                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, 0x0012, 0x00), (DTMBO)this.BOModule);
-                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, 0x0013, 0x00), (DTMBO)this.BOModule);
-                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, 0x0014, 0x00), (DTMBO)this.BOModule);
-                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, 0x0015, 0x00), (DTMBO)this.BOModule);
-                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, 0x0017, 0x00), (DTMBO)this.BOModule);
-                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, 0x0016, 0x00), (DTMBO)this.BOModule);
-                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, 0x007F, 0x00), (DTMBO)this.BOModule);
-                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, 0x0072, 0x00), (DTMBO)this.BOModule);
+                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, (ushort)VDM28_IOLINK.ADR_MIN_CYCLE_TIME_AND_VENDOR_ID, 0x00), (DTMBO)this.BOModule);
+                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, (ushort)VDM28_IOLINK.ADR_VENDOR_NAME, 0x00), (DTMBO)this.BOModule);
+                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, (ushort)VDM28_IOLINK.ADR_PRODUCT_ID_SERIES, 0x00), (DTMBO)this.BOModule);
+                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, (ushort)VDM28_IOLINK.ADR_ORDER_NUMBER, 0x00), (DTMBO)this.BOModule);
+                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, (ushort)VDM28_IOLINK.ADR_ACCESS_CODE, 0x00), (DTMBO)this.BOModule);
+                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, (ushort)VDM28_IOLINK.ADR_SERIAL_NUMBER, 0x00), (DTMBO)this.BOModule);
+                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, (ushort)VDM28_IOLINK.ADR_FW_VERSION, 0x00), (DTMBO)this.BOModule);
+                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, (ushort)VDM28_IOLINK.ADR_HW_VERSION, 0x00), (DTMBO)this.BOModule);
+                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, (ushort)VDM28_IOLINK.ADR_DEVICE_LED_OPERATION, 0x00), (DTMBO)this.BOModule);
+                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, (ushort)VDM28_IOLINK.ADR_SENSOR_OPERATION, 0x00), (DTMBO)this.BOModule);
                 // This last read passes an extra false argument, unlike the reads above it.
-                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, 0x0070, 0x00, false), (DTMBO)this.BOModule);   
+                TransactionRequest(IOLinkReadTransactionInfo.MakeReadTransaction(CommunicationReference, (ushort)VDM28_IOLINK.ADR_OUTPUTS, 0x00, false), (DTMBO)this.BOModule);   
             }
         }
 
@@ -398,10 +398,10 @@ namespace CYLEVIO
         {
             //Evaluate mode settings here
             bool result = true;
-            if (this.BOModule.GetObject(DATASET.DS_LOCAL,88).Byte == 4)
+            if (this.BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q2Functionality).Byte == 4)
             {
                 // Current Loop (IO Link) is selected, check wether this is supported
-                if (this.BOModule.GetObject(DATASET.DS_LOCAL,2).Byte == 0x00)
+                if (this.BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.DeviceCurrentLoop).Byte == 0x00)
                 {
                     // Current loop is not supported
                     CToolFunctions.ShowErrorMessage(DTMModule,"MsgCurrentLoopNotSupportedDownload", "Download failed");
@@ -431,60 +431,60 @@ namespace CYLEVIO
            String communicationreference = this.CommunicationReference;
 
             // 239 Vendorcode
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x00EF, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_DEVICE_CONFIGURATION, 0x00));
             // 0 Conformation Code
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x0000, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_MIN_CYCLE_TIME_AND_VENDOR_ID, 0x00));
             //16 Tag
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x0010, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_VENDOR_NAME, 0x00));
             //18 Serial number
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x0012, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_PRODUCT_ID_SERIES, 0x00));
             //19 Application specific tag
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x0013, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_ORDER_NUMBER, 0x00));
             //20 Function tag
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x0014, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_ACCESS_CODE, 0x00));
             //21 Location tag 
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x0015, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SERIAL_NUMBER, 0x00));
             //23 Lock pin ...
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x0017, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_FW_VERSION, 0x00));
             //22 Pin code ..
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x0016, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_HW_VERSION, 0x00));
             //24 Lock Condifiguration
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x0018, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_TAG, 0x00));
 
             //Device Status
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x00C0, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SPEC_CODE_USER_BYTE_1, 0x00));
             //Detailed Device Status              
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x00C1, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SPEC_CODE_USER_BYTE_2, 0x00));
 
             //98 Current Output Level
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x62, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_MEASUREMENT_AVERAGING, 0x00));
             //67 M_Unitcode 
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x43, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_MEASUREMENT_OFFSET, 0x00));
             //99 
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x63, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_INPUT_DATA_OPTIONS, 0x00));
             //116
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x74, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_EVENT, 0x00));
             //68
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x44, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_NORM_DISTANCE, 0x00));
             //113
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x71, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_LOCAL_OP, 0x00));
             //126
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x7E, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_DEVICE_LED_STATE, 0x00));
             //112 Hysteresis Switch Output Latch Timer
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x70, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_OUTPUTS, 0x00));
             // Index 0x40 is read here without a label. It is the Q1 threshold block that the
             // download writes.
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x40, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SWITCHPOINT_N1, 0x00));
             //Digital Output I/O Logic
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x41, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SWITCHPOINT_N2, 0x00));
             //Auto Override 0x42
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x42, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SWITCHPOINT_A1, 0x00));
             //Analog Output Mode
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x60, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_OUTPUTS_DETAIL, 0x00));
             //POLARITY in DTM differentm corresponding to description
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x7F, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_DEVICE_LED_OPERATION, 0x00));
             //Filter time in DTM Software Button Timer in Description
-            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x72, 0x00));
+            TUpload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SENSOR_OPERATION, 0x00));
             return TUpload;
         }
 
@@ -528,61 +528,61 @@ namespace CYLEVIO
            int helpserialno;
            byte[] data;
 
-            TDownload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x00EF, 0x00));
-            TDownload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, 0x0000, 0x00));
+            TDownload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_DEVICE_CONFIGURATION, 0x00));
+            TDownload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_MIN_CYCLE_TIME_AND_VENDOR_ID, 0x00));
             //Tag
-            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x0018, 0x00, BOModule.GetObject(DATASET.DS_LOCAL, 34).String));
+            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_TAG, 0x00, BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Tag).String));
             //Serial Number...
             data = new byte[4];
             // A non-numeric or empty text is sent as 0. Only the lower 32 bits are
             // sent, high word first. For example, 305419896 (0x12345678) is sent as 12 34 56 78.
-            Int64.TryParse(BOModule.GetObject(DATASET.DS_LOCAL, 35).String, out serialnumber);
+            Int64.TryParse(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.UserCode1).String, out serialnumber);
             helpserialno = Bit.HighWord(serialnumber);
             data[0] = Bit.HighByte(helpserialno);
             data[1] = Bit.LowByte(helpserialno);
             helpserialno = Bit.LowWord(serialnumber);
             data[2] = Bit.HighByte(helpserialno);
             data[3] = Bit.LowByte(helpserialno);
-            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x00C0, 0x00, data));
+            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SPEC_CODE_USER_BYTE_1, 0x00, data));
             //ApplicationSpecificTag
             data = new byte[2];
             // Only the lower 16 bits of object 36 are sent, high byte first. For example, 258 is
             // sent as 01 02.
-            helpserialno = BOModule.GetObject(DATASET.DS_LOCAL, 36).Int;
+            helpserialno = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.UserCode2).Int;
             data[0] = Bit.HighByte(helpserialno);
             data[1] = Bit.LowByte(helpserialno);
-            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x00C1, 0x00, data));
+            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SPEC_CODE_USER_BYTE_2, 0x00, data));
             //AutoOverride...0x62
             data = new byte[1];
-            data[0] = BOModule.GetObject(DATASET.DS_LOCAL, 45).Byte;
-            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x62, 0x00, data));
+            data[0] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.MeasurementAveraging).Byte;
+            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_MEASUREMENT_AVERAGING, 0x00, data));
             //buttonfunction...i.e Filtertime 0x43
-            Int32 filtertime = (Int32)(((float)BOModule.GetObject(DATASET.DS_LOCAL, 46).Float) * 10);
+            Int32 filtertime = (Int32)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.MeasurementOffset).Float * 10);
             data = CToolFunctions.BigEndianIntToByteArray(filtertime);
-            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x43, 0x00, data));
+            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_MEASUREMENT_OFFSET, 0x00, data));
             //M_Unitcode 0x63
             data = new byte[3];
-            data[0] = BOModule.GetObject(DATASET.DS_LOCAL, 50).Byte; 
-            data[1] = BOModule.GetObject(DATASET.DS_LOCAL, 52).Byte;
+            data[0] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.DistanceFormat).Byte; 
+            data[1] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.DistanceIO).Byte;
             // Bit 1 of byte 1 is set when object 51 is 1. It is ORed onto object 52, so bits
             // already set there are kept.
-            data[1] |= (byte)((BOModule.GetObject(DATASET.DS_LOCAL, 51).Byte == 1) ? 0x02 : 0x00);
-            data[2] = BOModule.GetObject(DATASET.DS_LOCAL, 55).Byte; 
-            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x63, 0x00, data));
+            data[1] |= (byte)((BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.DistanceSignaLevel).Byte == 1) ? 0x02 : 0x00);
+            data[2] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.ProcessDataResolution).Byte; 
+            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_INPUT_DATA_OPTIONS, 0x00, data));
             //Measuring_Range_Unitcode 0x74
             data = new byte[1];
             // Object 56 is packed into bits 0-1 and object 57 into bits 2-3 of the single byte.
-            Bit.PutBitRange(ref data[0], 0, 1, BOModule.GetObject(DATASET.DS_LOCAL, 56).Byte); 
-            Bit.PutBitRange(ref data[0], 2, 3, BOModule.GetObject(DATASET.DS_LOCAL, 57).Byte); 
-            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x74, 0x00, data));
+            Bit.PutBitRange(ref data[0], 0, 1, BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.EventNoSignal).Byte); 
+            Bit.PutBitRange(ref data[0], 2, 3, BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.EventCriticalTemperature).Byte); 
+            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_EVENT, 0x00, data));
             //Measuring rate 0x44
-            UInt32 uiMeasuringRate = (UInt32)(((float)BOModule.GetObject(DATASET.DS_LOCAL, 58).Float) * 10);
+            UInt32 uiMeasuringRate = (UInt32)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.NormalizationDistance).Float * 10);
             data = CToolFunctions.BigEndianUintToByteArray(uiMeasuringRate);
-            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x44, 0x00, data));
+            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_NORM_DISTANCE, 0x00, data));
             //SetPoint Change
             data = new byte[1];
             // Any nonzero value of object 61 is sent as 0x01.
-            if (BOModule.GetObject(DATASET.DS_LOCAL, 61).Int != 0)
+            if (BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.LocalOperation).Int != 0)
             {
                 data[0] = 0x01;
             }
@@ -590,62 +590,62 @@ namespace CYLEVIO
             {
                 data[0] = 0x00;
             }
-            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction (communicationreference,0x71,0x00,data));
+            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction (communicationreference,(ushort)VDM28_IOLINK.ADR_LOCAL_OP,0x00,data));
            //SetPointChangeValue 0x7E
             data = new byte[1];
-            data[0] = BOModule.GetObject(DATASET.DS_LOCAL, 62).Byte;
-            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x7E, 0x00, data));
+            data[0] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.IOLed).Byte;
+            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_DEVICE_LED_STATE, 0x00, data));
 
             //Beginning 0x40
             data = new byte[6];
-            data[0] = BOModule.GetObject(DATASET.DS_LOCAL, 74).Byte;//mode_o1
-            data[1] = BOModule.GetObject(DATASET.DS_LOCAL, 90).Byte;//mode_o2
-            data[2] = BOModule.GetObject(DATASET.DS_LOCAL, 72).Byte;//action_mode
-            data[3] = BOModule.GetObject(DATASET.DS_LOCAL, 88).Byte;//Analog_Mode
+            data[0] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q1Polarity).Byte;//mode_o1
+            data[1] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Polarity).Byte;//mode_o2
+            data[2] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q1Functionality).Byte;//action_mode
+            data[3] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Functionality).Byte;//Analog_Mode
             // If current loop is selected but unsupported, 0 is sent in place of 4. If it is
             // supported, object 91 (the Q2 mode) is reset to 0 in the local data, and the 0x60
             // write below then sends that 0.
             if (data[3] == 4)// currentloop
             {
-                if (BOModule.GetObject(DATASET.DS_LOCAL, 2).Byte == 0)
+                if (BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.DeviceCurrentLoop).Byte == 0)
                 {
                     data[3] = 0x00;
                 }
                 else
                 {
-                    BOModule.GetObject(DATASET.DS_LOCAL, 91).Value = (Int32)0;
+                    BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Mode).Value = 0;
                 }
             }
-            data[4] = BOModule.GetObject(DATASET.DS_LOCAL, 73).Byte;//act_type
-            data[5] = BOModule.GetObject(DATASET.DS_LOCAL, 89).Byte;//q2_mode
+            data[4] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q1PulseExtension).Byte;//act_type
+            data[5] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2PulseExtension).Byte;//q2_mode
             // SM128: sometimes the teach meas value is written incorrectly.
             // therefore we need to keep track wether the device has Q2 activated...
             // this is done in the MeasuredValueDiagnosisHelper
             m_MeasuredValueDiagnosisHelper.SetQ2InactiveFlag(data[3] == 3 || data[3] == 4);
             // The output-mode write is kept in a field, so OnCurrentLoopSupportChange can still
             // patch byte 3 before the transaction is performed on disconnect.
-            m_OutputModeDownloadTransaction = IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x0070, 0x00, data);
+            m_OutputModeDownloadTransaction = IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_OUTPUTS, 0x00, data);
             TDownload.Enqueue(m_OutputModeDownloadTransaction);
             //Q1Distance...q2distance...current
             data = GetDistanceThresholdQ1(true);
-            m_DistanceThresholdQ1Transaction = IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x0040, 0x00, data);
+            m_DistanceThresholdQ1Transaction = IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SWITCHPOINT_N1, 0x00, data);
             TDownload.Enqueue(m_DistanceThresholdQ1Transaction);
             data = GetDistanceThresholdQ2(true);
-            m_DistanceThresholdQ2Transaction = IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x0041, 0x00, data);
+            m_DistanceThresholdQ2Transaction = IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SWITCHPOINT_N2, 0x00, data);
             TDownload.Enqueue(m_DistanceThresholdQ2Transaction);
             data = GetCurrentLoop(true);
-            m_CurrentLoopTransaction = IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x0042, 0x00, data); ;
+            m_CurrentLoopTransaction = IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SWITCHPOINT_A1, 0x00, data); ;
             TDownload.Enqueue(m_CurrentLoopTransaction);
             //Operatingmode and Analog Output mode 0x60
             data = new byte[3];
             // Byte 0 holds the Q1 mode and byte 1 holds the Q2 mode. Byte 2 packs object 108 into
             // bit 4 and object 97 into bits 0-1, with all other bits zero.
-            data[0] = BOModule.GetObject(DATASET.DS_LOCAL, 75).Byte;
-            data[1] = BOModule.GetObject(DATASET.DS_LOCAL, 91).Byte;
+            data[0] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q1Mode).Byte;
+            data[1] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Mode).Byte;
             data[2] = 0x00;
-            Bit.PutBit(ref data[2], 4, BOModule.GetObject(DATASET.DS_LOCAL, 108).Byte);
-            Bit.PutBitRange(ref data[2], 0, 1, BOModule.GetObject(DATASET.DS_LOCAL, 97).Byte);  
-            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, 0x0060, 0x00, data));
+            Bit.PutBit(ref data[2], 4, BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2ModeAnalogSubstitution).Byte);
+            Bit.PutBitRange(ref data[2], 0, 1, BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2ModeAnalog).Byte);  
+            TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_OUTPUTS_DETAIL, 0x00, data));
             return TDownload;
         }
 
@@ -676,7 +676,7 @@ namespace CYLEVIO
             if (m_OutputModeDownloadTransaction != null)
             {
                 CWGenericDataType modulsupportinfo = null;
-                modulsupportinfo =  this.BOModule.GetObject(DATASET.DS_LOCAL,2);
+                modulsupportinfo =  this.BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.DeviceCurrentLoop);
                 if ((modulsupportinfo.Byte == 0) &&
                     (m_OutputModeDownloadTransaction.DataRequest[3]== 4))
                 {
@@ -726,18 +726,18 @@ namespace CYLEVIO
                     {
                         // Index 0x00EF is the vendor-code index that is also read first in the
                         // upload and download queues.
-                        ushort[] devicestatus = {0x00EF};
+                        ushort[] devicestatus = {(ushort)VDM28_IOLINK.ADR_DEVICE_CONFIGURATION};
                         CWGenericDataType modulsupportinfo = null; 
                         m_ConnectValidator = new IOLinkConnectValidator(DTMModule, ((DTMBO)BOModule).IoLinkVendorId1, ((DTMBO)BOModule).IoLinkVendorId2,
                             ((DTMBO)BOModule).IoLinkDeviceId1, ((DTMBO)BOModule).IoLinkDeviceId2, ((DTMBO)BOModule).IoLinkDeviceId3,
                             devicestatus, (DTMBO)this.BOModule);
                         m_ConnectValidator.ValidateFinished += new DelegateValidateFinished(IOLinkValidateFinished);
                         m_MeasuredValueDiagnosisHelper = new MeasuredValueDiagnosisHelper((ModDtmMain)DTMModule);
-                        modulsupportinfo =  this.BOModule.GetObject(DATASET.DS_LOCAL,2);
+                        modulsupportinfo =  this.BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.DeviceCurrentLoop);
                         // These delegates are attached after the helper exists, so the handlers
                         // can rely on the transactions and the helper that the download builds.
                         modulsupportinfo.AddDelegate(new ObjectChanged(OnCurrentLoopSupportChange));
-                        modulsupportinfo = this.BOModule.GetObject(DATASET.DS_LOCAL, 3);
+                        modulsupportinfo = this.BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.DeviceEventSupport);
                         modulsupportinfo.AddDelegate(new ObjectChanged(OnEventSupportChange)); 
                     }
                     break;

@@ -524,41 +524,41 @@ namespace CYLEVIO
         {
            TransactionQueue TDownload = new TransactionQueue();
            String communicationreference = this.CommunicationReference;
-           long serialnumber = 0;
-           int helpserialno;
+           long usercode1 = 0;
+           int helpword;
            byte[] data;
 
             TDownload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_DEVICE_CONFIGURATION, 0x00));
             TDownload.Enqueue(IOLinkReadTransactionInfo.MakeReadTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_MIN_CYCLE_TIME_AND_VENDOR_ID, 0x00));
             //Tag
             TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_TAG, 0x00, BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Tag).String));
-            //Serial Number...
+            //User code 1...
             data = new byte[4];
             // A non-numeric or empty text is sent as 0. Only the lower 32 bits are
             // sent, high word first. For example, 305419896 (0x12345678) is sent as 12 34 56 78.
-            Int64.TryParse(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.UserCode1).String, out serialnumber);
-            helpserialno = Bit.HighWord(serialnumber);
-            data[0] = Bit.HighByte(helpserialno);
-            data[1] = Bit.LowByte(helpserialno);
-            helpserialno = Bit.LowWord(serialnumber);
-            data[2] = Bit.HighByte(helpserialno);
-            data[3] = Bit.LowByte(helpserialno);
+            Int64.TryParse(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.UserCode1).String, out usercode1);
+            helpword = Bit.HighWord(usercode1);
+            data[0] = Bit.HighByte(helpword);
+            data[1] = Bit.LowByte(helpword);
+            helpword = Bit.LowWord(usercode1);
+            data[2] = Bit.HighByte(helpword);
+            data[3] = Bit.LowByte(helpword);
             TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SPEC_CODE_USER_BYTE_1, 0x00, data));
             //ApplicationSpecificTag
             data = new byte[2];
             // Only the lower 16 bits of object 36 are sent, high byte first. For example, 258 is
             // sent as 01 02.
-            helpserialno = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.UserCode2).Int;
-            data[0] = Bit.HighByte(helpserialno);
-            data[1] = Bit.LowByte(helpserialno);
+            helpword = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.UserCode2).Int;
+            data[0] = Bit.HighByte(helpword);
+            data[1] = Bit.LowByte(helpword);
             TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SPEC_CODE_USER_BYTE_2, 0x00, data));
             //AutoOverride...0x62
             data = new byte[1];
             data[0] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.MeasurementAveraging).Byte;
             TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_MEASUREMENT_AVERAGING, 0x00, data));
-            //buttonfunction...i.e Filtertime 0x43
-            Int32 filtertime = (Int32)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.MeasurementOffset).Float * 10);
-            data = CToolFunctions.BigEndianIntToByteArray(filtertime);
+            //Measurement offset 0x43
+            Int32 offset = (Int32)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.MeasurementOffset).Float * 10);
+            data = CToolFunctions.BigEndianIntToByteArray(offset);
             TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_MEASUREMENT_OFFSET, 0x00, data));
             //M_Unitcode 0x63
             data = new byte[3];
@@ -575,9 +575,9 @@ namespace CYLEVIO
             Bit.PutBitRange(ref data[0], 0, 1, BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.EventNoSignal).Byte); 
             Bit.PutBitRange(ref data[0], 2, 3, BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.EventCriticalTemperature).Byte); 
             TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_EVENT, 0x00, data));
-            //Measuring rate 0x44
-            UInt32 uiMeasuringRate = (UInt32)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.NormalizationDistance).Float * 10);
-            data = CToolFunctions.BigEndianUintToByteArray(uiMeasuringRate);
+            //Normalization distance 0x44
+            UInt32 uiNormDistance = (UInt32)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.NormalizationDistance).Float * 10);
+            data = CToolFunctions.BigEndianUintToByteArray(uiNormDistance);
             TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_NORM_DISTANCE, 0x00, data));
             //SetPoint Change
             data = new byte[1];

@@ -31,8 +31,8 @@ namespace CYLEVIO
         }
 
         /// <summary>
-        /// Builds the 8-byte current-loop block. Bytes 0-3 hold object 98 and bytes 4-7 hold object
-        /// 102, each as the value times 10, cast to uint and written big-endian. For example, 12.5
+        /// Builds the 8-byte current-loop block. Bytes 0-3 hold Q2SwitchPointAnalogN and bytes 4-7 hold
+        /// Q2SwitchPointAnalogF, each as the value times 10, cast to uint and written big-endian. For example, 12.5
         /// becomes 125, written as 00 00 00 7D.
         /// </summary>
         private byte[] GetCurrentLoop(Boolean minvaluesupport)
@@ -44,8 +44,8 @@ namespace CYLEVIO
 
            data = new byte[8];
            int outputmode = BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q2ModeAnalog).Int;
-           // When the range minimum is requested and output mode 97 is 2, the validator's range
-           // minimum for 98 is sent instead of the stored value. OnEventSupportChange rebuilds the
+           // When the range minimum is requested and Q2ModeAnalog is 2, the validator's range
+           // minimum for Q2SwitchPointAnalogN is sent instead of the stored value. OnEventSupportChange rebuilds the
            // block with minvaluesupport false, which restores the stored value.
            if (minvaluesupport && (outputmode == 2))
            {
@@ -73,8 +73,8 @@ namespace CYLEVIO
 
         /// <summary>
         /// Builds the 16-byte Q1 threshold block with four big-endian uint slots, each holding a
-        /// value times 10. Bytes 0-3 hold object 76, bytes 8-11 hold object 77, and bytes 4-7 and
-        /// 12-15 both carry object 80.
+        /// value times 10. Bytes 0-3 hold Q1SwitchPointN, bytes 8-11 hold Q1SwitchPointF, and bytes 4-7 and
+        /// 12-15 both carry Q1Hysteresis.
         /// </summary>
         private byte[] GetDistanceThresholdQ1(Boolean minvaluesupport) 
         {
@@ -86,7 +86,7 @@ namespace CYLEVIO
            data = new byte[16];
 
            mode =  BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1Mode).Int;
-           // In modes 0 and 1, slot 0 is replaced by the validator's range minimum for 76, but
+           // In modes 0 and 1, slot 0 is replaced by the validator's range minimum for Q1SwitchPointN, but
            // only when minvaluesupport is true.
            if(minvaluesupport && ((mode == 0) || (mode == 1)))
            {
@@ -108,7 +108,7 @@ namespace CYLEVIO
                data[i + 8] = uintbuffer[i];
            }
            
-           // In mode 3, the object 80 slot is replaced by its range minimum instead.
+           // In mode 3, the Q1Hysteresis slot is replaced by its range minimum instead.
            if (minvaluesupport && (BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1Mode).Int == 3))
            {
                myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q1Hysteresis)  * 10);
@@ -128,7 +128,7 @@ namespace CYLEVIO
         }
 
         /// <summary>
-        /// This mirrors GetDistanceThresholdQ1 for Q2, using mode 91 and objects 92, 93 and 96 in
+        /// This mirrors GetDistanceThresholdQ1 for Q2, using Q2Mode and Q2SwitchPointN, Q2SwitchPointF and Q2Hysteresis in
         /// the same 16-byte layout.
         /// </summary>
         private byte[] GetDistanceThresholdQ2(Boolean minvaluesupport)
@@ -307,8 +307,8 @@ namespace CYLEVIO
         }
 
         /// <summary>
-        /// Runs after connect validation. On success, it warns once when current-loop output (88 ==
-        /// 4) is configured but the device reports no support (object 2 is 0). It then reads back
+        /// Runs after connect validation. On success, it warns once when current-loop output (Q2Functionality ==
+        /// 4) is configured but the device reports no support (DeviceCurrentLoop is 0). It then reads back
         /// the identification and setting indices.
         /// </summary>
         private void IOLinkValidateFinished(object source, Boolean success)
@@ -391,7 +391,7 @@ namespace CYLEVIO
         }
 
         /// <summary>
-        /// Refuses the download up front when current loop (88 == 4) is selected but object 2
+        /// Refuses the download up front when current loop (Q2Functionality == 4) is selected but DeviceCurrentLoop
         /// reports it is unsupported. The base download is then never started.
         /// </summary>
         protected override bool HandleIDtmOnlineParameter_DownloadRequest(string invokeId, String parameterPath)
@@ -546,7 +546,7 @@ namespace CYLEVIO
             TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_SPEC_CODE_USER_BYTE_1, 0x00, data));
             //ApplicationSpecificTag
             data = new byte[2];
-            // Only the lower 16 bits of object 36 are sent, high byte first. For example, 258 is
+            // Only the lower 16 bits of UserCode2 are sent, high byte first. For example, 258 is
             // sent as 01 02.
             helpword = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.UserCode2).Int;
             data[0] = Bit.HighByte(helpword);
@@ -564,14 +564,14 @@ namespace CYLEVIO
             data = new byte[3];
             data[0] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.DistanceFormat).Byte; 
             data[1] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.DistanceIO).Byte;
-            // Bit 1 of byte 1 is set when object 51 is 1. It is ORed onto object 52, so bits
+            // Bit 1 of byte 1 is set when DistanceSignaLevel is 1. It is ORed onto DistanceIO, so bits
             // already set there are kept.
             data[1] |= (byte)((BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.DistanceSignaLevel).Byte == 1) ? 0x02 : 0x00);
             data[2] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.ProcessDataResolution).Byte; 
             TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_INPUT_DATA_OPTIONS, 0x00, data));
             //Measuring_Range_Unitcode 0x74
             data = new byte[1];
-            // Object 56 is packed into bits 0-1 and object 57 into bits 2-3 of the single byte.
+            // EventNoSignal is packed into bits 0-1 and EventCriticalTemperature into bits 2-3 of the single byte.
             Bit.PutBitRange(ref data[0], 0, 1, BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.EventNoSignal).Byte); 
             Bit.PutBitRange(ref data[0], 2, 3, BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.EventCriticalTemperature).Byte); 
             TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_EVENT, 0x00, data));
@@ -581,7 +581,7 @@ namespace CYLEVIO
             TDownload.Enqueue(IOLinkWriteTransactionInfo.MakeWriteTransaction(communicationreference, (ushort)VDM28_IOLINK.ADR_NORM_DISTANCE, 0x00, data));
             //SetPoint Change
             data = new byte[1];
-            // Any nonzero value of object 61 is sent as 0x01.
+            // Any nonzero value of LocalOperation is sent as 0x01.
             if (BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.LocalOperation).Int != 0)
             {
                 data[0] = 0x01;
@@ -603,7 +603,7 @@ namespace CYLEVIO
             data[2] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q1Functionality).Byte;//action_mode
             data[3] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Functionality).Byte;//Analog_Mode
             // If current loop is selected but unsupported, 0 is sent in place of 4. If it is
-            // supported, object 91 (the Q2 mode) is reset to 0 in the local data, and the 0x60
+            // supported, Q2Mode is reset to 0 in the local data, and the 0x60
             // write below then sends that 0.
             if (data[3] == 4)// currentloop
             {
@@ -638,8 +638,8 @@ namespace CYLEVIO
             TDownload.Enqueue(m_CurrentLoopTransaction);
             //Operatingmode and Analog Output mode 0x60
             data = new byte[3];
-            // Byte 0 holds the Q1 mode and byte 1 holds the Q2 mode. Byte 2 packs object 108 into
-            // bit 4 and object 97 into bits 0-1, with all other bits zero.
+            // Byte 0 holds the Q1 mode and byte 1 holds the Q2 mode. Byte 2 packs Q2ModeAnalogSubstitution into
+            // bit 4 and Q2ModeAnalog into bits 0-1, with all other bits zero.
             data[0] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q1Mode).Byte;
             data[1] = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Mode).Byte;
             data[2] = 0x00;
@@ -668,7 +668,7 @@ namespace CYLEVIO
         }
 
         /// <summary>
-        /// If object 2 changes to "not supported" while a download is pending with analog mode 4,
+        /// If DeviceCurrentLoop changes to "not supported" while a download is pending with analog mode 4,
         /// byte 3 of the queued write is changed to 0 in place and the user is warned.
         /// </summary>
         private void OnCurrentLoopSupportChange(CWGenericDataType Changed)
@@ -687,7 +687,7 @@ namespace CYLEVIO
         }
 
         /// <summary>
-        /// When object 3 becomes 0, the pending threshold and current-loop writes are rebuilt from
+        /// When DeviceEventSupport becomes 0, the pending threshold and current-loop writes are rebuilt from
         /// the stored values instead of range minimums. Other values leave them unchanged.
         /// </summary>
         private void OnEventSupportChange(CWGenericDataType Changed)
@@ -711,8 +711,8 @@ namespace CYLEVIO
 
         /// <summary>
         /// The validator, the helper and the change delegates are created only once, on the first
-        /// switch to offline. This keeps the delegates from being registered twice on objects 2 and
-        /// 3.
+        /// switch to offline. This keeps the delegates from being registered twice on DeviceCurrentLoop and
+        /// DeviceEventSupport.
         /// </summary>
         private void OnStateChange(FDT_STATE oldState, FDT_STATE newState)
         {

@@ -6,16 +6,16 @@ namespace CYLEVIO {
   /// The IBaseVariableManager members are public so that a page can re-implement InitializeControl.
   /// </summary>
   public class DTMBaseDisplayControl : SELBERO.BaseUI.GenericControl.BaseDisplayControl, SELBERO.BaseUI.IBaseVariableManager {
-    public DTMBaseDisplayControl(string n) : base(n) {}
-    public DTMBaseDisplayControl(string n, bool b) : base(n, b) {}
+    public DTMBaseDisplayControl(string displayName) : base(displayName) {}
+    public DTMBaseDisplayControl(string displayName, bool b) : base(displayName, b) {}
 
     /// <summary>Whether the page shows the device logo; every page sets it off.</summary>
     public bool ShowLogo { get; set; }
     /// <summary>The area of the page the base paint leaves to the page.</summary>
     public Rectangle ClipRectangle { get; set; }
 
-    public void OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState s) {}
-    public void InitializeControl(CWGenericSDKModule.IXPComponentManager c, SELBERO.BaseUI.IBaseDisplayManager d) {}
+    public void OnConnectionStatusChange(SDKTYPELIBLib.enumSDKConnectionState status) {}
+    public void InitializeControl(CWGenericSDKModule.IXPComponentManager componentManager, SELBERO.BaseUI.IBaseDisplayManager displayManager) {}
     public void Lock() {}
     public void Unlock() {}
   }

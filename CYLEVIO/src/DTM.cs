@@ -159,7 +159,7 @@ namespace CYLEVIO
 			// Help Menu
 			MenuHelp = DataSource + 1, MenuExport, MenuAbout,
 
-			// appended: variables of the business object
+			// variables of the business object
 			DtmNumber, DtmDeviceName, CreationTime, QuickTag, ParameterChecksum,
 			SimulationHeadline, SimulationTagText, SimulationHwFwText, InputDataOptions, EventHeadline,
 			Q1PnpPnp, Q2PnpPnp, IOLinkInfoHeadline, IOLinkMSequence, IOLinkProfile, IOLinkRevision, IOLinkPortMode,

@@ -1,5 +1,4 @@
 using System;
-// ------------------------------------------------------------------ project-local types missing from 003_CYLEVIO
 namespace CYLEVIO
 {
     // The values are the device's indices.

@@ -37,7 +37,7 @@ namespace CYLEVIO
 			SetState(HELPERSTATE.WAITSTARTTHRESHOLD);
 			// This writes one command byte to index 2, subindex 0. Its response moves the state on
 			// to polling the event code.
-			m_Comm.TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(m_Comm.CommunicationReference, 2, 0, new byte[1]{0xB0}), this);
+			m_Comm.TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(m_Comm.CommunicationReference, (ushort)VDM28_IOLINK.ADR_SYSTEM_COMMAND, 0, new byte[1]{0xB0}), this);
 
 			Tracer.TraceOut();
 		}
@@ -158,14 +158,14 @@ namespace CYLEVIO
 			{
 				case HELPERSTATE.START:
 				{
-					m_Bo.GetObject(DATASET.WORKING, 85).Handling = HANDLING.READONLY;//v_measuring_mode
-					m_Bo.GetObject(DATASET.WORKING, 84).Handling = HANDLING.READONLY;//v_event_code
-					m_Bo.GetObject(DATASET.WORKING, 79).Handling = HANDLING.READONLY;//v_smu
-					m_Bo.GetObject(DATASET.WORKING, 78).Handling = HANDLING.READONLY;//v_mmu
-					m_Bo.GetObject(DATASET.WORKING, 107).Handling = HANDLING.READONLY;//v_sw01
-					m_Bo.GetObject(DATASET.WORKING, 106).Handling = HANDLING.READONLY;//v_sw00
-					m_Bo.GetObject(DATASET.WORKING, 95).Handling = HANDLING.READONLY;//t_trend_mod_med
-					m_Bo.GetObject(DATASET.WORKING, 94).Handling = HANDLING.READONLY;//t_trend_mod_fast
+					m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q1SwitchPointAnalogFDetermine).Handling = HANDLING.READONLY;
+					m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q1SwitchPointAnalogNDetermine).Handling = HANDLING.READONLY;
+					m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q1SwitchPointFDetermine).Handling = HANDLING.READONLY;
+					m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q1SwitchPointNDetermine).Handling = HANDLING.READONLY;
+					m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q2SwitchPointAnalogFDetermine).Handling = HANDLING.READONLY;
+					m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q2SwitchPointAnalogNDetermine).Handling = HANDLING.READONLY;
+					m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q2SwitchPointFDetermine).Handling = HANDLING.READONLY;
+					m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q2SwitchPointNDetermine).Handling = HANDLING.READONLY;
 					break;
 				}	
 				case HELPERSTATE.FINISH:
@@ -174,14 +174,14 @@ namespace CYLEVIO
 					// variables stay read-only.
 					if (m_Bo.IsCommunicationSet)
 					{
-						m_Bo.GetObject(DATASET.WORKING, 85).Handling = HANDLING.WRITEONLINE;//v_measuring_mode
-						m_Bo.GetObject(DATASET.WORKING, 84).Handling = HANDLING.WRITEONLINE;//v_event_code
-						m_Bo.GetObject(DATASET.WORKING, 79).Handling = HANDLING.WRITEONLINE;//v_smu
-						m_Bo.GetObject(DATASET.WORKING, 78).Handling = HANDLING.WRITEONLINE;//v_mmu
-						m_Bo.GetObject(DATASET.WORKING, 107).Handling = HANDLING.WRITEONLINE;//v_sw01
-						m_Bo.GetObject(DATASET.WORKING, 106).Handling = HANDLING.WRITEONLINE;//v_sw00
-						m_Bo.GetObject(DATASET.WORKING, 95).Handling = HANDLING.WRITEONLINE;//t_trend_mod_med
-						m_Bo.GetObject(DATASET.WORKING, 94).Handling = HANDLING.WRITEONLINE;//t_trend_mod_fast
+						m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q1SwitchPointAnalogFDetermine).Handling = HANDLING.WRITEONLINE;
+						m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q1SwitchPointAnalogNDetermine).Handling = HANDLING.WRITEONLINE;
+						m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q1SwitchPointFDetermine).Handling = HANDLING.WRITEONLINE;
+						m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q1SwitchPointNDetermine).Handling = HANDLING.WRITEONLINE;
+						m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q2SwitchPointAnalogFDetermine).Handling = HANDLING.WRITEONLINE;
+						m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q2SwitchPointAnalogNDetermine).Handling = HANDLING.WRITEONLINE;
+						m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q2SwitchPointFDetermine).Handling = HANDLING.WRITEONLINE;
+						m_Bo.GetObject(DATASET.WORKING, (int)VAR.Q2SwitchPointNDetermine).Handling = HANDLING.WRITEONLINE;
 					}
 
 					Dispose();

@@ -56,7 +56,7 @@ namespace CYLEVIO
 
             // Only index 0xED is polled; the response handler decodes only this index.
             m_ReadIndeces = new UInt16[1];
-            m_ReadIndeces[0] = 0xED;
+            m_ReadIndeces[0] = DTMConsts.CINDEX_BULKREAD;
 
 
             m_Timer = new Timer();
@@ -273,7 +273,7 @@ namespace CYLEVIO
 
                     switch (ReadIndex)
                     {
-                        case 0xED:
+                        case DTMConsts.CINDEX_BULKREAD:
                             /***********************************************/
 
                             int signalQualitySensor = 0;
@@ -289,11 +289,11 @@ namespace CYLEVIO
                             // Byte 3 holds the format flags; each set flag adds 2 low bits that
                             // are shifted off the raw word. Example: both flags set removes 4
                             // bits, so 0x1230 becomes 0x123.
-                            m_SignalQualityFlag = ((((int)data[3]) & 0x02) == 0x02);
-                            m_BinaryFlag = ((((int)data[3]) & 0x01) == 0x01);
-                            m_DataResolution = (int)data[4];
+                            m_SignalQualityFlag = ((data[3] & 0x02) == 0x02);
+                            m_BinaryFlag = ((data[3] & 0x01) == 0x01);
+                            m_DataResolution = data[4];
 
-                            signalWord = (int)Bit.MakeWord(data[0], data[1]);
+                            signalWord = Bit.MakeWord(data[0], data[1]);
 
                             m_Bo.FillBoValue(VAR.OutputValueHex, false, ("0x" + signalWord.ToString("X4")));
                             m_Bo.FillBoValue(VAR.OutputValueBin, false, ("0b" + Convert.ToString(signalWord, 2).PadLeft(16, '0')));
@@ -330,14 +330,14 @@ namespace CYLEVIO
                                     default:
                                         byte[] converter = new Byte[4];
                                         Single fValue = 0;
-                                        converter[0] = (byte) 0;
+                                        converter[0] = 0;
                                         converter[1] = data[5];
                                         converter[2] = data[6];
                                         converter[3] = data[7];
                                         // The range comes from bytes 5..7 as a 24-bit big-endian
                                         // value in 0.1 mm, then scaled linearly over the shifted
                                         // full-scale count.
-                                        fValue = (Single)(CToolFunctions.BigEndianBytesToUint(converter, 0)/10f);
+                                        fValue = CToolFunctions.BigEndianBytesToUint(converter, 0)/10f;
                                         signalWord = (int)(fValue/((65535-1) >> signalQualitySensor)*signalWord);                                      
                                         break;                                    
                                 }    // switch                                                                  
@@ -350,9 +350,9 @@ namespace CYLEVIO
                                                       
                             // Byte 11 bit 0 is Q1, bit 1 is Q2, and bits 2..3 are the signal
                             // level, shown offset by 1.
-                            signalQualitySensor = (int)(data[11] >> 0) & 0x01;
-                            signalQuality = (int)(data[11] >> 1) & 0x01;
-                            signalLevel = (int)Bit.GetBitRange(data[11], 2, 3);
+                            signalQualitySensor = (data[11] >> 0) & 0x01;
+                            signalQuality = (data[11] >> 1) & 0x01;
+                            signalLevel = Bit.GetBitRange(data[11], 2, 3);
 
                             m_Bo.FillBoValue(VAR.OutputStateQ1, false, ((signalQualitySensor == 1) ? 1 : 0));
                             if (m_BinaryFlag) 
@@ -383,7 +383,7 @@ namespace CYLEVIO
                             else
                             {
                                 // Integer division by 10; example: 12345 is shown as 1234 mm.
-                                setValue = (int)(signalWord / 10);
+                                setValue = signalWord / 10;
                                 statusSensor = setValue.ToString() + " mm";
                             }
                             m_Bo.FillBoValue(VAR.OutputValue, false, (statusSensor));
@@ -403,7 +403,7 @@ namespace CYLEVIO
                             m_Bo.FillBoValue(VAR.TrendData, false, status + ": Q2=" + (m_Q2InactiveFlag ? "0" : signalQuality.ToString("0")));
                             m_Bo.FillBoValue(VAR.TrendData, false, status + ": SIGNAL=" + signalLevel.ToString("0"));
 
-                            setValue = (int)data[19];
+                            setValue = data[19];
                             m_Bo.FillBoValue(VAR.DeviceStatus, false, setValue + 1);
 
                             setValue = Bit.MakeWord(data[17], data[18]);
@@ -412,45 +412,45 @@ namespace CYLEVIO
 
                             // The displayed event, status and control fields are shown as
                             // enumeration indexes offset by 1, so a raw 0 becomes 1.
-                            m_Bo.FillBoValue(VAR.LastEventInstance, false, (int)(((int)data[14]) & 0x07) + 1);
-                            m_Bo.FillBoValue(VAR.LastEventMode, false,(int)(Bit.GetBitRange(data[14], 6, 7)) + 1);
-                            m_Bo.FillBoValue(VAR.LastEventCategory, false, (int)(Bit.GetBitRange(data[14], 4, 5)) + 1);
+                            m_Bo.FillBoValue(VAR.LastEventInstance, false, (data[14] & 0x07) + 1);
+                            m_Bo.FillBoValue(VAR.LastEventMode, false,Bit.GetBitRange(data[14], 6, 7) + 1);
+                            m_Bo.FillBoValue(VAR.LastEventCategory, false, Bit.GetBitRange(data[14], 4, 5) + 1);
                             m_Bo.FillBoValue(VAR.LastEventCode, false, ("0x" + Bit.MakeWord(data[15], data[16]).ToString("X4")));
 
-                            m_Bo.FillBoValue(VAR.LocalControl, false,(int)Bit.GetBit(data[12],0)+ 1);
+                            m_Bo.FillBoValue(VAR.LocalControl, false,Bit.GetBit(data[12],0)+ 1);
 
                             if((data[13] & 0xF0) != 0)
                                 value = 1;
                             else
                                 value = 0;
                             m_Bo.FillBoValue(VAR.SetButtonState, false, value + 1);
-                            m_Bo.FillBoValue(VAR.SetButtonStateLed, false, ((int)value) == 0?0:1);
+                            m_Bo.FillBoValue(VAR.SetButtonStateLed, false, value == 0?0:1);
 
-                            value = (byte)(((int)data[13]) & 0x0F);                           
-                            m_Bo.FillBoValue(VAR.SwitchSetting, false, (int)value + 1);
+                            value = (byte)(data[13] & 0x0F);                           
+                            m_Bo.FillBoValue(VAR.SwitchSetting, false, value + 1);
 
                             // This re-reads the flags from bytes 6 and 7, overwriting the values
                             // taken from bytes 3 and 4. The results feed the next decode only
                             // through these fields.
-                            m_SignalQualityFlag = ((((int)data[6]) & 0x02) == 0x02);
-                            m_BinaryFlag = ((((int)data[6]) & 0x01) == 0x01);
-                            m_DataResolution = (int)data[7];
+                            m_SignalQualityFlag = ((data[6] & 0x02) == 0x02);
+                            m_BinaryFlag = ((data[6] & 0x01) == 0x01);
+                            m_DataResolution = data[7];
 
                             if(Bit.GetBit(data[12], 1)==0)
-                                value = 5;
+                                value = DTMConsts.CLECCOLOR_RED;
                             else
                                value = 0;
                             m_Bo.FillBoValue(VAR.EmitterColor, false, value);
 
                             // Both LEDs are driven from the same bit 2 of byte 12.
                             if (Bit.GetBit(data[12], 2) != 0)
-                                value = 194;
+                                value = DTMConsts.CLECCOLOR_GREEN_BLINK1;
                             else
                                 value = 0;
                             m_Bo.FillBoValue(VAR.DeviceGreenLED, false, value);
 
                             if (Bit.GetBit(data[12], 2) != 0)
-                                value = 193;
+                                value = DTMConsts.CLECCOLOR_YELLOW_BLINK1;
                             else
                                 value = 0;
                             m_Bo.FillBoValue(VAR.DeviceYellowLED, false, value);

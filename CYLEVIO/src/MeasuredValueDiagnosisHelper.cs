@@ -229,7 +229,7 @@ namespace CYLEVIO
             DateTime timeStamp;
 
             int signalWord = 0;                   
-            int setValue, cprValue;
+            int setValue, resolutionFactor;
             String distanceString;
 
             if (TInfo is IOLinkReadTransactionInfo)
@@ -279,7 +279,7 @@ namespace CYLEVIO
                             int signalQualitySensor = 0;
                             int signalQuality = 0;
                             int signalLevel = 0;
-                            int outputValueHex = 0;
+                            int outOfRangeWord = 0;
                             String statusSensor = "";
                             String status = "";
                             byte value = 0;
@@ -307,9 +307,9 @@ namespace CYLEVIO
                             signalWord = signalWord >> signalQualitySensor;
                             // An all-ones word after shifting (0xFFFF >> n) is the sensor's
                             // out-of-range marker.
-                            outputValueHex = 0xffff >> signalQualitySensor;
+                            outOfRangeWord = 0xffff >> signalQualitySensor;
 
-                            if(signalWord != outputValueHex)
+                            if(signalWord != outOfRangeWord)
                             {
                                 switch (value) 
                                 {
@@ -319,12 +319,12 @@ namespace CYLEVIO
                                     case (0): 
                                         switch (m_DataResolution) 
                                         {
-                                            case (3): cprValue = 10; break;
-                                            case (2): cprValue =  5; break;
-                                            case (1): cprValue =  2; break;
-                                            default : cprValue =  1; break;
+                                            case (3): resolutionFactor = 10; break;
+                                            case (2): resolutionFactor =  5; break;
+                                            case (1): resolutionFactor =  2; break;
+                                            default : resolutionFactor =  1; break;
                                         } // switch
-                                        signalWord = signalWord*cprValue;
+                                        signalWord = signalWord*resolutionFactor;
                                         break;
 
                                     default:

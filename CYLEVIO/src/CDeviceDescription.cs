@@ -22,9 +22,9 @@ namespace CYLEVIO
     private string m_HelpFilename = "";
     private string m_DefHelpFilename = "";
     private byte m_IoLinkVendorId1;
-    private byte m_IoLinkVendorId2 = 1;
-    private byte m_IoLinkDeviceId1 = 16;
-    private byte m_IoLinkDeviceId2 = 3;
+    private byte m_IoLinkVendorId2 = DTMCommon.DTMConsts.CDEV_VENDORID2;
+    private byte m_IoLinkDeviceId1 = DTMCommon.DTMConsts.CDEV_DEVICEID1;
+    private byte m_IoLinkDeviceId2 = DTMCommon.DTMConsts.CDEV_DEVICEID2;
     private byte m_IoLinkDeviceId3;
     private bool m_CurrentLoopFlag;
     private int  m_MeasurementDistance;

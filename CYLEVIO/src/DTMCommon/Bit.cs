@@ -93,9 +93,9 @@ namespace DTMCommon
       unchecked{
         // A low value wider than 16 bits is added, not masked, and spills into the high half; high
         // 0x0010 and low 0x0003 give 0x00100003.
-        UInt32 lHigh = (UInt32)((high << 16) + low);
+        UInt32 result = (UInt32)((high << 16) + low);
         // Returning through UInt32 keeps the result in 0..0xFFFFFFFF and never negative.
-        return lHigh;
+        return result;
       }
 		}
 
@@ -109,7 +109,7 @@ namespace DTMCommon
 		public static void PutBit(ref byte data,byte bitpos, byte bitvalue)
 		{
       // The bit is cleared first, so a bitvalue of 0 clears a bit that is already set.
-      data = (byte)((data & ~(1 << (int)bitpos)) | (bitvalue << (int)bitpos));
+      data = (byte)((data & ~(1 << bitpos)) | (bitvalue << bitpos));
 		}
 
 
@@ -134,7 +134,7 @@ namespace DTMCommon
       bitvalue &= maskvalue;
 
 			// The range is cleared first, so the old bits in it do not stay set.
-			data = (byte)((data & ~(maskvalue << (int)bitstartpos)) | (bitvalue << (int)bitstartpos));
+			data = (byte)((data & ~(maskvalue << bitstartpos)) | (bitvalue << bitstartpos));
 		}
 
 
@@ -147,7 +147,7 @@ namespace DTMCommon
     public static byte GetBit(byte data, byte bitpos)
     {
       // The shift binds tighter than the mask, so this is (data >> bitpos) & 1.
-      return (byte)(data>>(int)bitpos & 0x01);
+      return (byte)(data>>bitpos & 0x01);
     }
 
 
@@ -168,7 +168,7 @@ namespace DTMCommon
       }
 
       // The shift happens before the mask; data 0b10110100 with start 2 and end 4 gives 0b101.
-      return (byte)(data>>(int)bitstartpos & maskvalue);
+      return (byte)(data>>bitstartpos & maskvalue);
     }
 
 

@@ -371,7 +371,7 @@ namespace DTMCommon
           decpart = ToInt(data);
         }
         // The fraction takes the sign of the text: "-1.50" gives -1.5 and "-0.5" gives -0.5.
-        scaledata = (float)(intpart+((float)(negative ? -decpart : decpart)/100));
+        scaledata = intpart+((float)(negative ? -decpart : decpart)/100);
       }
       catch
       {

@@ -321,7 +321,7 @@ namespace CYLEVIO
 			node = seeker.SelectSingleNode("//x:FDT/x:DtmDevice/@fdt:tag");
 			if (node != null)
 			{
-				CWGenericDataType varobj = ((CWBaseBusinessObject)m_BO).GetObject(DATASET.WORKING, (int)VAR.Tag);
+				CWGenericDataType varobj = m_BO.GetObject(DATASET.WORKING, (int)VAR.Tag);
 				varobj.Value = node.InnerText;
 				varobj.Status = OBJECT_STATUS.NORMAL;
 			}

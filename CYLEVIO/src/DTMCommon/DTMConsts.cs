@@ -218,7 +218,7 @@ namespace DTMCommon
     /// <summary>
     /// IO-Link subindex for minimum cycle time.
     /// </summary>
-    public const byte CSUBINDEX_IOLINKMINCYLCETIME = 2;
+    public const byte CSUBINDEX_IOLINKMINCYCLETIME = 2;
     
     /// <summary>
     /// IO-Link subindex for protocol version.

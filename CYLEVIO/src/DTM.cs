@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using DTMCommon;
-using FDTPSEN.Diagnostics;
-using Jig.FDT100;
 
 namespace CYLEVIO
 {

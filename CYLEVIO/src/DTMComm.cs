@@ -1,11 +1,8 @@
 using System;
 using CWBaseDefinitions;
 using CWGenericBase;
-using FSFdtDatamodel;
 using DTMCommon;
-using FSFdtDTMInterface;
 using SELBERO.DTM.General;
-using SELBERO.DTM.Communication;
 using CWIoLinkCommunication;
 
 namespace CYLEVIO

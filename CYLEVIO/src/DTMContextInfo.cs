@@ -1,4 +1,3 @@
-using FasTrack_BaseUi;
 using System.Windows.Forms;
 using CWGenericBase;
 

@@ -6,8 +6,6 @@ using SDKTYPELIBLib;
 using DTMCommon;
 using SELBERO.BaseUI.GenericControl;
 using SELBERO.BaseUI;
-using DGenericCommon;
-using CWBaseSDKControl;
 using System.Runtime.InteropServices;
 
 namespace CYLEVIO

@@ -6,8 +6,6 @@ using SELBERO.BaseUI.GenericControl;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DGenericCommon;
-using CWBaseSDKControl;
 using System.Runtime.InteropServices;
 
 namespace CYLEVIO

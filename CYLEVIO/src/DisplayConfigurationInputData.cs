@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SELBERO.BaseUI;
 using SELBERO.BaseUI.GenericControl;
 using System.Diagnostics;
-using Jigfdt.fdt100;
 using System.Runtime.InteropServices;
 using DTMCommon;
 

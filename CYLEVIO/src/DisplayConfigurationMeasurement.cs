@@ -5,7 +5,6 @@ namespace CYLEVIO
     using System.Drawing;
     using System.Windows.Forms;
     using DTMCommon;
-    using CommonTypesLib;
     using System.Runtime.InteropServices;
     using SELBERO.BaseUI;
     using SELBERO.BaseUI.GenericControl;

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SELBERO.BaseUI.Interface;
 using SELBERO.BaseUI.GenericControl;
 using CYLEVIO.GenericControl;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DTMCommon;
-using FSFdtBase;
 using CWIoLinkCommunication;
 using SELBERO.BaseUI.GenericControl;
 

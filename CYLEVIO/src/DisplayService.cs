@@ -1,11 +1,8 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BaseADP.BaseControl.BaseGrid;
 using DTMCommon;
 using SELBERO.BaseUI.GenericControl;
-using SELBERO.BaseUtil.FDTAccess;
-using TALDAREN;
 
 namespace CYLEVIO
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 
 using SELBERO.DTM.General;
-using SELBERO.DTM.Plugin;
 using SELBERO.DTM.Dtm;
 using SELBERO.DTM.DataTypes;
 using SELBERO.DTM.BusinessObject;

@@ -7,8 +7,6 @@ using System.Runtime.CompilerServices;
 using SELBERO.BaseUI;
 using SELBERO.BaseUI.GenericControl;
 using SELBERO.BaseUI.Container;
-using SELBERO.UI;
-using Jigfdt.fdt100.EDDInterpreter;
 
 namespace CYLEVIO
 {

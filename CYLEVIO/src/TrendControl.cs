@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using FDTPSEN.Diagnostics;
 using DTMCommon;
 
 namespace CYLEVIO

@@ -1,9 +1,7 @@
 using SELBERO.BaseUI;
-using FDTPSEN.Diagnostics;
 using DTMCommon;
 using Microsoft.Win32;
 using SELBERO.BaseUI.Container;
-using SELBERO.FdtBase.InstanceInfo;
 using System.Runtime.InteropServices;
 
 namespace CYLEVIO

@@ -342,6 +342,3 @@ namespace SELBERO.DTM.BusinessObject
         }
     }
 }
-
-namespace SELBERO.DTM.Communication { internal class __Empty { } }
-namespace SELBERO.DTM.Plugin { internal class __Empty { } }

@@ -23,12 +23,6 @@ namespace SELBERO.BaseUI {
   public delegate void DelegateOnChanged();
 }
 
-namespace SELBERO.BaseUI.Interface { class __a{} }
-namespace SELBERO.UI { class __a{} }
-namespace CWBaseSDKControl { class __a{} }
-namespace FasTrack_BaseUi { class __a{} }
-namespace BaseADP.BaseControl.BaseGrid { class __a{} }
-
 namespace CWGenericSDKModule {
   using SDKTYPELIBLib;
   public interface IXPObserverCallback { void OnUpdate(int iVariable, enumSDKStdAttributeObserver enObserver, object newValue); }

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using VarIds = CYLEVIO.VAR;
 using System.Runtime.InteropServices;
-using CYLEVIO;
 
 namespace CYLEVIO {
     /// <summary>
@@ -16,7 +14,7 @@ namespace CYLEVIO {
         /// <summary>
         /// Standard Constructor
         /// </summary>
-        public DisplayIdentification() : base(VarIds.MenuIdentification.ToString()) {
+        public DisplayIdentification() : base(VAR.MenuIdentification.ToString()) {
             InitializeComponent();
 
             //set bg color to DTMCommon.Consts.CCOLOR_DEFBACKCOLOR
@@ -26,44 +24,44 @@ namespace CYLEVIO {
             this.ShowLogo = false;
             
 			// Fill in the variable names of the controls
-            this.lblMenuSensorInformation.VariableName = VarIds.MenuSensorInfo.ToString();
-            this.lblCVendor.VariableName = VarIds.DeviceManufacturer.ToString();
-            this.txtVendor.VariableName = VarIds.DeviceManufacturer.ToString();
-            this.lblCDeviceType.VariableName = VarIds.DeviceType.ToString();
-            this.txtDeviceType.VariableName = VarIds.DeviceType.ToString();
-            this.lblCDeviceFunctions.VariableName = VarIds.DeviceFunction.ToString();
-            this.txtDeviceFunctions.VariableName = VarIds.DeviceFunction.ToString();
-            this.lblCOrderNumber.VariableName = VarIds.DeviceOrder.ToString();
-            this.txtOrderNumber.VariableName = VarIds.DeviceOrder.ToString();
-            this.lblCSerialNumber.VariableName = VarIds.DeviceSerial.ToString();
-            this.txtSerialNumber.VariableName = VarIds.DeviceSerial.ToString();
+            this.lblMenuSensorInformation.VariableName = VAR.MenuSensorInfo.ToString();
+            this.lblCVendor.VariableName = VAR.DeviceManufacturer.ToString();
+            this.txtVendor.VariableName = VAR.DeviceManufacturer.ToString();
+            this.lblCDeviceType.VariableName = VAR.DeviceType.ToString();
+            this.txtDeviceType.VariableName = VAR.DeviceType.ToString();
+            this.lblCDeviceFunctions.VariableName = VAR.DeviceFunction.ToString();
+            this.txtDeviceFunctions.VariableName = VAR.DeviceFunction.ToString();
+            this.lblCOrderNumber.VariableName = VAR.DeviceOrder.ToString();
+            this.txtOrderNumber.VariableName = VAR.DeviceOrder.ToString();
+            this.lblCSerialNumber.VariableName = VAR.DeviceSerial.ToString();
+            this.txtSerialNumber.VariableName = VAR.DeviceSerial.ToString();
 
             //IO-Link Device Info
-            this.lblMenuIOLinkDeviceInfo.VariableName = VarIds.MenuIOLinkDeviceInfo.ToString();
-            this.lblCDecimal.VariableName = VarIds.Decimal.ToString();
-            this.lblCHexdecimal.VariableName = VarIds.HexaDecimal.ToString();
-            this.lblCVendorID.VariableName = VarIds.VendorId.ToString();
-            this.txtVendorID.VariableName = VarIds.VendorId.ToString();
-            this.txtVendorIDHex.VariableName = VarIds.VendorIdHex.ToString();
-            this.lblCDeviceID.VariableName = VarIds.DeviceId.ToString();
-            this.txtDeviceID.VariableName = VarIds.DeviceId.ToString();
-            this.txtDeviceIDHex.VariableName = VarIds.DeviceIdHex.ToString();
-            this.lblCFunctionID.VariableName = VarIds.FunctionId.ToString();
-            this.txtFunctionID.VariableName = VarIds.FunctionId.ToString();
-            this.txtFunctionIDHex.VariableName = VarIds.FunctionIdHex.ToString();
+            this.lblMenuIOLinkDeviceInfo.VariableName = VAR.MenuIOLinkDeviceInfo.ToString();
+            this.lblCDecimal.VariableName = VAR.Decimal.ToString();
+            this.lblCHexdecimal.VariableName = VAR.HexaDecimal.ToString();
+            this.lblCVendorID.VariableName = VAR.VendorId.ToString();
+            this.txtVendorID.VariableName = VAR.VendorId.ToString();
+            this.txtVendorIDHex.VariableName = VAR.VendorIdHex.ToString();
+            this.lblCDeviceID.VariableName = VAR.DeviceId.ToString();
+            this.txtDeviceID.VariableName = VAR.DeviceId.ToString();
+            this.txtDeviceIDHex.VariableName = VAR.DeviceIdHex.ToString();
+            this.lblCFunctionID.VariableName = VAR.FunctionId.ToString();
+            this.txtFunctionID.VariableName = VAR.FunctionId.ToString();
+            this.txtFunctionIDHex.VariableName = VAR.FunctionIdHex.ToString();
 
             //User Specific Info
-            this.lblMenuUserSpecificInfo.VariableName = VarIds.MenuUserSpecificInfo.ToString();
-            this.lblCTag.VariableName = VarIds.Tag.ToString();
-            this.txtTag.VariableName = VarIds.Tag.ToString();
-            this.lblCUserCode1.VariableName = VarIds.UserCode1.ToString();
-            this.txtUserCode1.VariableName = VarIds.UserCode1.ToString(); 
+            this.lblMenuUserSpecificInfo.VariableName = VAR.MenuUserSpecificInfo.ToString();
+            this.lblCTag.VariableName = VAR.Tag.ToString();
+            this.txtTag.VariableName = VAR.Tag.ToString();
+            this.lblCUserCode1.VariableName = VAR.UserCode1.ToString();
+            this.txtUserCode1.VariableName = VAR.UserCode1.ToString(); 
             this.txtUserCode1.ValidCharacters = DTMCommon.DTMConsts.CVALIDINTCHARS; 
-            this.txtUserCode1.ValidationVariableName = VarIds.VariableValidate.ToString();            
-            this.lblCUserCode2.VariableName = VarIds.UserCode2.ToString();
-            this.txtUserCode2.VariableName = VarIds.UserCode2.ToString(); 
+            this.txtUserCode1.ValidationVariableName = VAR.VariableValidate.ToString();            
+            this.lblCUserCode2.VariableName = VAR.UserCode2.ToString();
+            this.txtUserCode2.VariableName = VAR.UserCode2.ToString(); 
             this.txtUserCode2.ValidCharacters = DTMCommon.DTMConsts.CVALIDINTCHARS; 
-            this.txtUserCode2.ValidationVariableName = VarIds.VariableValidate.ToString();                        
+            this.txtUserCode2.ValidationVariableName = VAR.VariableValidate.ToString();                        
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace CYLEVIO
         private byte[] GetCurrentLoop(Boolean minvaluesupport)
         {
            byte[] data = null;
-           uint myfloat;
+           uint tenths;
            byte[] uintbuffer = null;
            int i;
 
@@ -48,19 +48,19 @@ namespace CYLEVIO
            {
                // The cast to uint truncates toward zero, so any fraction below 0.1 is lost. For
                // example, 4.06 becomes 40.
-               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q2SwitchPointAnalogN) * 10);
+               tenths = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q2SwitchPointAnalogN) * 10);
            }
            else
            {
-               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q2SwitchPointAnalogN).Float * 10);
+               tenths = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q2SwitchPointAnalogN).Float * 10);
            }
-           uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
+           uintbuffer = CToolFunctions.BigEndianUintToByteArray(tenths);
            for(i=0; i < 4; i++)
            {
                data[i] = uintbuffer[i];
            }
-           myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q2SwitchPointAnalogF).Float * 10);
-           uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
+           tenths = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q2SwitchPointAnalogF).Float * 10);
+           uintbuffer = CToolFunctions.BigEndianUintToByteArray(tenths);
            for(i=0; i < 4; i++)
            {
               data[i + 4] = uintbuffer[i];
@@ -77,7 +77,7 @@ namespace CYLEVIO
         {
            byte[] data = null;
            int mode;
-           uint myfloat;
+           uint tenths;
            byte[] uintbuffer = null;
            int i;
            data = new byte[16];
@@ -87,19 +87,19 @@ namespace CYLEVIO
            // only when minvaluesupport is true.
            if(minvaluesupport && ((mode == 0) || (mode == 1)))
            {
-               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q1SwitchPointN) * 10);
+               tenths = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q1SwitchPointN) * 10);
            }
            else
            {
-               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1SwitchPointN).Float * 10);
+               tenths = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1SwitchPointN).Float * 10);
            }
-           uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
+           uintbuffer = CToolFunctions.BigEndianUintToByteArray(tenths);
            for(i=0; i < 4; i++)
            {
                data[i] = uintbuffer[i];
            }
-           myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1SwitchPointF).Float * 10);
-           uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
+           tenths = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1SwitchPointF).Float * 10);
+           uintbuffer = CToolFunctions.BigEndianUintToByteArray(tenths);
            for(i=0; i < 4; i++)
            {
                data[i + 8] = uintbuffer[i];
@@ -108,13 +108,13 @@ namespace CYLEVIO
            // In mode 3, the Q1Hysteresis slot is replaced by its range minimum instead.
            if (minvaluesupport && (BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1Mode).Int == 3))
            {
-               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q1Hysteresis)  * 10);
+               tenths = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q1Hysteresis)  * 10);
            }
            else
            {
-               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1Hysteresis).Float * 10);
+               tenths = (uint)(BOModule.GetObject(DATASET.DS_LOCAL,(int)VAR.Q1Hysteresis).Float * 10);
            }
-           uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
+           uintbuffer = CToolFunctions.BigEndianUintToByteArray(tenths);
            // The same four bytes go to offsets 4 and 12, so both slots always stay equal.
            for(i=0; i < 4; i++)
            {
@@ -132,7 +132,7 @@ namespace CYLEVIO
         {
            byte[] data = null;
            int mode;
-           uint myfloat;
+           uint tenths;
            byte[] uintbuffer = null;
            int i;
            data = new byte[16];
@@ -140,19 +140,19 @@ namespace CYLEVIO
            mode = BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Mode).Int;
            if (minvaluesupport && ((mode == 0) || (mode == 1)))
            {
-               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q2SwitchPointN) * 10);
+               tenths = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q2SwitchPointN) * 10);
            }
            else
            {
-               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2SwitchPointN).Float * 10);
+               tenths = (uint)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2SwitchPointN).Float * 10);
            }
-           uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
+           uintbuffer = CToolFunctions.BigEndianUintToByteArray(tenths);
            for (i = 0; i < 4; i++)
            {
                data[i] = uintbuffer[i];
            }
-           myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2SwitchPointF).Float * 10);
-           uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
+           tenths = (uint)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2SwitchPointF).Float * 10);
+           uintbuffer = CToolFunctions.BigEndianUintToByteArray(tenths);
            for (i = 0; i < 4; i++)
            {
                data[i + 8] = uintbuffer[i];
@@ -160,13 +160,13 @@ namespace CYLEVIO
 
            if (minvaluesupport && (BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Mode).Int == 3))
            {
-               myfloat = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q2Hysteresis) * 10);
+               tenths = (uint)(((DTMBO)BOModule).Validator.GetRangeMinValue((int)VAR.Q2Hysteresis) * 10);
            }
            else
            {
-               myfloat = (uint)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Hysteresis).Float * 10);
+               tenths = (uint)(BOModule.GetObject(DATASET.DS_LOCAL, (int)VAR.Q2Hysteresis).Float * 10);
            }
-           uintbuffer = CToolFunctions.BigEndianUintToByteArray(myfloat);
+           uintbuffer = CToolFunctions.BigEndianUintToByteArray(tenths);
            for (i = 0; i < 4; i++)
            {
                data[i + 4] = uintbuffer[i];

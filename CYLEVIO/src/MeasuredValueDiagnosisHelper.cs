@@ -30,10 +30,10 @@ namespace CYLEVIO
         private Timer m_Timer;
 
         /// <summary>
-        /// Position in m_ReadIndeces of the next index to read; it wraps to 0 after the last entry.
+        /// Position in m_ReadIndices of the next index to read; it wraps to 0 after the last entry.
         /// </summary>
         private int m_NextReadIndex;
-        private UInt16[] m_ReadIndeces;
+        private UInt16[] m_ReadIndices;
 
         private IOLinkReadTransactionInfo m_PendingTransaction;
 
@@ -55,8 +55,8 @@ namespace CYLEVIO
             m_Comm = (DTMComm)dtm.CommModule;
 
             // Only index 0xED is polled; the response handler decodes only this index.
-            m_ReadIndeces = new UInt16[1];
-            m_ReadIndeces[0] = DTMConsts.CINDEX_BULKREAD;
+            m_ReadIndices = new UInt16[1];
+            m_ReadIndices[0] = DTMConsts.CINDEX_BULKREAD;
 
 
             m_Timer = new Timer();
@@ -178,11 +178,11 @@ namespace CYLEVIO
                 switch (m_State)
                 {
                     case HELPERSTATE.CYCLICREFRESH:
-                        m_PendingTransaction = IOLinkReadTransactionInfo.MakeReadTransaction(m_Comm.CommunicationReference, m_ReadIndeces[m_NextReadIndex],0);
+                        m_PendingTransaction = IOLinkReadTransactionInfo.MakeReadTransaction(m_Comm.CommunicationReference, m_ReadIndices[m_NextReadIndex],0);
                         if (m_Comm.TransactionRequest(m_PendingTransaction, this, CWBaseDefinitions.TRANSACTION_PRIORITY.High))
                         {
                             m_NextReadIndex++;
-                            if (m_NextReadIndex >= m_ReadIndeces.Length)
+                            if (m_NextReadIndex >= m_ReadIndices.Length)
                             {
                                 m_NextReadIndex = 0;
 
@@ -192,11 +192,11 @@ namespace CYLEVIO
                             m_PendingTransaction = null;
                         break;
                     case HELPERSTATE.ONESHOT:
-                        m_PendingTransaction = IOLinkReadTransactionInfo.MakeReadTransaction(m_Comm.CommunicationReference, m_ReadIndeces[m_NextReadIndex],0);
+                        m_PendingTransaction = IOLinkReadTransactionInfo.MakeReadTransaction(m_Comm.CommunicationReference, m_ReadIndices[m_NextReadIndex],0);
                         if (m_Comm.TransactionRequest(m_PendingTransaction, this, CWBaseDefinitions.TRANSACTION_PRIORITY.High))
                         {
                             m_NextReadIndex++;
-                            if (m_NextReadIndex >= m_ReadIndeces.Length)
+                            if (m_NextReadIndex >= m_ReadIndices.Length)
                             {
                                 m_NextReadIndex = 0;
                                 m_State = HELPERSTATE.OFF;

@@ -133,7 +133,7 @@ namespace CYLEVIO
 
             Tracer.TraceOut();
             return ok;
-        } // API_Export
+        } // ExportToFile
 
         /// <summary>
         /// imports the measured values from a file.
@@ -198,7 +198,7 @@ namespace CYLEVIO
 
             Tracer.TraceOut();
             return ok;
-        } // API_Import
+        } // ImportFromFile
 
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace CYLEVIO
             // Offline transactions carry no context and no channel; ConInfo and Channel are null
             // for them.
             InitializeVariables(null, null, action, invokeid, parname, null, false);
-        } // CTransactionInfo
+        } // DTMTransactionInfo
         /// <summary>
         /// Create transaction for off-line-actions (setting default values, online reset)
         /// </summary>
@@ -60,7 +60,7 @@ namespace CYLEVIO
         public DTMTransactionInfo(ACTION action, string invokeid, PARNAME parname, bool backgroundaction)
         {
             InitializeVariables(null, null, action, invokeid, parname, null, backgroundaction);
-        } // CTransactionInfo
+        } // DTMTransactionInfo
 
         /// <summary>
         /// Create transaction for off-line-actions (setting default values, online reset)
@@ -72,7 +72,7 @@ namespace CYLEVIO
         public DTMTransactionInfo(ACTION action, string invokeid, PARNAME parname, Byte[] datarequest)
         {
             InitializeVariables(null, null, action, invokeid, parname, datarequest, false);
-        } // CTransactionInfo
+        } // DTMTransactionInfo
 
         /// <summary>
         /// Create transaction for on-line-action
@@ -80,7 +80,7 @@ namespace CYLEVIO
         public DTMTransactionInfo(DTMContextInfo coninfo, CWChannel channel, ACTION action, string invokeid, PARNAME parname, byte[] datarequest)
         {
             InitializeVariables(coninfo, channel, action, invokeid, parname, datarequest, false);
-        } // CTransactionInfo
+        } // DTMTransactionInfo
         /// <summary>
         /// All constructors funnel through here so every transaction starts with CommError set to
         /// Error. A caller must clear the error explicitly on success.
@@ -131,7 +131,7 @@ namespace CYLEVIO
         /// if this is a background action, it should use a special action context
         /// </summary>
         public bool BackgroundAction { get { return m_BackgroundAction; } }
-    } // DTMTransactionInfo_Class
+    } // DTMTransactionInfo
 
     #endregion
 }
